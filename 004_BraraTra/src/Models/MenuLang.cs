@@ -1,0 +1,48 @@
+using ApiServerCommon.Models.API;
+using System.ComponentModel;
+
+
+
+namespace BraraTra.Models
+{
+    public class MenuLang : ApiServerCommon.Models.API.Lang, INotifyPropertyChanged
+    {
+        bool isSelected;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        string imgUrl = "";
+
+        public bool IsSelected
+        {
+            get { return isSelected; }
+            set
+            {
+                isSelected = value;
+                PropertyChanged?.Invoke(this,new PropertyChangedEventArgs(nameof(IsSelected)));
+            }
+        }
+
+        public string ImgUrl
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(imgUrl))
+                {
+                    if (!imgUrl.StartsWith("http"))
+                    {
+                        // This matches SettingsService.RestBaseUrl, so change both together.
+                        string baseUrl = "https://api.menuservice.example/";
+                        return baseUrl + imgUrl;
+                    }
+                    return imgUrl;
+                }
+                return "";
+            }
+            set
+            {
+                imgUrl = value;
+            }
+        }
+    }
+}

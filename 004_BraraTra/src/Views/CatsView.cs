@@ -1,0 +1,54 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using BraraTra.Models;
+
+using Xamarin.Essentials;
+
+namespace BraraTra.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CatsView : ContentPage
+    {
+        /// <summary>
+        /// Tile edge length in device-independent units, bound to both height and width of each
+        /// category's image box, so tiles stay square.
+        /// </summary>
+        public static readonly BindableProperty CatImageSizeProperty =
+            BindableProperty.Create(nameof(CatImageSize), typeof(double), typeof(CatsView), default(double), BindingMode.OneWay);
+        public double CatImageSize
+        {
+            get => (double)GetValue(CatImageSizeProperty);
+            set => SetValue(CatImageSizeProperty, value);
+        }
+
+        public CatsView()
+        {
+            var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
+
+            // Pixels divided by density give layout units, e.g. 1080 / 2.625 ≈ 411.4.
+            double height = mainDisplayInfo.Width / mainDisplayInfo.Density;
+
+            // Half the width per column, minus the template's 7-unit padding on each side: 411.4 /
+            // 2 − 14 ≈ 191.7.
+            var calcWidth = height / 2 - 14;
+            CatImageSize = calcWidth;
+
+            // Set before the bindings are created so the first layout already uses the size.
+            InitializeComponent();
+        }
+
+
+        protected override void OnSizeAllocated(double width, double height)
+        {
+            var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
+
+            double height1 = mainDisplayInfo.Width / mainDisplayInfo.Density;
+
+            var calcWidth = height1 / 2 - 14;
+            CatImageSize = calcWidth;
+
+            base.OnSizeAllocated(width, height);
+        }
+    }
+}
