@@ -84,3 +84,11 @@ namespace Melnevan.NetStandard.Models
         }
     }
 }
+
+namespace GlobalSms
+{
+    [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.0.1")]
+    public class getUnsubscribedSMSResponseGetUnsubscribedSMSResult
+    {
+    }
+}
