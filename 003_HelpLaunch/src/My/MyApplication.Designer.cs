@@ -6,7 +6,7 @@ namespace HelpLaunch.My
     {
         [global::System.Diagnostics.DebuggerNonUserCode]
         public MyApplication()
-            : base(global::Microsoft.VisualBasic.ApplicationServices.AuthenticationMode.Windows)
+            : base()
         {
         }
     }

@@ -1,0 +1,5 @@
+#!/bin/sh
+# Stand-in for the Windows help viewer (C:\Windows\hh.exe), which this machine does not have:
+# it only writes down which file it was asked to open, one line a call, in hh.log in the folder
+# it runs from.
+echo "$*" >> hh.log
