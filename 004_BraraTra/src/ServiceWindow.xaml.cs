@@ -1234,7 +1234,7 @@ namespace BraraTra
                                             // an offset just past the mapped RAWINPUT struct, and
                                             // that copy is dwSizeHid - 1 bytes long.
                                             byte[] bRawData = new byte[(raw.hid.dwSizeHid + 1)];
-                                            int Zchk = pData.ToInt32() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
+                                            long Zchk = pData.ToInt64() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
                                             System.IntPtr Zchkptr = new System.IntPtr(Zchk);
                                             System.Runtime.InteropServices.Marshal.Copy(Zchkptr, bRawData, 0, (raw.hid.dwSizeHid - 1));
                                             // The first byte is combined with the second shifted
@@ -1551,7 +1551,7 @@ namespace BraraTra
                                                             {
                                                                 try
                                                                 {
-                                                                    TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)lParam];
+                                                                    TileImageObj = this.ModuleTile("IXVEVO MediaSmart DVD");
                                                                     // Batch files are started hidden so no console
                                                                     // window shows. Other executables get normal focus.
                                                                     // If the app's window already exists, it is restored
@@ -1598,7 +1598,7 @@ namespace BraraTra
                                                         {
                                                             if ((eHomeWindow == IntPtr.Zero))
                                                             {
-                                                                TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)lParam];
+                                                                TileImageObj = this.ModuleTile("IXVEVO MediaSmart Music");
                                                                 try
                                                                 {
                                                                     if (Strings.InStr(this.MUSICExecuteItemFullFilePath.ToUpper(), ".BAT", CompareMethod.Binary) > 0)
@@ -1643,7 +1643,7 @@ namespace BraraTra
                                                         {
                                                             if ((eHomeWindow == IntPtr.Zero))
                                                             {
-                                                                TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)lParam];
+                                                                TileImageObj = this.ModuleTile("IXVEVO MediaSmart Photo");
                                                                 if (Strings.InStr(this.PHOTOExecuteItemFullFilePath.ToUpper(), ".BAT", CompareMethod.Binary) > 0)
                                                                 {
                                                                     IntPtr photoHWnd;
@@ -1680,7 +1680,7 @@ namespace BraraTra
                                                         {
                                                             if ((eHomeWindow == IntPtr.Zero))
                                                             {
-                                                                TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)lParam];
+                                                                TileImageObj = this.ModuleTile("IXVEVO MediaSmart Video");
                                                                 if (Strings.InStr(this.VIDEOExecuteItemFullFilePath.ToUpper(), ".BAT", CompareMethod.Binary) > 0)
                                                                 {
                                                                     IntPtr videoHWnd;
@@ -1717,7 +1717,7 @@ namespace BraraTra
                                                         {
                                                             if ((eHomeWindow == IntPtr.Zero))
                                                             {
-                                                                TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)lParam];
+                                                                TileImageObj = this.ModuleTile("IXVEVO MediaSmart TV");
                                                                 if (Strings.InStr(this.TVExecuteItemFullFilePath.ToUpper(), ".BAT", CompareMethod.Binary) > 0)
                                                                 {
                                                                     IntPtr tvHWnd;
@@ -2129,6 +2129,24 @@ namespace BraraTra
             }
 
             return functionReturnValue;
+        }
+
+        /// <summary>
+        /// The launch requests find a running copy of a module by the class name of its tile. A
+        /// module whose tile is not in the menu gives an empty tile, whose null class name matches
+        /// any class.
+        /// </summary>
+        private BraraTraTileImage ModuleTile(string moduleName)
+        {
+            foreach (BraraTraTileImage tile in this.BraraTraDialog.StackPanel1.Children)
+            {
+                if (tile.TileAppName == moduleName)
+                {
+                    return tile;
+                }
+            }
+
+            return new BraraTraTileImage();
         }
 
         private void Button1_Click(object sender, System.Windows.RoutedEventArgs e)
