@@ -49,18 +49,18 @@ namespace BraraTra
             // Records this launch's version before OnStart navigates to VersionUpdatesViewModel.
             Xamarin.Essentials.VersionTracking.Track();
 
-            RestUtil = new CdRestUtils(SettingsService.RestBaseUrl, SettingsService.Token, "/apis/v1/", "/token", true, false);
+            RestUtil = new CdRestUtils(SettingsService.RestBaseUrl, SettingsService.Token, "apis/v1/", "token", true, false);
 
             // The saved code is looked up in SettingsService.Langs. When nothing is saved, English
             // is applied instead.
             var currentLangCode = LocalDataService.Get<string>("LangCode");
             if (!string.IsNullOrEmpty(currentLangCode))
             {
-                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == currentLangCode), updateBackend: false);
+                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == currentLangCode), saveLangCode: false);
             }
             else
             {
-                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == "en"), updateBackend: false);
+                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == "en"), saveLangCode: false);
             }
         }
 
@@ -68,7 +68,7 @@ namespace BraraTra
         {
             await NavigationService.NavigateToMainAsync(new VersionUpdatesViewModel(), null, false);
 
-            base.OnResume();
+            base.OnStart();
         }
 
         protected override void OnSleep()

@@ -31,8 +31,7 @@ namespace BraraTra.Models
                 {
                     if (!imgUrl.StartsWith("http"))
                     {
-                        // This matches SettingsService.RestBaseUrl, so change both together.
-                        string baseUrl = "https://api.menuservice.example/";
+                        string baseUrl = BraraTra.App.SettingsService.RestBaseUrl;
                         return baseUrl + imgUrl;
                     }
                     return imgUrl;

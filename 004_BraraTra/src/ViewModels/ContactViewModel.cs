@@ -77,7 +77,7 @@ namespace BraraTra.ViewModels
                 try
                 {
                     IsBusy = true;
-                    CdRes result = await App.RestUtil.HttpPost<Contact, CdRes>("contact/", Contact, UseToken.True, timeoutSec: 10);
+                    CdRes result = await App.RestUtil.HttpPost<Contact, CdRes>("contact/", Contact, UseToken.Internal, TimeOut: 10);
                     // Reset before the awaited alerts so the busy indicator does not cover them.
                     IsBusy = false;
 

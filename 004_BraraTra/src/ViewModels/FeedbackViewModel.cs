@@ -102,7 +102,7 @@ namespace BraraTra.ViewModels
 
             try
             {
-                CdRes result = await App.RestUtil.HttpPost<List<SetFeedBack>, CdRes>("setFeed/" + App.SettingsService.CurrentTableGuid, setFeedbacks, UseToken.True, timeoutSec: 10);
+                CdRes result = await App.RestUtil.HttpPost<List<SetFeedBack>, CdRes>("setFeed/" + App.SettingsService.CurrentTableGuid, setFeedbacks, UseToken.Internal, TimeOut: 10);
                 if (result?.Id == (int)ApiBaseMessage.Success)
                 {
                     // Stored with the venue id and time, presumably read elsewhere to decide when

@@ -19,7 +19,7 @@ namespace BraraTra.ViewModels
             {
                 // Initialize the children ViewModel.
                 var catsView = GetViewModelByPageType(typeof(CatsView));
-                var itemsView = GetViewModelByPageType(typeof(ItemsView));
+                var itemsView = GetViewModelByPageType(typeof(Views.ItemsView));
                 var serviceView = GetViewModelByPageType(typeof(ServiceView));
                 var settingView = GetViewModelByPageType(typeof(SettingsView));
 

@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ApiServerCommon.Consts.Settings;
+using static ApiServerCommon.Consts.Settings;
 using Melnevan.NetStandard.Communications.Models;
 using Melnevan.NetStandard.Communications.Rest;
 using BraraTra.ViewModels.Base;
@@ -105,7 +105,7 @@ namespace BraraTra.ViewModels
         /// </summary>
         private async void SkipTapped()
         {
-            if (UpdateStaus == AppUpd.UpdatesFound)
+            if (UpdateStaus == AppUpd.Minor)
             {
                 await App.NavigationService.InitializeAsync();
             }
@@ -123,19 +123,19 @@ namespace BraraTra.ViewModels
                 ApiConsts.Settings.AppPlatforms platform = GetPlatform();
                 CdRes<AppUpd> resAppUpd = await App.RestUtil.HttpGet<CdRes<AppUpd>>(
                  $"appVer/{platform}/{App.SettingsService.AppVersion}",
-                 UseToken.BearerToken);
+                 UseToken.Internal);
 
                 // An Id of 1 counts as success. Any other Id shows a generic error and offers a
                 // retry.
                 if(resAppUpd.Id == 1)
                 {
-                    if (resAppUpd.Data == AppUpd.NoUpdates)
+                    if (resAppUpd.Data == AppUpd.None)
                     {
                         // With no updates the app continues at once, and UpdateStaus is still set
                         // afterwards.
                         await App.NavigationService.InitializeAsync();
                     }
-                    else if(resAppUpd.Data == AppUpd.UpdatesFound)
+                    else if(resAppUpd.Data == AppUpd.Minor)
                     {
                         Message = Local.UpdatesFound;
                     }
@@ -182,7 +182,7 @@ namespace BraraTra.ViewModels
             }
             else
             {
-                return ApiConsts.Settings.AppPlatforms.iOS;
+                return ApiConsts.Settings.AppPlatforms.IOS;
             }
         }
     }

@@ -1,13 +1,7 @@
 using System.Linq;
 using ApiServerCommon;
-using ApiServerCommon.Common;
-using ApiServerCommon.Exceptions;
 using ApiServerCommon.Models;
-using NetStandardUtils;
-using NetStandardUtils.Exceptions;
-using NetStandardUtils.Services;
 using BraraTra.Controls;
-using BraraTra.Interfaces;
 using BraraTra.Models;
 using BraraTra.Templates;
 using Xamarin.Forms;
@@ -17,14 +11,9 @@ using Xamarin.Forms.Xaml;
 namespace BraraTra.Views
 {
     /// <inheritdoc />
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FeedbackView : ContentPage
     {
-        public FeedbackView()
-        {
-            InitializeComponent();
-
-        }
+        FeedbackView self;
 
         /// <summary>
         /// Builds the page in code. The "Feedbacks", "SendCommand" and "SkipCommand" bindings
@@ -91,14 +80,7 @@ namespace BraraTra.Views
             Grid.SetRow(feedbackList, 1);
             feedbackList.SetBinding(RepeaterView.ItemsSourceProperty, "Feedbacks");
 
-            var itemTemplate = new DataTemplate();
-            var itemTemplateLoader = new FeedbackItemTemplate
-            {
-                parentValues = new object[] { itemTemplate, feedbackList, contentGrid, scrollView, rootGrid, this },
-                root = this
-            };
-            ((IDataTemplate)itemTemplate).LoadTemplate = itemTemplateLoader.LoadDataTemplate;
-            feedbackList.SetValue(RepeaterView.ItemTemplateProperty, itemTemplate);
+            feedbackList.SetValue(RepeaterView.ItemTemplateProperty, new DataTemplate(LoadFeedbackTemplate));
             contentGrid.Children.Add(feedbackList);
 
             var buttonStack = new StackLayout

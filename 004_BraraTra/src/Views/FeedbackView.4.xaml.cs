@@ -4,14 +4,8 @@ using BraraTra.Models;
 
 namespace BraraTra.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FeedbackView : ContentPage
     {
-        public FeedbackView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Looks in the page's resources first, then the application's, and returns null if neither
         /// has the key.
@@ -76,7 +70,7 @@ namespace BraraTra.Views
                 {
                     Color = DynamicUi.BizTextColor,
                     Glyph = (string)FindResource("outline-star"),
-                    FontFamily = (string)FindResource("FontIcons"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("FontIcons"),
                     Size = starSize
                 }
             });
@@ -90,7 +84,7 @@ namespace BraraTra.Views
                 {
                     Color = DynamicUi.BizTextColor,
                     Glyph = (string)FindResource("filled-star"),
-                    FontFamily = (string)FindResource("FontIcons"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("FontIcons"),
                     Size = starSize
                 }
             });

@@ -100,7 +100,7 @@ namespace BraraTra.Views
                 });
                 itemsView.Triggers.Add(rightToLeftTrigger);
 
-                itemsView.SetValue(FlexReapterView.ItemTemplateProperty, new DataTemplate(LoadFlexItemTemplate));
+                itemsView.SetValue(FlexReapterView.ItemTemplateProperty, CreateSectionItemTemplate());
 
                 layout.Children.Add(itemsView);
                 return layout;

@@ -3,7 +3,6 @@ using BraraTra.Models;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static BraraTra.Models.Structures;
 
 namespace BraraTra.Views
 {
@@ -54,7 +53,7 @@ namespace BraraTra.Views
                 var separator = new Image { Margin = new Thickness(8, 0) };
                 separator.Source = new FontImageSource
                 {
-                    FontFamily = (string)FindResource("FontIcons"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("FontIcons"),
                     Glyph = (string)FindResource("separator"),
                     Size = 8,
                     Color = DynamicUi.BizTextColor

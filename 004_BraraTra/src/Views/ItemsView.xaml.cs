@@ -1,23 +1,12 @@
 using System.Reflection;
 
 namespace BraraTra.Views {
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Views\\ItemsView.xaml")]
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class ItemsView : global::Xamarin.Forms.ContentPage {
         /// <summary>
-        /// Uses runtime XAML loading when a resource loader or file provider supplies the markup;
-        /// otherwise builds the page in code.
+        /// Builds the page in code.
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private void InitializeComponent() {
-            if (global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery {AssemblyName = typeof(global::BraraTra.Views.ItemsView).GetTypeInfo().Assembly.GetName(), ResourcePath = "Views/ItemsView.xaml", Instance = this})) {
-                __InitComponentRuntime();
-                return;
-            }
-            if (global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null && global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider(this.GetType()) != null) {
-                __InitComponentRuntime();
-                return;
-            }
             var applicationResources = global::Xamarin.Forms.Application.Current.Resources;
 
             self = this;
@@ -112,12 +101,7 @@ namespace BraraTra.Views {
 
             listView.Header = stackLayout;
 
-            global::Xamarin.Forms.DataTemplate itemTemplate = new global::Xamarin.Forms.DataTemplate();
-            ItemTemplateLoader itemTemplateLoader = new ItemTemplateLoader();
-            itemTemplateLoader.parentValues = new object[] { itemTemplate, listView, grid, this };
-            itemTemplateLoader.root = this;
-            ((global::Xamarin.Forms.Internals.IDataTemplate)itemTemplate).LoadTemplate = itemTemplateLoader.LoadDataTemplate;
-            listView.ItemTemplate = itemTemplate;
+            listView.ItemTemplate = new global::Xamarin.Forms.DataTemplate(CreateItemCell);
             grid.Children.Add(listView);
 
             global::Xamarin.Forms.ActivityIndicator activityIndicator = new global::Xamarin.Forms.ActivityIndicator();

@@ -1,4 +1,3 @@
-using Melnevan.NetStandard.Utils.RestConsumer;
 using BraraTra.Models;
 using BraraTra.ViewModels;
 using BraraTra.Views;

@@ -24,7 +24,7 @@ namespace BraraTra.Services.Settings
 
         public string MelnevanLink {get;} = "https://vendor.example/";
 
-        public string RestBaseUrl { get; } = "https://api.menuservice.example/";
+        public string RestBaseUrl { get; set; } = "https://api.menuservice.example/";
 
         public TimeSpan FeedbackSuspendTime => TimeSpan.FromHours(1);
 

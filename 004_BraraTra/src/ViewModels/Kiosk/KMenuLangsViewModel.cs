@@ -91,7 +91,7 @@ namespace BraraTra.ViewModels.Kiosk
                     else
                     {
                         IsBusy = true;
-                        appBizLangs = (await App.RestUtil.HttpGet<CdRes<AppBizLangs>>($"getLangs/{tableGuid}", UseToken.BearerToken)).Data;
+                        appBizLangs = (await App.RestUtil.HttpGet<CdRes<AppBizLangs>>($"getLangs/{tableGuid}", UseToken.Internal)).Data;
                         IsBusy = false;
                     }
                     if (appBizLangs != null)
@@ -124,7 +124,7 @@ namespace BraraTra.ViewModels.Kiosk
                 IsBusy = true;
                 // The request carries both the table and the language id, e.g.
                 // getBiz/{tableGuid}/3 for language 3.
-                var biz = (await App.RestUtil.HttpGet<CdRes<AppBiz>>($"getBiz/{tableGuid}/{selectedLang.Id}", UseToken.BearerToken))?.Data;
+                var biz = (await App.RestUtil.HttpGet<CdRes<AppBiz>>($"getBiz/{tableGuid}/{selectedLang.Id}", UseToken.Internal))?.Data;
                 IsBusy = false;
                 if (biz != null && selectedLang != null)
                 {

@@ -10,7 +10,7 @@ namespace BraraTra.Views.Kiosk
         public static readonly BindableProperty CatImageSizeProperty = BindableProperty.Create(
             nameof(CatImageSize),
             typeof(double),
-            typeof(CatsView),
+            typeof(KCatsView),
             defaultValue: 0d,
             defaultBindingMode: BindingMode.OneWay
         );

@@ -87,6 +87,10 @@ namespace BraraTra.Views.Kiosk
                 if (App.SettingsService.CurrentBiz.HasImgs)
                     itemContainer.Children.Add(GetImageGrid(item));
 
+                itemContainer.Children.Add(GetNameDescBadgesStackLayout(item));
+                if (item.Secs != null)
+                    itemContainer.Children.Add(GetSectionsContainer(item));
+
                 // The price is always added, whether or not images are shown. It goes in row 2 and
                 // spans both columns, so it lines up the same way in either layout.
                 itemContainer.Children.Add(GetPriceContainer(item));
