@@ -152,8 +152,8 @@ namespace BraraTra
         public bool InsertCategory()
         {
             this.CAT_PROGRESS_CATEGORY = GetNextCategoryProgress();
-            this.CAT_PROGRESS_SUBCATEGORY = 0;
-            // Subcategory number 0 marks a main category. The code is three digits of category
+            this.CAT_PROGRESS_SUBCATEGORY = Int32.MinValue;
+            // No subcategory number (NULL) marks a main category. The code is three digits of category
             // number followed by "000", e.g. 7 gives "007000". Numbers above 999 give more than
             // three digits and no longer fit the six-character ID.
             this.CAT_ID = this.CAT_PROGRESS_CATEGORY.ToString("000") + "000";
@@ -374,8 +374,8 @@ namespace BraraTra
         public static int GetNextSubCategoryProgress(string cat_id)
         {
             FbCommand cmd = Database.m_Connection.CreateCommand();
-            // The prefix also matches the main category row, so that row's subcategory number
-            // counts toward the maximum.
+            // The prefix also matches the main category row, whose NULL subcategory number MAX
+            // leaves out.
             cmd.CommandText = "Select Max(SUBCATEGORY_PROGRESS) From CATEGORY Where CATEGORY_ID Like @prefix;";
             // cat_id must have at least three characters. This runs before the try, so a shorter
             // id throws to the caller.
