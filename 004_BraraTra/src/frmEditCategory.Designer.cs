@@ -54,7 +54,7 @@ namespace BraraTra
 			this.grpMain.ShadowColor = System.Drawing.Color.DarkGray;
 			this.grpMain.ShadowControl = false;
 			this.grpMain.ShadowThickness = 3;
-			this.grpMain.Style = 1;
+			this.grpMain.Style = zaldaRex.miravelGroup.GroupBoxStyle.System;
 			this.grpMain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grpMain_MouseDown);
 			this.grpMain.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grpMain_MouseMove);
 			this.grpMain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grpMain_MouseUp);

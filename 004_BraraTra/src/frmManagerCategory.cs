@@ -104,7 +104,7 @@ namespace BraraTra
             this.miravelGroup1.ShadowColor = System.Drawing.Color.DarkGray;
             this.miravelGroup1.ShadowControl = false;
             this.miravelGroup1.ShadowThickness = 3;
-            this.miravelGroup1.Style = 1;
+            this.miravelGroup1.Style = zaldaRex.miravelGroup.GroupBoxStyle.System;
             this.miravelGroup1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form_MouseDown);
             this.miravelGroup1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_MouseMove);
             this.miravelGroup1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form_MouseUp);

@@ -64,8 +64,8 @@ namespace BraraTra
     {
       clsRandomMenuFilterParam.CALORIE_MIN = miravelLib.clsConvertType.ConvertToInteger(this.txtCALORIE_MIN);
       clsRandomMenuFilterParam.CALORIE_MAX = miravelLib.clsConvertType.ConvertToInteger(this.txtCALORIE_MAX);
-      clsRandomMenuFilterParam.PREZZO_MIN = miravelLib.clsConvertType.ConvertToDouble(this.txtPREZZO_MIN);
-      clsRandomMenuFilterParam.PREZZO_MAX = miravelLib.clsConvertType.ConvertToDouble(this.txtPREZZO_MAX);
+      clsRandomMenuFilterParam.PREZZO_MIN = (decimal)miravelLib.clsConvertType.ConvertToDouble(this.txtPREZZO_MIN);
+      clsRandomMenuFilterParam.PREZZO_MAX = (decimal)miravelLib.clsConvertType.ConvertToDouble(this.txtPREZZO_MAX);
       clsRandomMenuFilterParam.FLG_AFRODISIACO = this.chkFLG_AFRODISIACO.Checked;
       clsRandomMenuFilterParam.FLG_ALCOLICO = this.chkFLG_ALCOLICO.Checked;
       clsRandomMenuFilterParam.FLG_NO_GLUTINE = this.chkFLG_NO_GLUTINE.Checked;

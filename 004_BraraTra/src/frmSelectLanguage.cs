@@ -19,7 +19,7 @@ namespace BraraTra
             else if (rbFR.Checked)
                 Program.m_Language = "fr";
             else if (rbGB.Checked)
-                Program.m_Language = "gb";
+                Program.m_Language = "en";
             else if (rbDE.Checked)
                 Program.m_Language = "de";
             else if (rbRU.Checked)
@@ -43,7 +43,7 @@ namespace BraraTra
                 case "fr":
                     rbFR.Checked = true;
                     break;
-                case "gb":
+                case "en":
                     rbGB.Checked = true;
                     break;
                 case "de":
