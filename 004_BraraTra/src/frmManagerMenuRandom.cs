@@ -1629,52 +1629,52 @@ namespace BraraTra
 				int iCount_10 = datAdpt.Fill(tble_falVocieInCategoria_10.CATEGORY);
 				datAdpt.Dispose();
 
-				cboCategory1.DataSource = tble_falVocieInCategoria_1;
+				cboCategory1.DataSource = tble_falVocieInCategoria_1.CATEGORY;
 				cboCategory1.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory1.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory1.SelectedIndex = 0;
 
-				cboCategory2.DataSource = tble_falVocieInCategoria_2;
+				cboCategory2.DataSource = tble_falVocieInCategoria_2.CATEGORY;
 				cboCategory2.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory2.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory2.SelectedIndex = 0;
 
-				cboCategory3.DataSource = tble_falVocieInCategoria_3;
+				cboCategory3.DataSource = tble_falVocieInCategoria_3.CATEGORY;
 				cboCategory3.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory3.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory3.SelectedIndex = 0;
 
-				cboCategory4.DataSource = tble_falVocieInCategoria_4;
+				cboCategory4.DataSource = tble_falVocieInCategoria_4.CATEGORY;
 				cboCategory4.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory4.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory4.SelectedIndex = 0;
 
-				cboCategory5.DataSource = tble_falVocieInCategoria_5;
+				cboCategory5.DataSource = tble_falVocieInCategoria_5.CATEGORY;
 				cboCategory5.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory5.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory5.SelectedIndex = 0;
 
-				cboCategory6.DataSource = tble_falVocieInCategoria_6;
+				cboCategory6.DataSource = tble_falVocieInCategoria_6.CATEGORY;
 				cboCategory6.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory6.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory6.SelectedIndex = 0;
 
-				cboCategory7.DataSource = tble_falVocieInCategoria_7;
+				cboCategory7.DataSource = tble_falVocieInCategoria_7.CATEGORY;
 				cboCategory7.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory7.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory7.SelectedIndex = 0;
 
-				cboCategory8.DataSource = tble_falVocieInCategoria_8;
+				cboCategory8.DataSource = tble_falVocieInCategoria_8.CATEGORY;
 				cboCategory8.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory8.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory8.SelectedIndex = 0;
 
-				cboCategory9.DataSource = tble_falVocieInCategoria_9;
+				cboCategory9.DataSource = tble_falVocieInCategoria_9.CATEGORY;
 				cboCategory9.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory9.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory9.SelectedIndex = 0;
 
-				cboCategory10.DataSource = tble_falVocieInCategoria_10;
+				cboCategory10.DataSource = tble_falVocieInCategoria_10.CATEGORY;
 				cboCategory10.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory10.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory10.SelectedIndex = 0;
