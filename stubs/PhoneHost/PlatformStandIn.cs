@@ -37,7 +37,12 @@ namespace PhoneHost
 
         public bool IsCurrent => Thread.CurrentThread == thread;
 
-        public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
+        /// <summary>Work posted after Stop (the app has been closed) is dropped.</summary>
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            try { queue.Add((d, state)); }
+            catch (InvalidOperationException) { }
+        }
 
         public override void Send(SendOrPostCallback d, object state) => Invoke(() => d(state));
 

@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using BraraTra;
+using BraraTra.Models;
+using BraraTra.ViewModels;
 using BraraTra.Views;
 using PhoneHost;
+using Xamarin.Forms;
 using Xunit;
 
 namespace BraraTraApp.Tests
@@ -15,7 +18,7 @@ namespace BraraTraApp.Tests
         Host Launch(bool cameraAllowed = true)
         {
             var host = Host.Start(server.BaseUrl, dataFolder, cameraAllowed);
-            host.WaitForPage<Xamarin.Forms.Page>();
+            host.WaitForPage<Page>();
             return host;
         }
 
@@ -39,6 +42,31 @@ namespace BraraTraApp.Tests
             using (var host = Launch(cameraAllowed: true))
             {
                 host.WaitForPage<QrReaderView>();
+            }
+        }
+
+        [Fact]
+        public void ChoosingAnAppLanguageStoresAndAppliesIt()
+        {
+            using (var host = Launch())
+            {
+                var page = host.WaitForPage<AppLangView>();
+                host.Run(() =>
+                {
+                    var vm = (AppLangViewModel)page.BindingContext;
+                    vm.LangTappedCommand.Execute(1);
+                    vm.SelectLangCommand.Execute(null);
+                });
+                var terms = host.WaitForPage<TermsView>();
+                Assert.Equal("he", App.LocalDataService.Get<string>("LangCode"));
+                Assert.Equal("he", Local.Culture.Name);
+                Assert.Equal(FlowDirection.RightToLeft, host.Run(() => terms.FlowDirection));
+            }
+            App.SettingsService.ChangeLang(App.SettingsService.Langs[1], saveLangCode: false);
+            using (var host = Launch())
+            {
+                Assert.Equal("he", Local.Culture.Name);
+                Assert.Equal(FlowDirection.RightToLeft, DynamicUi.FlowDirection);
             }
         }
 
