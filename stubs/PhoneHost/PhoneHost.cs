@@ -44,6 +44,8 @@ namespace PhoneHost
         {
             var host = new Host();
             host.Report += report;
+            host.mainThread.Failed += e => host.Tell($"error {e}");
+            Xamarin.Essentials.VersionTracking.CurrentVersion = typeof(App).Assembly.GetName().Version.ToString(3);
             Xamarin.Essentials.Preferences.FilePath = Path.Combine(dataFolder, "preferences.json");
             Xamarin.Essentials.Permissions.Camera.Device.Status =
                 cameraAllowed ? Xamarin.Essentials.PermissionStatus.Granted : Xamarin.Essentials.PermissionStatus.Unknown;
@@ -81,31 +83,35 @@ namespace PhoneHost
             };
             App.PropertyChanging += (s, e) => { if (e.PropertyName == nameof(Application.MainPage)) App.MainPage?.SendDisappearing(); };
             App.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Application.MainPage)) Show(App.MainPage); };
-            App.DescendantAdded += (s, e) => Watch(e.Element);
             App.ModalPushed += (s, e) => Show(e.Modal);
             App.ModalPopped += (s, e) => e.Modal.SendDisappearing();
             App.SendStart();
         }
 
-        static void Show(Page page)
+        void Show(Page page)
         {
             if (page == null) return;
+            Watch(page);
             page.IsPlatformEnabled = true;
             page.SendAppearing();
         }
 
+        readonly HashSet<Page> watched = new HashSet<Page>();
+
         /// <summary>Makes the page on top of a navigation stack or a tab appear when it changes.</summary>
-        static void Watch(Element element)
+        void Watch(Page page)
         {
-            if (element is NavigationPage navigation)
+            if (!watched.Add(page)) return;
+            if (page is NavigationPage navigation)
             {
                 navigation.Pushed += (s, e) => { navigation.Navigation.NavigationStack.Reverse().Skip(1).FirstOrDefault()?.SendDisappearing(); Show(e.Page); };
                 navigation.Popped += (s, e) => { e.Page.SendDisappearing(); Show(navigation.CurrentPage); };
                 navigation.PoppedToRoot += (s, e) => Show(navigation.CurrentPage);
             }
-            else if (element is TabbedPage tabs)
+            else if (page is TabbedPage tabs)
             {
-                tabs.CurrentPageChanged += (s, e) => Show(tabs.CurrentPage);
+                tabs.CurrentPageChanged += (s, e) => { foreach (var tab in tabs.Children) if (tab != tabs.CurrentPage) tab.SendDisappearing(); Show(tabs.CurrentPage); };
+                foreach (var tab in tabs.Children) Watch(tab);
             }
         }
 

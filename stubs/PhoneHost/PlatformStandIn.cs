@@ -29,11 +29,14 @@ namespace PhoneHost
                 foreach (var (callback, state) in queue.GetConsumingEnumerable())
                 {
                     try { callback(state); }
-                    catch (Exception e) { Console.Error.WriteLine($"[main thread] {e}"); }
+                    catch (Exception e) { (Failed ?? (x => Console.Error.WriteLine($"[main thread] {x}")))(e); }
                 }
             }) { IsBackground = true, Name = "phone main thread" };
             thread.Start();
         }
+
+        /// <summary>Told of each exception that escapes work run on the main thread.</summary>
+        public event Action<Exception> Failed;
 
         public bool IsCurrent => Thread.CurrentThread == thread;
 
