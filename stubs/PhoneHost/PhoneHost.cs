@@ -62,8 +62,8 @@ namespace PhoneHost
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(new SystemResources());
             DependencyService.RegisterSingleton<IStatusBar>(StatusBar);
             DependencyService.RegisterSingleton<IZXingPermissionService>(new CameraPermission());
-            Xamarin.Essentials.Browser.Opened += uri => Tell($"browser {uri}");
-            Xamarin.Essentials.Share.Requested += request => Tell($"share {request.Text}");
+            Xamarin.Essentials.Browser.Opened += BrowserOpened;
+            Xamarin.Essentials.Share.Requested += ShareRequested;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
             {
                 Tell($"alert {alert.Title}: {alert.Message} [{alert.Accept}/{alert.Cancel}]");
@@ -87,6 +87,10 @@ namespace PhoneHost
             App.ModalPopped += (s, e) => e.Modal.SendDisappearing();
             App.SendStart();
         }
+
+        void BrowserOpened(Uri uri) => Tell($"browser {uri}");
+
+        void ShareRequested(Xamarin.Essentials.ShareTextRequest request) => Tell($"share {request.Text}");
 
         void Show(Page page)
         {
@@ -176,12 +180,22 @@ namespace PhoneHost
             return alert;
         }
 
+        /// <summary>Taps a tab of the main page; tapping the selected one again tells the page so (TabReselcted).</summary>
+        public void TapTab(int index) => Run(() =>
+        {
+            var tabs = (TabbedPage)App.MainPage;
+            if (tabs.CurrentPage == tabs.Children[index]) (tabs as BraraTra.Renderers.CustomTabbedPage)?.OnTabReselected();
+            else tabs.CurrentPage = tabs.Children[index];
+        });
+
         /// <summary>The app comes back to the foreground.</summary>
         public void Resume() => Run(() => App.SendResume());
 
         public void Dispose()
         {
             Run(() => MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName));
+            Xamarin.Essentials.Browser.Opened -= BrowserOpened;
+            Xamarin.Essentials.Share.Requested -= ShareRequested;
             mainThread.Stop();
         }
     }
