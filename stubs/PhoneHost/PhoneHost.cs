@@ -35,7 +35,7 @@ namespace PhoneHost
         public event Action<string> Report;
 
         /// <summary>
-        /// Starts the app against the REST server at restBaseUrl ("http://127.0.0.1:5000/"), keeping
+        /// Starts the app against the REST server at restBaseUrl ("http://127.0.0.1:5080/"), keeping
         /// its preferences in dataFolder, on runtimePlatform ("Android" or "iOS"), with the camera
         /// allowed or not yet.
         /// </summary>

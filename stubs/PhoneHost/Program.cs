@@ -12,7 +12,7 @@ namespace PhoneHost
     {
         public static void Main(string[] args)
         {
-            var baseUrl = args.Length > 0 ? args[0] : "http://127.0.0.1:5000/";
+            var baseUrl = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/";
             var dataFolder = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "BraraTraApp");
             Console.WriteLine($"Phone app against {baseUrl}, data in {dataFolder}");
             using var host = Host.Start(baseUrl, dataFolder, report: Console.WriteLine);
