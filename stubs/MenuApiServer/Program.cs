@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using ApiServerCommon.Models.API;
 using Melnevan.NetStandard.Communications.Models;
 using Melnevan.NetStandard.Communications.Rest;
@@ -54,12 +53,6 @@ namespace MenuApiServer
                 return new CdRes { Id = (int)ApiBaseMessage.Success };
             }
 
-            // The app joins its base address and "/apis/v1/", so its paths may hold "//".
-            app.Use((context, next) =>
-            {
-                context.Request.Path = Regex.Replace(context.Request.Path.Value, "/{2,}", "/");
-                return next(context);
-            });
             app.Use((context, next) =>
             {
                 string auth = context.Request.Headers.Authorization;
@@ -71,7 +64,6 @@ namespace MenuApiServer
                 }
                 return next(context);
             });
-            app.UseRouting();
 
             app.MapPost("/token", (CdToken login) =>
             {
