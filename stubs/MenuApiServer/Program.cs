@@ -49,7 +49,7 @@ namespace MenuApiServer
             {
                 var record = new Record { At = DateTime.Now, Kind = kind, Table = guid, VenueId = VenueOf(guid)?.Id, Data = what };
                 lock (records) records.Add(record);
-                app.Logger.LogInformation("{Kind} from table {Table}: {Data}", kind, guid, JsonSerializer.Serialize(what));
+                app.Logger.LogInformation("{Kind} recorded{Table}: {Data}", kind, guid == null ? "" : " from table " + guid, JsonSerializer.Serialize(what));
                 return new CdRes { Id = (int)ApiBaseMessage.Success };
             }
 
