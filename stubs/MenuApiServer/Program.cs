@@ -53,6 +53,7 @@ namespace MenuApiServer
                 return new CdRes { Id = (int)ApiBaseMessage.Success };
             }
 
+            // apis/v1/* answers 401 unless the request carries a live token from POST /token.
             app.Use((context, next) =>
             {
                 string auth = context.Request.Headers.Authorization;
