@@ -110,7 +110,7 @@ namespace MenuJobs.Tests
 
         protected TViewModel Tab<TViewModel>(int index)
         {
-            host.Run(() => { var tabs = (TabbedPage)Application.Current.MainPage; tabs.CurrentPage = tabs.Children[index]; });
+            host.TapTab(index);
             return (TViewModel)((NavigationPage)host.Run(() => ((TabbedPage)Application.Current.MainPage).CurrentPage)).RootPage.BindingContext;
         }
 
