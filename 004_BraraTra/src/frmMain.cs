@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace BraraTra
@@ -53,22 +52,14 @@ namespace BraraTra
         {
             foreach (FrameDialog frame in m_Frames)
                 frame.Dispose();
-            // The menu composer comes into this build with its own issue; until then only the
-            // background images frame is embedded.
-            Type menuFrame = typeof(frmMain).Assembly.GetType("BraraTra.frmManagerMenuRandom");
-            m_BackImages = NewBackImages();
-            m_Frames = menuFrame == null ? new FrameDialog[] { m_BackImages } : new FrameDialog[] { (FrameDialog)Activator.CreateInstance(menuFrame), m_BackImages };
+            m_BackImages = new frmManagerBackImages();
+            m_Frames = new FrameDialog[] { new frmManagerMenuRandom(), m_BackImages };
             foreach (FrameDialog frame in m_Frames)
             {
                 pnlFrame.Controls.Add(frame);
                 frame.FormClosed += Frame_FormClosed;
             }
             ShowFrame(m_Frames[0]);
-        }
-
-        private frmManagerBackImages NewBackImages()
-        {
-            return new frmManagerBackImages();
         }
 
         private void ShowFrame(FrameDialog shown)
@@ -87,7 +78,7 @@ namespace BraraTra
             foreach (FrameDialog frame in m_Frames)
                 frame.BackgroundChanged();
             frmManagerBackImages old = m_BackImages;
-            m_BackImages = NewBackImages();
+            m_BackImages = new frmManagerBackImages();
             m_Frames[Array.IndexOf(m_Frames, old)] = m_BackImages;
             pnlFrame.Controls.Add(m_BackImages);
             m_BackImages.FormClosed += Frame_FormClosed;

@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BraraTra;
 using Xunit;
@@ -8,6 +12,22 @@ namespace MenuManager.Tests
 {
     public class FormTests
     {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void StartShowsTheSplashThenTheMainFormWithItsFrames()
+        {
+            Ui.Run(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null),
+                () => Ui.Open<frmSplash>() != null,
+                () => Ui.Open<frmMain>() != null && Ui.Open<frmSplash>() == null,
+                Ui.Do(() => Assert.True(Ui.Open<frmMain>().Frames[0] is frmManagerMenuRandom && Ui.Open<frmMain>().Frames[0].Visible)),
+                Ui.Do(() => Assert.IsType<frmManagerBackImages>(Ui.Open<frmMain>().Frames[1])),
+                Ui.Do(() => Ui.Open<frmMain>().Close()));
+        }
+
         [Fact]
         public void CategoriesAreMadeRenamedAndDeletedInTheCategoryManager()
         {
@@ -32,6 +52,10 @@ namespace MenuManager.Tests
                 type("Pizze al forno"), Ui.Click(editor, "btnOk"),
                 Ui.Do(() => Assert.Equal(new object[] { "Pizze al forno" }, list("lstMainCat").Items.Cast<object>())),
                 Ui.Do(() => Assert.Equal(new object[] { "Rosse classiche" }, list("lstSubCategory").Items.Cast<object>())),
+                Ui.Click(manager, "cmdClose"),
+                // The menu frame heard of the change: its category lists were loaded anew.
+                Ui.Do(() => Assert.Equal(2, Field<ComboBox>(main.Frames[0], "cboCategory1").Items.Count)),
+                Ui.Click(() => main, "btnCategories"),
                 Ui.Do(() => new clsMENUITEM { MNU_DESCRIZIONE = "Margherita", MNU_CAT_ID = "001001" }.Insert()),
                 Ui.Click(manager, "cmdDelCategory"),
                 Ui.Answer(DialogResult.OK),
@@ -45,8 +69,124 @@ namespace MenuManager.Tests
                 Ui.Answer(DialogResult.Yes),
                 Ui.Do(() => Assert.Empty(list("lstMainCat").Items)),
                 Ui.Click(manager, "cmdClose"),
+                Ui.Do(() => Assert.Empty(Field<ComboBox>(main.Frames[0], "cboCategory1").Items)),
                 Ui.Do(() => main.Close()));
             Assert.Empty(clsCATEGORY.GetCategoryFullList());
+        }
+    
+        [Fact]
+        public void BackgroundImagesAreAddedListedAndDeletedAndTheMenuFrameHears()
+        {
+            clsBACK_IMAGES.DeleteAll();
+            string file = Path.Combine(Path.GetTempPath(), "menu-background.png");
+            new Bitmap(4, 4).Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            frmMain main = new frmMain();
+            Func<DataGridView> grid = () => (DataGridView)main.Frames[1].Controls.Find("c84f67234665a841278fc3a458f196e49", true).Single();
+            Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
+            Ui.Run(() => main.ShowDialog(),
+                Ui.Click(() => main, "btnBackImages"),
+                Ui.Click(() => main.Frames[1], "cacae49dc135d9cb53820f6f12283face"),
+                () => fileDialog() != null,
+                Ui.Do(() => fileDialog().Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = file),
+                Ui.Do(() => fileDialog().Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick()),
+                Ui.Do(() => Assert.Equal(1, grid().Rows.Count)),
+                Ui.Click(() => main, "btnMenu"),
+                Ui.Do(() => Assert.Single(Field<ArrayList>(main.Frames[0], "m_BackgroundImages"))),
+                Ui.Click(() => main, "btnBackImages"),
+                Ui.Click(() => main.Frames[1], "c52ed6e9a7d7c59948990ce1c3a776068"),
+                Ui.Do(() => Assert.Equal(0, grid().Rows.Count)),
+                Ui.Click(() => main, "btnMenu"),
+                Ui.Do(() => Assert.Empty(Field<ArrayList>(main.Frames[0], "m_BackgroundImages"))),
+                Ui.Do(() => main.Close()));
+        }
+
+        [Fact]
+        public void ChosenLanguageRebuildsTheFramesInIt()
+        {
+            frmMain main = new frmMain();
+            FrameDialog before = main.Frames[0];
+            try
+            {
+                Ui.Run(() => main.ShowDialog(),
+                    Ui.Click(() => main, "btnLanguage"),
+                    Ui.Do(() => Ui.Get<RadioButton>(Ui.Open<frmSelectLanguage>(), "rbDE").Checked = true),
+                    Ui.Click(() => Ui.Open<frmSelectLanguage>(), "btnOK"),
+                    Ui.Do(() => Assert.NotSame(before, main.Frames[0])),
+                    Ui.Do(() => Assert.Equal("de", System.Threading.Thread.CurrentThread.CurrentUICulture.Name)),
+                    Ui.Do(() => Assert.Equal("de", clsGlobal.m_Culture.Name)),
+                    Ui.Do(() => main.Close()));
+            }
+            finally
+            {
+                clsGlobal.SetCulture("en");
+            }
+        }
+
+        [Fact]
+        public void FilterValuesAreKeptLettersRefusedAndClearEmptiesTheFields()
+        {
+            clsRandomMenuFilterParam.Reset();
+            frmMenuFilterParam filter = new frmMenuFilterParam();
+            Func<string, TextBox> box = name => Ui.Get<TextBox>(filter, name);
+            Func<Keys, bool> refused = key =>
+            {
+                KeyEventArgs e = new KeyEventArgs(key);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box("txtCALORIE_MAX"), new object[] { e });
+                return e.SuppressKeyPress;
+            };
+            try
+            {
+                Ui.Run(() => filter.ShowDialog(),
+                    Ui.Do(() => Assert.True(refused(Keys.A))),
+                    Ui.Do(() => Assert.False(refused(Keys.D7))),
+                    Ui.Do(() => { box("txtCALORIE_MAX").Text = "700"; box("txtPREZZO_MAX").Text = "25"; }),
+                    Ui.Do(() => Ui.Get<zaldaRex.miravelCheckBox>(filter, "chkFLG_VEGETARIANO").Checked = true),
+                    Ui.Click(() => filter, "btnOk"));
+                Assert.Equal(700, clsRandomMenuFilterParam.CALORIE_MAX);
+                Assert.Equal(25m, clsRandomMenuFilterParam.PREZZO_MAX);
+                Assert.True(clsRandomMenuFilterParam.FLG_VEGETARIANO);
+
+                filter = new frmMenuFilterParam();
+                Ui.Run(() => filter.ShowDialog(),
+                    Ui.Do(() => Assert.Equal("700", box("txtCALORIE_MAX").Text)),
+                    Ui.Click(() => filter, "btnCancella"),
+                    Ui.Do(() => Assert.Equal("", box("txtCALORIE_MAX").Text + box("txtPREZZO_MAX").Text)),
+                    Ui.Do(() => Assert.False(Ui.Get<zaldaRex.miravelCheckBox>(filter, "chkFLG_VEGETARIANO").Checked)),
+                    Ui.Click(() => filter, "btnCancel"));
+                Assert.Equal(700, clsRandomMenuFilterParam.CALORIE_MAX);
+            }
+            finally
+            {
+                clsRandomMenuFilterParam.Reset();
+            }
+        }
+
+        [Fact]
+        public void PrintingUsesThePrinterChosen()
+        {
+            MenuSheet sheet = new MenuSheet();
+            Form host = new Form();
+            host.Controls.Add(sheet);
+            Func<Form> chooser = () => Ui.Open<frmPrinterSelect>();
+            Ui.Run(() => host.ShowDialog(),
+                Ui.Do(() => sheet.Print()),
+                () => chooser() != null,
+                Ui.Do(() => Ui.Get<ListBox>(chooser(), "lstPrinters").SelectedItem = "MenuPrinter"),
+                Ui.Click(chooser, "btnSelect"),
+                Ui.Do(() => Assert.Equal("MenuPrinter", Field<System.Drawing.Printing.PrintDocument>(sheet, "printDocument").PrinterSettings.PrinterName)),
+                Ui.Do(() => host.Close()));
+        }
+
+        [Fact]
+        public void DishPickerOpens()
+        {
+            frmSelectVoceMenu picker = new frmSelectVoceMenu();
+            Ui.Run(() => picker.ShowDialog(),
+                Ui.Answer(DialogResult.OK),
+                Ui.Answer(DialogResult.OK),
+                Ui.Do(() => Assert.Empty(Ui.Get<DataGridView>(picker, "dgView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))),
+                Ui.Click(() => picker, "cmdClose"));
+            Assert.Equal(DialogResult.Cancel, picker.DialogResult);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace MenuManager.Tests
                     if (index >= steps.Length || failure != null)
                         return;
                     schedule();
-                    int step = index++;
+                    int step = index++; if (Environment.GetEnvironmentVariable("UI_TRACE") != null) Console.WriteLine("step " + step);
                     try
                     {
                         if (!steps[step]())
@@ -39,7 +39,10 @@ namespace MenuManager.Tests
                     {
                         failure = failure ?? e;
                         foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray())
-                            form.Dispose();
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                            form.Close();
+                        }
                     }
                 };
                 timer.Start();
