@@ -32,11 +32,6 @@ namespace BraraTra
             LoadFrames();
         }
 
-        public FrameDialog[] Frames
-        {
-            get { return m_Frames; }
-        }
-
         private void AddButton(string name, string text, EventHandler click)
         {
             Button button = new Button();

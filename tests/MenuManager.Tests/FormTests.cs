@@ -17,14 +17,19 @@ namespace MenuManager.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        static FrameDialog[] Frames(frmMain main)
+        {
+            return Field<FrameDialog[]>(main, "m_Frames");
+        }
+
         [Fact]
         public void StartShowsTheSplashThenTheMainFormWithItsFrames()
         {
             Ui.Run(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, null),
                 () => Ui.Open<frmSplash>() != null,
                 () => Ui.Open<frmMain>() != null && Ui.Open<frmSplash>() == null,
-                Ui.Do(() => Assert.True(Ui.Open<frmMain>().Frames[0] is frmManagerMenuRandom && Ui.Open<frmMain>().Frames[0].Visible)),
-                Ui.Do(() => Assert.IsType<frmManagerBackImages>(Ui.Open<frmMain>().Frames[1])),
+                Ui.Do(() => Assert.True(Frames(Ui.Open<frmMain>())[0] is frmManagerMenuRandom && Frames(Ui.Open<frmMain>())[0].Visible)),
+                Ui.Do(() => Assert.IsType<frmManagerBackImages>(Frames(Ui.Open<frmMain>())[1])),
                 Ui.Do(() => Ui.Open<frmMain>().Close()));
         }
 
@@ -54,7 +59,7 @@ namespace MenuManager.Tests
                 Ui.Do(() => Assert.Equal(new object[] { "Rosse classiche" }, list("lstSubCategory").Items.Cast<object>())),
                 Ui.Click(manager, "cmdClose"),
                 // The menu frame heard of the change: its category lists were loaded anew.
-                Ui.Do(() => Assert.Equal(2, Field<ComboBox>(main.Frames[0], "cboCategory1").Items.Count)),
+                Ui.Do(() => Assert.Equal(2, Field<ComboBox>(Frames(main)[0], "cboCategory1").Items.Count)),
                 Ui.Click(() => main, "btnCategories"),
                 Ui.Do(() => new clsMENUITEM { MNU_DESCRIZIONE = "Margherita", MNU_CAT_ID = "001001" }.Insert()),
                 Ui.Click(manager, "cmdDelCategory"),
@@ -69,7 +74,7 @@ namespace MenuManager.Tests
                 Ui.Answer(DialogResult.Yes),
                 Ui.Do(() => Assert.Empty(list("lstMainCat").Items)),
                 Ui.Click(manager, "cmdClose"),
-                Ui.Do(() => Assert.Empty(Field<ComboBox>(main.Frames[0], "cboCategory1").Items)),
+                Ui.Do(() => Assert.Empty(Field<ComboBox>(Frames(main)[0], "cboCategory1").Items)),
                 Ui.Do(() => main.Close()));
             Assert.Empty(clsCATEGORY.GetCategoryFullList());
         }
@@ -81,22 +86,22 @@ namespace MenuManager.Tests
             string file = Path.Combine(Path.GetTempPath(), "menu-background.png");
             new Bitmap(4, 4).Save(file, System.Drawing.Imaging.ImageFormat.Png);
             frmMain main = new frmMain();
-            Func<DataGridView> grid = () => (DataGridView)main.Frames[1].Controls.Find("c84f67234665a841278fc3a458f196e49", true).Single();
+            Func<DataGridView> grid = () => (DataGridView)Frames(main)[1].Controls.Find("c84f67234665a841278fc3a458f196e49", true).Single();
             Func<Form> fileDialog = () => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
             Ui.Run(() => main.ShowDialog(),
                 Ui.Click(() => main, "btnBackImages"),
-                Ui.Click(() => main.Frames[1], "cacae49dc135d9cb53820f6f12283face"),
+                Ui.Click(() => Frames(main)[1], "cacae49dc135d9cb53820f6f12283face"),
                 () => fileDialog() != null,
                 Ui.Do(() => fileDialog().Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = file),
                 Ui.Do(() => fileDialog().Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick()),
                 Ui.Do(() => Assert.Equal(1, grid().Rows.Count)),
                 Ui.Click(() => main, "btnMenu"),
-                Ui.Do(() => Assert.Single(Field<ArrayList>(main.Frames[0], "m_BackgroundImages"))),
+                Ui.Do(() => Assert.Single(Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
                 Ui.Click(() => main, "btnBackImages"),
-                Ui.Click(() => main.Frames[1], "c52ed6e9a7d7c59948990ce1c3a776068"),
+                Ui.Click(() => Frames(main)[1], "c52ed6e9a7d7c59948990ce1c3a776068"),
                 Ui.Do(() => Assert.Equal(0, grid().Rows.Count)),
                 Ui.Click(() => main, "btnMenu"),
-                Ui.Do(() => Assert.Empty(Field<ArrayList>(main.Frames[0], "m_BackgroundImages"))),
+                Ui.Do(() => Assert.Empty(Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
                 Ui.Do(() => main.Close()));
         }
 
@@ -104,14 +109,14 @@ namespace MenuManager.Tests
         public void ChosenLanguageRebuildsTheFramesInIt()
         {
             frmMain main = new frmMain();
-            FrameDialog before = main.Frames[0];
+            FrameDialog before = Frames(main)[0];
             try
             {
                 Ui.Run(() => main.ShowDialog(),
                     Ui.Click(() => main, "btnLanguage"),
                     Ui.Do(() => Ui.Get<RadioButton>(Ui.Open<frmSelectLanguage>(), "rbDE").Checked = true),
                     Ui.Click(() => Ui.Open<frmSelectLanguage>(), "btnOK"),
-                    Ui.Do(() => Assert.NotSame(before, main.Frames[0])),
+                    Ui.Do(() => Assert.NotSame(before, Frames(main)[0])),
                     Ui.Do(() => Assert.Equal("de", System.Threading.Thread.CurrentThread.CurrentUICulture.Name)),
                     Ui.Do(() => Assert.Equal("de", clsGlobal.m_Culture.Name)),
                     Ui.Do(() => main.Close()));

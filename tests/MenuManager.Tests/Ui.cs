@@ -25,7 +25,7 @@ namespace MenuManager.Tests
                     if (index >= steps.Length || failure != null)
                         return;
                     schedule();
-                    int step = index++; if (Environment.GetEnvironmentVariable("UI_TRACE") != null) Console.WriteLine("step " + step);
+                    int step = index++;
                     try
                     {
                         if (!steps[step]())
