@@ -124,6 +124,7 @@ namespace MenuManager.Tests
             finally
             {
                 clsGlobal.SetCulture("en");
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\MenuManager", true).DeleteValue("Language");
             }
         }
 
