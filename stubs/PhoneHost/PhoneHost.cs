@@ -49,13 +49,13 @@ namespace PhoneHost
             Xamarin.Essentials.Preferences.FilePath = Path.Combine(dataFolder, "preferences.json");
             Xamarin.Essentials.Permissions.Camera.Device.Status =
                 cameraAllowed ? Xamarin.Essentials.PermissionStatus.Granted : Xamarin.Essentials.PermissionStatus.Unknown;
-            host.mainThread.Invoke(() => host.Launch(restBaseUrl, runtimePlatform));
+            host.mainThread.Invoke(() => host.Launch(restBaseUrl, runtimePlatform, dataFolder));
             return host;
         }
 
-        void Launch(string restBaseUrl, string runtimePlatform)
+        void Launch(string restBaseUrl, string runtimePlatform, string dataFolder)
         {
-            var platform = new PlatformServices(mainThread, runtimePlatform);
+            var platform = new PlatformServices(mainThread, runtimePlatform, dataFolder);
             platform.UriOpened += uri => Tell($"open {uri}");
             Device.PlatformServices = platform;
             Device.Info = new ScreenInfo();

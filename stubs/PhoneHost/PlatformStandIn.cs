@@ -67,10 +67,13 @@ namespace PhoneHost
     {
         readonly MainThread mainThread;
 
-        public PlatformServices(MainThread mainThread, string runtimePlatform)
+        readonly string storeFolder;
+
+        public PlatformServices(MainThread mainThread, string runtimePlatform, string storeFolder)
         {
             this.mainThread = mainThread;
             RuntimePlatform = runtimePlatform;
+            this.storeFolder = storeFolder;
         }
 
         public string RuntimePlatform { get; }
@@ -110,7 +113,7 @@ namespace PhoneHost
         public async Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) =>
             await new HttpClient().GetStreamAsync(uri, cancellationToken);
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("No isolated storage off the phone");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new FolderStore(storeFolder);
 
         public void OpenUriAction(Uri uri) => UriOpened?.Invoke(uri);
 
@@ -128,6 +131,31 @@ namespace PhoneHost
         /// <summary>Nothing is drawn, so every view measures as a small fixed box.</summary>
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) =>
             new SizeRequest(new Size(40, 20));
+    }
+
+    /// <summary>The app's own storage (Forms keeps its image cache there): a folder on this machine.</summary>
+    class FolderStore : IIsolatedStorageFile
+    {
+        readonly string root;
+
+        public FolderStore(string root) => this.root = root;
+
+        string Full(string path) => Path.Combine(root, path);
+
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) =>
+            Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) =>
+            Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+            Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
     }
 
     /// <summary>Animation frames every 16 ms on the main thread.</summary>

@@ -123,7 +123,7 @@ namespace MenuJobs.Tests
             Assert.Equal("Hot drinks", host.Run(() => host.CurrentPage.Title));
         }
 
-        [Fact(Skip = "The example host's platform stand-in has no isolated storage, which Xamarin.Forms' UriImageSource needs")]
+        [Fact]
         public void TappingAnItemImageZoomsIt()
         {
             var cats = ToTabs();
