@@ -465,7 +465,7 @@ namespace BraraTra
 
             this.BraraTraDialog.Close();
 
-            this.OSDDialog.Close();
+            this.OSDDialog?.Close();
 
             this.Close();
         }
@@ -1833,7 +1833,7 @@ namespace BraraTra
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
 
-                                                    if (Conversions.ToDouble(Conversion.Hex(LocalVista32VolValue)) != -1)
+                                                    if (LocalVista32VolValue != unchecked((uint)-1))
                                                     {
                                                         // Restarting the 500 ms hide timer on every press
                                                         // keeps the OSD up while keys are held. The active
@@ -1892,7 +1892,7 @@ namespace BraraTra
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
 
-                                                    if (Conversions.ToDouble(Conversion.Hex(LocalVista32VolValue)) != -1)
+                                                    if (LocalVista32VolValue != unchecked((uint)-1))
                                                     {
                                                         this.OSDDialog.Opacity = 1;
                                                         this.OSDDialog.DisplayDialogHideTimer.Interval = 500;
