@@ -1,6 +1,6 @@
 using System;
-using System.Collections;
 using System.Configuration.Install;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -10,6 +10,8 @@ namespace DraveLio.Tests
     // looked for) and WMI_DMI_ROOT (where the System.Management stand-in reads the DMI data).
     public class Installer1Tests
     {
+        static readonly string here = Path.GetDirectoryName(typeof(Installer1Tests).Assembly.Location);
+
         // BIOS characteristics (type 0, offsets 10 to 17) are 1 2 3 4 5 6 0xAD 8.
         static readonly byte[] table = { 0, 24, 0, 0, 1, 2, 0, 0xF0, 3, 0x7F, 1, 2, 3, 4, 5, 6, 0xAD, 8, 0, 0, 127, 4, 0, 0 };
 
@@ -26,14 +28,35 @@ namespace DraveLio.Tests
             return dir;
         }
 
-        [Fact]
-        public void InstallAndUninstallCompleteWithoutTheLauncher()
+        // Runs Mono's installutil on DraveLio.dll in the working folder, as README's DraveLio commands do.
+        static void InstallUtil(string dir, string options)
         {
-            Machine("Hewlett-Packard");
-            var installer = new Installer1();
-            var state = new Hashtable();
-            installer.Install(state);
-            installer.Uninstall(state);
+            foreach (var name in new[] { "DraveLio.dll", "System.Management.dll" })
+                File.Copy(Path.Combine(here, name), Path.Combine(dir, name), true);
+            var start = new ProcessStartInfo("mono", $"/usr/lib/mono/4.5/installutil.exe {options} DraveLio.dll") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            var installUtil = Process.Start(start);
+            installUtil.WaitForExit();
+            Assert.Equal(0, installUtil.ExitCode);
+        }
+
+        [Fact]
+        public void InstallAndUninstallEachStopTheLauncherOnce()
+        {
+            string dir = Machine("Hewlett-Packard"), log = Path.Combine(dir, "BraraTra.log");
+            InstallUtil(dir, "");
+            InstallUtil(dir, "/u");
+            Assert.False(File.Exists(log));
+
+            // The launcher stand-in at both names Mono's Shell uses.
+            string launcher = Path.GetFullPath(Path.Combine(here, "../../../../../stubs/BraraTra/BraraTra.sh"));
+            Directory.CreateDirectory(Path.Combine(dir, "C:/Program Files/Hewlett-Packard/HP MediaSmart"));
+            foreach (var link in new[] { @"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe", "C:/Program Files/Hewlett-Packard/HP MediaSmart/BraraTra.exe" })
+                Process.Start(new ProcessStartInfo("ln", $"-s {launcher} '{link}'") { WorkingDirectory = dir, UseShellExecute = false }).WaitForExit();
+            InstallUtil(dir, "");
+            Assert.Equal("BraraTra.exe /STOP\n", File.ReadAllText(log));
+            InstallUtil(dir, "/u");
+            Assert.Equal("BraraTra.exe /STOP\nBraraTra.exe /STOP\n", File.ReadAllText(log));
         }
 
         [Fact]
@@ -48,25 +71,12 @@ namespace DraveLio.Tests
         public void CheckhpLogsTheCharacteristicBytesAndTheFlag()
         {
             string dir = Machine("Hewlett-Packard");
-            Assert.Equal(0, new Installer1().checkhp());
-            Assert.EndsWith("Manufacturer name passed:Hewlett-Packard\n4\n3\n2\n1\n8\n173\n6\n5\nQuickPlay Flag:13\n",
-                File.ReadAllText(Path.Combine(dir, "HPMSQP.LOG")));
-        }
-
-        [Fact]
-        public void RawDataFillsTheBytesInReverseWithinEachGroupOfFour()
-        {
-            Machine("Hewlett-Packard");
             var installer = new Installer1();
-            Assert.Equal(0, installer.GetSMBIOSRawData());
-            Assert.Equal(new byte[] { 4, 3, 2, 1, 8, 0xAD, 6, 5 }, new[] {
-                installer.SMBiosType0CharacticsHexDataStringByte1, installer.SMBiosType0CharacticsHexDataStringByte2,
-                installer.SMBiosType0CharacticsHexDataStringByte3, installer.SMBiosType0CharacticsHexDataStringByte4,
-                installer.SMBiosType0CharacticsHexDataStringByte5, installer.SMBiosType0CharacticsHexDataStringByte6,
-                installer.SMBiosType0CharacticsHexDataStringByte7, installer.SMBiosType0CharacticsHexDataStringByte8 });
+            Assert.Equal(0, installer.checkhp());
             Assert.Equal("04030201", installer.SMBiosType0CharacticsHexDataStringEndian1);
             Assert.Equal("08AD0605", installer.SMBiosType0CharacticsHexDataStringEndian2);
-            Assert.Equal(13, installer.GetQuickPlayVersion());
+            Assert.EndsWith("Manufacturer name passed:Hewlett-Packard\n4\n3\n2\n1\n8\n173\n6\n5\nQuickPlay Flag:13\n",
+                File.ReadAllText(Path.Combine(dir, "HPMSQP.LOG")));
         }
     }
 }
