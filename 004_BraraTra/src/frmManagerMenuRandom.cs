@@ -14,6 +14,13 @@ namespace BraraTra
 	public partial class frmManagerMenuRandom : FrameDialog
 	{
 		private const int MAX_MENU_AVAILABLE = 10;
+        /// <summary>
+        /// The three first-level tap codes must stay distinct. Each one names one behavior offered
+        /// by the rb_L1Restriction radio buttons.
+        /// </summary>
+        private const int m_iL1ClickNoAction = 0;
+        private const int m_iL1ClickCartDetails = 1;
+        private const int m_iL1ClickMultipleItemSelection = 2;
 				
 		private System.ComponentModel.IContainer components;
 		
