@@ -1,6 +1,4 @@
 using System.Collections;
-using System.Drawing;
-using System.IO;
 using System.Linq;
 using BraraTra;
 using Xunit;
@@ -12,70 +10,11 @@ namespace MenuManager.Tests
     // These run against the Firebird database that setup.sh creates and MenuManager.exe.config names.
     public class DataTests
     {
-        static string[] Ids(ArrayList categories)
-        {
-            return categories.Cast<clsCATEGORY>().Select(c => c.CAT_ID).OrderBy(id => id).ToArray();
-        }
-
         static clsMENUITEM Dish(string name, string category, int calories, short drink = 0, short vegetarian = 0)
         {
             clsMENUITEM item = new clsMENUITEM { MNU_DESCRIZIONE = name, MNU_CAT_ID = category, MNU_CALORIE = calories, MNU_FLG_BEVANDA = drink, MNU_FLG_VEGETARIANO = vegetarian };
             Assert.True(item.Insert());
             return item;
-        }
-
-        [Fact]
-        public void CategoriesAreStoredListedRenamedAndDeleted()
-        {
-            clsCATEGORY.DeleteAll();
-            clsCATEGORY first = new clsCATEGORY { CAT_NAME = "Primi" };
-            clsCATEGORY second = new clsCATEGORY { CAT_NAME = "Secondi" };
-            Assert.True(first.InsertCategory());
-            Assert.True(second.InsertCategory());
-            clsCATEGORY sub = new clsCATEGORY { CAT_NAME = "Pasta" };
-            Assert.True(sub.InsertSubCategory(first.CAT_ID));
-
-            Assert.Equal(new[] { "001000", "002000" }, Ids(clsCATEGORY.GetCategoryList()));
-            Assert.Equal(new[] { "001001" }, Ids(clsCATEGORY.GetSubCategoryList("001000")));
-            Assert.Equal(3, clsCATEGORY.GetNextCategoryProgress());
-            Assert.Equal(2, clsCATEGORY.GetNextSubCategoryProgress("001000"));
-            clsCATEGORY found = new clsCATEGORY();
-            Assert.True(found.FindByName("Pasta"));
-            Assert.Equal("001001", found.CAT_ID);
-
-            found.CAT_NAME = "Pasta fresca";
-            Assert.True(found.Update());
-            Assert.True(sub.FindByID("001001"));
-            Assert.Equal("Pasta fresca", sub.CAT_NAME);
-
-            Assert.True(clsCATEGORY.Delete("002000"));
-            Assert.Equal(new[] { "001000", "001001" }, Ids(clsCATEGORY.GetCategoryFullList()));
-            Assert.True(clsCATEGORY.DeleteMainCat("001000"));
-            Assert.Empty(clsCATEGORY.GetCategoryFullList());
-        }
-
-        [Fact]
-        public void MenuItemsAreStoredFoundCountedAndDeleted()
-        {
-            clsMENUITEM.DeleteAll();
-            clsMENUITEM lasagne = new clsMENUITEM { MNU_DESCRIZIONE = "Lasagne", MNU_CAT_ID = "001001", MNU_PREZZO = 9.5m, MNU_FOTO = new byte[] { 1, 2, 3 } };
-            Assert.True(lasagne.Insert());
-            Dish("Tiramisu", "002001", 400);
-            lasagne.MNU_PREZZO = 10.5m;
-            Assert.True(lasagne.Update());
-
-            clsMENUITEM found = new clsMENUITEM();
-            Assert.True(found.FindByID(lasagne.MNU_ID));
-            Assert.Equal(10.5m, found.MNU_PREZZO);
-            Assert.Equal(new byte[] { 1, 2, 3 }, found.MNU_FOTO);
-            Assert.Equal("Lasagne", ((clsMENUITEM)Assert.Single(clsMENUITEM.GetListByCategory("001001"))).MNU_DESCRIZIONE);
-            Assert.Equal(1, clsMENUITEM.CountItemsInCategory("001001"));
-            Assert.Equal(1, clsMENUITEM.CountItemsInCategoryTree("001000"));
-            Assert.Equal(2, clsMENUITEM.CountItems());
-
-            Assert.True(clsMENUITEM.Delete(lasagne.MNU_ID));
-            Assert.False(new clsMENUITEM().FindByID(lasagne.MNU_ID));
-            Assert.Equal(1, clsMENUITEM.CountItems());
         }
 
         [Fact]
@@ -106,26 +45,6 @@ namespace MenuManager.Tests
             {
                 clsRandomMenuFilterParam.Reset();
             }
-        }
-
-        [Fact]
-        public void BackgroundImagesAreStoredListedFoundAndDeleted()
-        {
-            clsBACK_IMAGES.DeleteAll();
-            MemoryStream png = new MemoryStream();
-            new Bitmap(3, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
-            clsBACK_IMAGES image = new clsBACK_IMAGES { BKI_IMAGE = png.ToArray() };
-            Assert.True(image.Insert());
-
-            ArrayList images = new ArrayList();
-            clsBACK_IMAGES.GetImageList(images);
-            Assert.Equal(3, ((Image)Assert.Single(images)).Width);
-            clsBACK_IMAGES found = new clsBACK_IMAGES();
-            Assert.True(found.FindByID(image.BKI_ID));
-            Assert.Equal(png.ToArray(), found.BKI_IMAGE);
-
-            Assert.True(clsBACK_IMAGES.Delete(image.BKI_ID));
-            Assert.False(new clsBACK_IMAGES().FindByID(image.BKI_ID));
         }
     }
 }

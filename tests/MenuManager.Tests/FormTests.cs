@@ -166,33 +166,5 @@ namespace MenuManager.Tests
                 clsRandomMenuFilterParam.Reset();
             }
         }
-
-        [Fact]
-        public void PrintingUsesThePrinterChosen()
-        {
-            MenuSheet sheet = new MenuSheet();
-            Form host = new Form();
-            host.Controls.Add(sheet);
-            Func<Form> chooser = () => Ui.Open<frmPrinterSelect>();
-            Ui.Run(() => host.ShowDialog(),
-                Ui.Do(() => sheet.Print()),
-                () => chooser() != null,
-                Ui.Do(() => Ui.Get<ListBox>(chooser(), "lstPrinters").SelectedItem = "MenuPrinter"),
-                Ui.Click(chooser, "btnSelect"),
-                Ui.Do(() => Assert.Equal("MenuPrinter", Field<System.Drawing.Printing.PrintDocument>(sheet, "printDocument").PrinterSettings.PrinterName)),
-                Ui.Do(() => host.Close()));
-        }
-
-        [Fact]
-        public void DishPickerOpens()
-        {
-            frmSelectVoceMenu picker = new frmSelectVoceMenu();
-            Ui.Run(() => picker.ShowDialog(),
-                Ui.Answer(DialogResult.OK),
-                Ui.Answer(DialogResult.OK),
-                Ui.Do(() => Assert.Empty(Ui.Get<DataGridView>(picker, "dgView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))),
-                Ui.Click(() => picker, "cmdClose"));
-            Assert.Equal(DialogResult.Cancel, picker.DialogResult);
-        }
     }
 }

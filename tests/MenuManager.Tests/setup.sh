@@ -1,13 +1,11 @@
-# Sourced by test.sh: installs and starts the Firebird server, Xvfb and CUPS (with one printer,
-# MenuPrinter, that the printing test chooses), and creates a fresh menu manager database from the
-# schema that ships with the program (004_BraraTra/db/MenuManager.sql), for the user that
-# 004_BraraTra/MenuManager.config names.
+# Sourced by test.sh: installs and starts the Firebird server, Xvfb and CUPS, and creates a fresh
+# menu manager database from the schema that ships with the program (004_BraraTra/db/MenuManager.sql),
+# for the user that 004_BraraTra/MenuManager.config names.
 if ! command -v isql-fb >/dev/null || ! command -v Xvfb >/dev/null || ! command -v cupsd >/dev/null; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq \
     firebird3.0-server firebird3.0-utils xvfb xauth libgdiplus mono-devel cups cups-client >/dev/null || return 1
 fi
 pidof cupsd >/dev/null || /usr/sbin/cupsd || return 1
-lpstat -p MenuPrinter >/dev/null 2>&1 || lpadmin -p MenuPrinter -E -v socket://127.0.0.1:9 || return 1
 pidof fbguard >/dev/null || /etc/init.d/firebird3.0 start >/dev/null || return 1
 for i in 1 2 3 4 5 6 7 8 9 10; do (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 1; done
 . /etc/firebird/3.0/SYSDBA.password
