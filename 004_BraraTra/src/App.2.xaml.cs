@@ -68,7 +68,7 @@ namespace BraraTra
         {
             await NavigationService.NavigateToMainAsync(new VersionUpdatesViewModel(), null, false);
 
-            base.OnStart();
+            base.OnResume();
         }
 
         protected override void OnSleep()

@@ -22,7 +22,7 @@ namespace BraraTra.Views {
         }
 
         /// <summary>
-        /// One item card: the image (tap to zoom; hidden when the venue has no images), the name,
+        /// One item card: the image (tap to zoom; hidden when the venue or the item has none), the name,
         /// description and badges, the sections with their options, and the old and current price.
         /// </summary>
         private Xamarin.Forms.Cell CreateItemCell() {
@@ -33,6 +33,9 @@ namespace BraraTra.Views {
             var image = new Xamarin.Forms.Image { Aspect = Xamarin.Forms.Aspect.AspectFill, WidthRequest = 110, HeightRequest = 110, VerticalOptions = Xamarin.Forms.LayoutOptions.Start,
                 IsVisible = App.SettingsService.CurrentBiz?.HasImgs == true, BackgroundColor = (Xamarin.Forms.Color)GetStaticResource("PlaceholderBg") };
             image.SetBinding(Xamarin.Forms.Image.SourceProperty, new Xamarin.Forms.Binding("ImgUrl"));
+            var noImage = new Xamarin.Forms.DataTrigger(typeof(Xamarin.Forms.Image)) { Binding = new Xamarin.Forms.Binding("ImgUrl", converter: (Xamarin.Forms.IValueConverter)GetStaticResource("IsNullOrEmptyBoolConverter")), Value = "True" };
+            noImage.Setters.Add(new Xamarin.Forms.Setter { Property = Xamarin.Forms.VisualElement.IsVisibleProperty, Value = false });
+            image.Triggers.Add(noImage);
             var imageTap = new Xamarin.Forms.TapGestureRecognizer();
             imageTap.SetBinding(Xamarin.Forms.TapGestureRecognizer.CommandParameterProperty, new Xamarin.Forms.Binding("ImgUrl"));
             imageTap.Tapped += ItemImageTapped;
