@@ -24,8 +24,8 @@ namespace MenuApiServer
 {
     public static class Server
     {
-        /// <summary>Answer ids: 1 is ApiBaseMessage.Success; the others are this server's own.</summary>
-        public const int Failed = 0, Refused = 2;
+        /// <summary>Answer id of a failure (ApiBaseMessage.Success is 1).</summary>
+        public const int Failed = 0;
 
         public static void Main(string[] args) => Create(args).Run();
 
@@ -40,7 +40,6 @@ namespace MenuApiServer
                 File.ReadAllText(Path.Combine(app.Environment.ContentRootPath, settings["DataFile"])),
                 new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
             var tokens = new ConcurrentDictionary<string, DateTime>();
-            var lastServiceCalls = new ConcurrentDictionary<(string, ServiceType), DateTime>();
             var records = new List<Record>();
 
             Venue VenueOf(string guid) => data.Venues.FirstOrDefault(v => v.Tables.Any(t => t.Guid == guid));
@@ -85,8 +84,7 @@ namespace MenuApiServer
             // Versions at or above Latest need nothing, at or above Required an optional update.
             api.MapGet("appVer/{platform}/{version}", (string platform, string version) =>
             {
-                if (!Enum.TryParse(platform, true, out AppPlatforms known) || !Version.TryParse(version, out var current)
-                    || !data.AppVersions.TryGetValue(known.ToString(), out var versions))
+                if (!data.AppVersions.TryGetValue(platform, out var versions) || !Version.TryParse(version, out var current))
                 {
                     return new CdRes<AppUpd> { Id = Failed };
                 }
@@ -113,35 +111,19 @@ namespace MenuApiServer
                     : new CdRes<VenueBiz> { Id = (int)ApiBaseMessage.Success, Data = venue.ForLang(langId) };
             });
 
-            // A second call of the same kind from a table inside ServiceRepeatSeconds is refused.
             api.MapPost("setService", (BizService call) =>
-            {
-                if (call == null || VenueOf(call.Guid) == null || !Enum.IsDefined(call.ServTyp))
-                {
-                    return new CdRes { Id = Failed };
-                }
-                var now = DateTime.Now;
-                var key = (call.Guid, call.ServTyp);
-                if (lastServiceCalls.TryGetValue(key, out var last) && now < last.AddSeconds(settings.GetValue<double>("ServiceRepeatSeconds")))
-                {
-                    app.Logger.LogWarning("{Kind} from table {Table} refused: called at {Last}", call.ServTyp, call.Guid, last);
-                    return new CdRes { Id = Refused };
-                }
-                lastServiceCalls[key] = now;
-                return Record(call.ServTyp.ToString(), call.Guid, call);
-            });
+                call == null || VenueOf(call.Guid) == null ? new CdRes { Id = Failed } : Record(call.ServTyp.ToString(), call.Guid, call));
 
             api.MapGet("getFeeds/{guid}/{langCode}", (string guid, string langCode) =>
                 VenueOf(guid) == null || !data.Feedbacks.TryGetValue(langCode, out var questions)
                     ? new CdRes<List<GetFeedBack>> { Id = Failed }
                     : new CdRes<List<GetFeedBack>> { Id = (int)ApiBaseMessage.Success, Data = questions });
 
-            // Rates run from 1 to 5 stars, each for a question the data file holds.
+            // Each rate is for a question the data file holds.
             api.MapPost("setFeed/{guid}", (string guid, List<SetFeedBack> rates) =>
             {
                 var questionIds = data.Feedbacks.Values.SelectMany(q => q).Select(q => q.Id).ToHashSet();
-                if (VenueOf(guid) == null || rates == null || rates.Count == 0
-                    || rates.Any(r => r.Rate < 1 || r.Rate > 5 || !questionIds.Contains(r.Id)))
+                if (VenueOf(guid) == null || rates == null || rates.Count == 0 || rates.Any(r => !questionIds.Contains(r.Id)))
                 {
                     return new CdRes { Id = Failed };
                 }

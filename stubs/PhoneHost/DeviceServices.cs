@@ -1,6 +1,6 @@
 // Stand-ins for the platform services the phone app looks up with DependencyService: the status
-// bar (no bar here: height 0, the colour set is kept) and the camera permission (through the
-// Xamarin.Essentials stand-in's Permissions, whose camera state the host sets).
+// bar (no bar here: height 0, no colour) and the camera permission (through the Xamarin.Essentials
+// stand-in's Permissions, whose camera state and question the host sets).
 using System.Threading.Tasks;
 using BraraTra.Services.StatusBar;
 using BraraTra.Services.ZXingPermissionService;
@@ -10,11 +10,9 @@ namespace PhoneHost
 {
     public class StatusBar : IStatusBar
     {
-        public string Color { get; private set; }
-
         public double GetHeight() => 0;
 
-        public void SetColor(string hex) => Color = hex;
+        public void SetColor(string hex) { }
     }
 
     public class CameraPermission : IZXingPermissionService

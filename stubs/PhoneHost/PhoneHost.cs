@@ -1,13 +1,14 @@
 // The phone app's host off the phone: sets the platform stand-in, registers the platform services,
 // points the app's REST base address at a server, creates App and starts it on its own main thread,
-// makes the pages it shows appear (as a platform's renderers would) and records them. Tests and
-// Program.cs drive the app through it: the page shown, the page stack, a QR code for the scanner,
-// the answer to an alert.
+// makes the pages it shows appear and go (as a platform's renderers would) and records them. Tests
+// and Program.cs drive the app through it: the page shown and its text, taps and typing, a QR code
+// for the scanner, the answer to an alert or to the system's camera question.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using BraraTra;
 using BraraTra.Services.StatusBar;
@@ -35,12 +36,11 @@ namespace PhoneHost
         public event Action<string> Report;
 
         /// <summary>
-        /// Starts the app against the REST server at restBaseUrl ("http://127.0.0.1:5080/"), keeping
-        /// its preferences in dataFolder, on runtimePlatform ("Android" or "iOS"), with the camera
-        /// allowed or not yet.
+        /// Starts the app on Android against the REST server at restBaseUrl ("http://127.0.0.1:5080/"),
+        /// keeping its preferences in dataFolder, with the camera not yet allowed (as a new install)
+        /// or allowed.
         /// </summary>
-        public static Host Start(string restBaseUrl, string dataFolder, bool cameraAllowed = true,
-            string runtimePlatform = "Android", Action<string> report = null)
+        public static Host Start(string restBaseUrl, string dataFolder, bool cameraAllowed = false, Action<string> report = null)
         {
             var host = new Host();
             host.Report += report;
@@ -49,13 +49,14 @@ namespace PhoneHost
             Xamarin.Essentials.Preferences.FilePath = Path.Combine(dataFolder, "preferences.json");
             Xamarin.Essentials.Permissions.Camera.Device.Status =
                 cameraAllowed ? Xamarin.Essentials.PermissionStatus.Granted : Xamarin.Essentials.PermissionStatus.Unknown;
-            host.mainThread.Invoke(() => host.Launch(restBaseUrl, runtimePlatform, dataFolder));
+            Xamarin.Essentials.Permissions.Camera.Device.Ask = host.AskForTheCamera;
+            host.mainThread.Invoke(() => host.Launch(restBaseUrl, dataFolder));
             return host;
         }
 
-        void Launch(string restBaseUrl, string runtimePlatform, string dataFolder)
+        void Launch(string restBaseUrl, string dataFolder)
         {
-            var platform = new PlatformServices(mainThread, runtimePlatform, dataFolder);
+            var platform = new PlatformServices(mainThread, dataFolder);
             platform.UriOpened += uri => Tell($"open {uri}");
             Device.PlatformServices = platform;
             Device.Info = new ScreenInfo();
@@ -82,10 +83,30 @@ namespace PhoneHost
                 }
             };
             App.PropertyChanging += (s, e) => { if (e.PropertyName == nameof(Application.MainPage)) App.MainPage?.SendDisappearing(); };
-            App.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Application.MainPage)) Show(App.MainPage); };
-            App.ModalPushed += (s, e) => Show(e.Modal);
-            App.ModalPopped += (s, e) => e.Modal.SendDisappearing();
+            App.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Application.MainPage)) NewMainPage(); };
+            App.ModalPushed += (s, e) => { (Modals.Reverse().Skip(1).FirstOrDefault() ?? App.MainPage).SendDisappearing(); Show(e.Modal); };
+            App.ModalPopped += (s, e) => { e.Modal.SendDisappearing(); if (!closingModals) Show(Modals.LastOrDefault() ?? App.MainPage); };
             App.SendStart();
+        }
+
+        bool closingModals;
+
+        /// <summary>As on Android, a new main page replaces all that was shown, popup (modal) pages included.</summary>
+        void NewMainPage()
+        {
+            closingModals = true;
+            while (Modals.Any()) App.MainPage.Navigation.PopModalAsync(false);
+            closingModals = false;
+            Show(App.MainPage);
+        }
+
+        /// <summary>The system's question when the app asks for the camera; yes or no (AnswerAlert) answers it.</summary>
+        async System.Threading.Tasks.Task<Xamarin.Essentials.PermissionStatus> AskForTheCamera()
+        {
+            var question = new AlertArguments($"Allow {typeof(App).Assembly.GetName().Name} to take pictures and record video?", null, "While using the app", "Don't allow");
+            Tell($"alert {question.Title} [{question.Accept}/{question.Cancel}]");
+            alerts.Add(question);
+            return await question.Result.Task ? Xamarin.Essentials.PermissionStatus.Granted : Xamarin.Essentials.PermissionStatus.Denied;
         }
 
         void BrowserOpened(Uri uri) => Tell($"browser {uri}");
@@ -126,22 +147,15 @@ namespace PhoneHost
 
         public void Run(Action a) => mainThread.Invoke(a);
 
+        IReadOnlyList<Page> Modals => App.MainPage?.Navigation.ModalStack ?? new Page[0];
+
         /// <summary>The page on screen: the top modal page, else the page on top of the main page's current tab or stack.</summary>
-        public Page CurrentPage => Run(() => PageStack().LastOrDefault());
-
-        /// <summary>The pages from the main page up: the current tab's stack, then the modal pages.</summary>
-        public IReadOnlyList<Page> Pages => Run(() => PageStack());
-
-        List<Page> PageStack()
+        public Page CurrentPage => Run(() =>
         {
-            var stack = new List<Page>();
-            var main = App.MainPage;
-            if (main is TabbedPage tabs) main = tabs.CurrentPage;
-            if (main is NavigationPage navigation) stack.AddRange(navigation.Navigation.NavigationStack);
-            else if (main != null) stack.Add(main);
-            stack.AddRange(App.MainPage?.Navigation.ModalStack ?? Enumerable.Empty<Page>());
-            return stack;
-        }
+            var page = Modals.LastOrDefault() ?? App.MainPage;
+            if (page is TabbedPage tabs) page = tabs.CurrentPage;
+            return page is NavigationPage navigation ? navigation.CurrentPage : page;
+        });
 
         /// <summary>Waits until the page on screen is a TPage and returns it.</summary>
         public TPage WaitForPage<TPage>(int timeoutMs = 10000) where TPage : Page
@@ -172,13 +186,144 @@ namespace PhoneHost
         static IEnumerable<Element> Tree(Element element) =>
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
 
-        /// <summary>Waits for the next alert, answers it (accept or cancel) and returns it.</summary>
+        /// <summary>Waits for the next alert (or the system's question), answers it (accept or cancel) and returns it.</summary>
         public AlertArguments AnswerAlert(bool accept, int timeoutMs = 10000)
         {
-            if (!alerts.TryTake(out var alert, timeoutMs)) throw new TimeoutException("Timed out waiting for an alert");
+            if (!alerts.TryTake(out var alert, timeoutMs)) throw new TimeoutException("No alert was shown");
             Run(() => alert.SetResult(accept));
             return alert;
         }
+
+        /// <summary>Waits until the app has done what it was doing (the main thread has been idle a moment).</summary>
+        public void WaitIdle() => mainThread.WaitIdle(200, 5000);
+
+        readonly List<Element> targets = new List<Element>();
+        Page targetsPage;
+
+        /// <summary>
+        /// The page on screen as text, in one walk: the visible texts of its labels, buttons, text
+        /// fields ([text]) and list items (made from their templates, as a renderer would; a list
+        /// row can be tapped, a collection's item through what it holds), the top
+        /// bar and the tabs included, a row's texts on one line, icons by their resource name, the
+        /// address of an image in what can be tapped, and an open alert last. A number [n] stands
+        /// before each thing Tap or Type can reach.
+        /// </summary>
+        public string Screen() => Run(() =>
+        {
+            var page = CurrentPage;
+            targets.Clear();
+            targetsPage = page;
+            var lines = new List<StringBuilder>();
+            if (page != null) Walk(page, null, false, false, lines);
+            if (App.MainPage is TabbedPage tabs && !Modals.Any())
+            {
+                lines.Add(new StringBuilder(string.Concat(tabs.Children.Select(tab =>
+                    $" [{Number(tab)}] {(tab == tabs.CurrentPage ? "*" : "")}{tab.Title}"))));
+            }
+            foreach (var alert in alerts.ToArray())
+            {
+                lines.Add(new StringBuilder($"alert {alert.Title} {alert.Message}" +
+                    (alert.Accept == null ? $" [yes] {alert.Cancel}" : $" [yes] {alert.Accept} [no] {alert.Cancel}")));
+            }
+            return $"page {page?.GetType().Name}\n" + string.Concat(lines.Select(l => l.ToString().Trim()).Where(l => l != "").Select(l => $"  {l}\n"));
+        });
+
+        int Number(Element target)
+        {
+            targets.Add(target);
+            return targets.Count;
+        }
+
+        void Walk(Element element, StringBuilder line, bool inTarget, bool listItem, List<StringBuilder> lines)
+        {
+            if (element is VisualElement visual && !visual.IsVisible) return;
+            bool target = listItem || element is Button || element is InputView
+                || element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
+            inTarget |= target;
+            if (line == null && (target || element is StackLayout { Orientation: StackOrientation.Horizontal }))
+            {
+                lines.Add(line = new StringBuilder());
+            }
+            if (target) line.Append($" [{Number(element)}]");
+            var text = element switch
+            {
+                Label label => label.FormattedText?.ToString() ?? label.Text,
+                Button button => Icon(button.Text),
+                InputView input => $"[{input.Text}]",
+                Image { Source: FontImageSource font } => Icon(font.Glyph),
+                Image image when inTarget => image.Source switch
+                {
+                    UriImageSource uri => $"image {uri.Uri}",
+                    FileImageSource file => $"image {file.File}",
+                    _ => "image"
+                },
+                _ => null
+            };
+            if (!string.IsNullOrEmpty(text))
+            {
+                if (line == null) lines.Add(new StringBuilder(text));
+                else line.Append(' ').Append(text);
+            }
+            if (element is ListView list)
+            {
+                var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                if (list.HeaderElement != null) Walk(list.HeaderElement, line, inTarget, false, lines);
+                for (int i = 0; i < cells.Count; i++) Walk(((ViewCell)cells[i]).View, line, inTarget, true, lines);
+            }
+            else if (element is ItemsView items)
+            {
+                foreach (var item in items.ItemsSource ?? new object[0])
+                {
+                    var content = (View)items.ItemTemplate.CreateContent();
+                    content.BindingContext = item;
+                    Walk(content, line, inTarget, false, lines);
+                }
+            }
+            else
+            {
+                foreach (var child in ((IElementController)element).LogicalChildren) Walk(child, line, inTarget, false, lines);
+            }
+        }
+
+        /// <summary>An icon glyph by the name of the app resource that holds it ("(earth)"); other text as it is.</summary>
+        string Icon(string text) =>
+            text?.Length == 1 && text[0] >= '\uE000' && text[0] <= '\uF8FF'
+                ? $"({App.Resources.FirstOrDefault(r => Equals(r.Value, text)).Key})" : text;
+
+        Element Target(int n)
+        {
+            if (alerts.Count > 0) throw new InvalidOperationException("An alert is open: answer it with yes or no");
+            if (targetsPage != CurrentPage || n < 1 || n > targets.Count) throw new InvalidOperationException($"There is no {n} on the page shown");
+            return targets[n - 1];
+        }
+
+        /// <summary>Taps thing n of the page last shown by Screen: a button, a tab, a list row or what has a tap gesture.</summary>
+        public void Tap(int n) => Run(() =>
+        {
+            switch (Target(n))
+            {
+                case Page tab:
+                    TapTab(((TabbedPage)App.MainPage).Children.IndexOf(tab));
+                    break;
+                case Button button:
+                    button.SendClicked();
+                    break;
+                case View view:
+                    foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) tap.SendTapped(view);
+                    if (view.Parent is ViewCell cell && cell.Parent is ListView list)
+                    {
+                        list.NotifyRowTapped(((ITemplatedItemsView<Cell>)list).TemplatedItems.IndexOf(cell), cell);
+                    }
+                    break;
+            }
+        });
+
+        /// <summary>Types text into text field n of the page last shown by Screen, in place of what it held.</summary>
+        public void Type(int n, string text) => Run(() =>
+        {
+            if (!(Target(n) is InputView input)) throw new InvalidOperationException($"{n} is not a text field");
+            input.Text = text;
+        });
 
         /// <summary>Taps a tab of the main page; tapping the selected one again tells the page so (TabReselcted).</summary>
         public void TapTab(int index) => Run(() =>

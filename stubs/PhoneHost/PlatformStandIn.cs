@@ -20,6 +20,8 @@ namespace PhoneHost
     {
         readonly BlockingCollection<(SendOrPostCallback, object)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
         readonly Thread thread;
+        volatile bool working;
+        DateTime lastWork = DateTime.UtcNow;
 
         public MainThread()
         {
@@ -28,8 +30,11 @@ namespace PhoneHost
                 SetSynchronizationContext(this);
                 foreach (var (callback, state) in queue.GetConsumingEnumerable())
                 {
+                    working = true;
                     try { callback(state); }
                     catch (Exception e) { (Failed ?? (x => Console.Error.WriteLine($"[main thread] {x}")))(e); }
+                    lastWork = DateTime.UtcNow;
+                    working = false;
                 }
             }) { IsBackground = true, Name = "phone main thread" };
             thread.Start();
@@ -60,6 +65,16 @@ namespace PhoneHost
 
         public void Invoke(Action a) => Invoke(() => { a(); return 0; });
 
+        /// <summary>Waits until no work has run for quietMs (at most timeoutMs): the screen has settled.</summary>
+        public void WaitIdle(int quietMs, int timeoutMs)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while (DateTime.UtcNow < end && (working || queue.Count > 0 || DateTime.UtcNow - lastWork < TimeSpan.FromMilliseconds(quietMs)))
+            {
+                Thread.Sleep(20);
+            }
+        }
+
         public void Stop() => queue.CompleteAdding();
     }
 
@@ -69,14 +84,13 @@ namespace PhoneHost
 
         readonly string storeFolder;
 
-        public PlatformServices(MainThread mainThread, string runtimePlatform, string storeFolder)
+        public PlatformServices(MainThread mainThread, string storeFolder)
         {
             this.mainThread = mainThread;
-            RuntimePlatform = runtimePlatform;
             this.storeFolder = storeFolder;
         }
 
-        public string RuntimePlatform { get; }
+        public string RuntimePlatform => Device.Android;
 
         public bool IsInvokeRequired => !mainThread.IsCurrent;
 

@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Essentials off the phone (the served package throws here). Only what the
 // phone app calls: preferences kept in a JSON file, version tracking over them, the network state
-// of this machine, and browser, share, display and camera permission as a host sets or records them.
+// of this machine, a phone's display, and browser, share and camera permission as a host records or
+// answers them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,8 +30,6 @@ namespace Xamarin.Essentials
             File.WriteAllText(FilePath, JsonConvert.SerializeObject(values));
         }
 
-        public static bool ContainsKey(string key) { lock (gate) return Load().ContainsKey(key); }
-
         public static string Get(string key, string defaultValue)
         {
             lock (gate) return Load().TryGetValue(key, out var value) ? value : defaultValue;
@@ -45,8 +44,6 @@ namespace Xamarin.Essentials
         {
             lock (gate) { var values = Load(); if (values.Remove(key)) Save(values); }
         }
-
-        public static void Clear() { lock (gate) Save(new Dictionary<string, string>()); }
     }
 
     /// <summary>Versions this app was launched with, kept in Preferences.</summary>
@@ -129,10 +126,10 @@ namespace Xamarin.Essentials
         public double Density { get; }
     }
 
-    /// <summary>The screen the host says the app runs on (a 360x640 phone unless set).</summary>
+    /// <summary>The screen the app runs on: a 360x640 phone.</summary>
     public static class DeviceDisplay
     {
-        public static DisplayInfo MainDisplayInfo { get; set; } = new DisplayInfo(1080, 1920, 3);
+        public static DisplayInfo MainDisplayInfo { get; } = new DisplayInfo(1080, 1920, 3);
     }
 
     public enum PermissionStatus { Unknown, Denied, Disabled, Granted, Restricted }
@@ -143,8 +140,8 @@ namespace Xamarin.Essentials
         {
             public PermissionStatus Status { get; set; }
 
-            /// <summary>What the user answers when asked (the host sets it).</summary>
-            public PermissionStatus Answer { get; set; } = PermissionStatus.Granted;
+            /// <summary>Asks the user and gives the answer (the host sets it); without it the status stays.</summary>
+            public Func<Task<PermissionStatus>> Ask { get; set; }
         }
 
         /// <summary>The camera; its state is the host's, so it lives in one instance.</summary>
@@ -156,14 +153,14 @@ namespace Xamarin.Essentials
         public static Task<PermissionStatus> CheckStatusAsync<T>() where T : BasePermission, new() =>
             Task.FromResult(Get<T>().Status);
 
-        public static Task<PermissionStatus> RequestAsync<T>() where T : BasePermission, new()
+        public static async Task<PermissionStatus> RequestAsync<T>() where T : BasePermission, new()
         {
             var permission = Get<T>();
-            if (permission.Status != PermissionStatus.Granted)
+            if (permission.Status != PermissionStatus.Granted && permission.Ask != null)
             {
-                permission.Status = permission.Answer;
+                permission.Status = await permission.Ask();
             }
-            return Task.FromResult(permission.Status);
+            return permission.Status;
         }
 
         static BasePermission Get<T>() where T : BasePermission, new() =>

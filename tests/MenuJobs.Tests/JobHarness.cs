@@ -7,6 +7,7 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using BraraTra.ViewModels;
 using BraraTra.Views;
 using MenuApiServer;
@@ -73,6 +74,15 @@ namespace MenuJobs.Tests
         protected void WaitForReport(string line) => WaitUntil(() => { lock (reports) return reports.Contains(line); }, line);
 
         protected static TViewModel Vm<TViewModel>(Page page) => (TViewModel)page.BindingContext;
+
+        /// <summary>Taps what the page on screen shows with that text after its number, as a user would.</summary>
+        protected void TapOn(string text)
+        {
+            var screen = host.Screen();
+            var number = Regex.Match(screen, @"\[(\d+)\] \*?" + Regex.Escape(text));
+            Assert.True(number.Success, $"No {text} on the page:\n{screen}");
+            host.Tap(int.Parse(number.Groups[1].Value));
+        }
 
         /// <summary>Waits until the page on screen shows a view model of that type other than the one given.</summary>
         protected TViewModel WaitForNext<TViewModel>(object current) where TViewModel : class

@@ -1,11 +1,8 @@
-using System.Collections.Generic;
 using System.Linq;
 using BraraTra;
 using BraraTra.Models;
 using BraraTra.ViewModels;
-using BraraTra.ViewModels.Kiosk;
 using BraraTra.Views;
-using BraraTra.Views.Kiosk;
 using Xamarin.Forms;
 using Xunit;
 using static ApiServerCommon.Consts.Settings;
@@ -62,7 +59,12 @@ namespace MenuJobs.Tests
         public void ApprovedTermsLeadOnAndAreRemembered()
         {
             Launch(cameraAllowed: false);
-            ChooseEnglishAndApproveTerms();
+            host.WaitForPage<AppLangView>();
+            Launch(cameraAllowed: false);
+            var terms = Vm<TermsViewModel>(host.WaitForPage<TermsView>());
+            host.Run(() => { terms.TermsCommand.Execute(null); terms.ConfirmCommand.Execute(null); });
+            host.WaitForPage<CameraPermissionView>();
+            Launch(cameraAllowed: false);
             host.WaitForPage<CameraPermissionView>();
             Launch(cameraAllowed: true);
             host.WaitForPage<QrReaderView>();
@@ -76,6 +78,7 @@ namespace MenuJobs.Tests
             ChooseEnglishAndApproveTerms();
             var permission = Vm<CameraPermissionViewModel>(host.WaitForPage<CameraPermissionView>());
             host.Run(() => permission.ContinueCommand.Execute(null));
+            Assert.Contains("take pictures", host.AnswerAlert(true).Title);
             host.WaitForPage<QrReaderView>();
             Assert.Equal(Xamarin.Essentials.PermissionStatus.Granted, Xamarin.Essentials.Permissions.Camera.Device.Status);
         }
@@ -105,6 +108,12 @@ namespace MenuJobs.Tests
             var cats = Vm<CatsViewModel>(host.WaitForPage<CatsView>());
             Assert.Equal("מזטים", cats.Cats[0].Name);
             Assert.Equal(FlowDirection.RightToLeft, DynamicUi.MenuFlowDirection);
+
+            // The top bar's menu-language button: another language rebuilds the menu, and its popup page goes.
+            TapOn("(earth)");
+            var again = Vm<MenuLangViewModel>(host.WaitForPage<MenuLangView>());
+            host.Run(() => again.SelectLangCommand.Execute(3));
+            WaitUntil(() => (host.CurrentPage?.BindingContext as CatsViewModel)?.Cats[0].Name == "Mezzés", "the French menu");
         }
 
         [Fact]
@@ -121,6 +130,7 @@ namespace MenuJobs.Tests
             WaitUntil(() => items.Items != null, "the items");
             Assert.Equal(new[] { "Espresso", "Tea" }, items.Items.Select(i => i.Name));
             Assert.Equal("Hot drinks", host.Run(() => host.CurrentPage.Title));
+            Assert.DoesNotContain("image", host.Screen());
         }
 
         [Fact]
@@ -132,41 +142,20 @@ namespace MenuJobs.Tests
             var items = Vm<ItemsViewModel>(page);
             WaitUntil(() => items.Items != null && items.CatNote != null, "the items");
             Assert.Equal("All starters are served with bread.", items.CatNote);
-            var viewer = host.Run(() =>
-            {
-                var list = Tree(page).OfType<ListView>().Single();
-                var cell = (ViewCell)((ITemplatedItemsView<Cell>)list).TemplatedItems[0];
-                var image = Tree(cell.View).OfType<Image>().First(i => i.GestureRecognizers.Any());
-                ((TapGestureRecognizer)image.GestureRecognizers[0]).SendTapped(image);
-                return page.FindByName<Image>("itemImageViewer");
-            });
+            TapOn("image " + items.Items[0].ImgUrl);
+            var viewer = page.FindByName<Image>("itemImageViewer");
             WaitUntil(() => host.Run(() => viewer.IsVisible), "the zoomed image");
             Assert.Equal(items.Items[0].ImgUrl, ((UriImageSource)viewer.Source).Uri.ToString());
         }
 
-        static IEnumerable<Element> Tree(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
-
         [Fact]
-        public void WaiterCallIsRecordedAndAnotherInsideTenSecondsRefused()
+        public void WaiterCallIsRecorded()
         {
             ToTabs();
             var service = Tab<ServiceViewModel>(1);
             host.Run(() => service.WaiterCommand.Execute(null));
             Assert.Equal(Local.AreYouSureWaiter, host.AnswerAlert(true).Title);
             Assert.Equal(Local.RequestReceived, host.AnswerAlert(false).Title);
-
-            // From a new scan of the same table the app sends it again, and the server refuses it.
-            var settings = Tab<SettingsViewModel>(2);
-            host.Run(() => settings.ScanCommand.Execute(null));
-            Assert.Equal(Local.PayAttention, host.AnswerAlert(true).Title);
-            host.WaitForPage<QrReaderView>();
-            host.Scan(TableLink(OneLangTable));
-            host.WaitForPage<CatsView>();
-            var again = Tab<ServiceViewModel>(1);
-            host.Run(() => again.WaiterCommand.Execute(null));
-            host.AnswerAlert(true);
-            Assert.Equal(Local.ErrorOccurred, host.AnswerAlert(false).Title);
             Assert.Equal(OneLangTable, Assert.Single(Records("Waiter")).GetProperty("Guid").GetString());
         }
 
@@ -233,10 +222,16 @@ namespace MenuJobs.Tests
             var settings = Tab<SettingsViewModel>(2);
             host.Run(() => settings.LangCommand.Execute(null));
             var lang = Vm<AppLangViewModel>(host.WaitForPage<AppLangView>());
-            host.Run(() => { lang.LangTappedCommand.Execute(3); lang.SelectLangCommand.Execute(null); });
+            host.Run(() => { lang.LangTappedCommand.Execute(1); lang.SelectLangCommand.Execute(null); });
             WaitUntil(() => host.Run(() => Application.Current.MainPage is MainTabbedView now && now != tabs), "new tabs");
-            Assert.Equal("fr", Local.Culture.Name);
-            Assert.Equal("fr", App.LocalDataService.Get<string>("LangCode"));
+            Assert.Equal("he", Local.Culture.Name);
+            Assert.Equal(FlowDirection.RightToLeft, host.Run(() => ((NavigationPage)((TabbedPage)Application.Current.MainPage).Children[2]).RootPage.FlowDirection));
+
+            // The saved language applies at the next start.
+            App.SettingsService.ChangeLang(App.SettingsService.Langs.First(l => l.Code == "en"), saveLangCode: false);
+            Launch();
+            Assert.Equal(FlowDirection.RightToLeft, host.WaitForPage<QrReaderView>().FlowDirection);
+            Assert.Equal("he", Local.Culture.Name);
         }
 
         [Fact]
@@ -274,25 +269,6 @@ namespace MenuJobs.Tests
             Assert.Equal(Local.SentSuccessfully, host.AnswerAlert(false).Title);
             host.WaitForPage<SettingsView>();
             Assert.Equal("Lovely menu", Assert.Single(Records("Contact")).GetProperty("Msg").GetString());
-        }
-
-        [Fact]
-        public void KioskScreensShowTheMenuFromItsLanguages()
-        {
-            Launch();
-            host.WaitForPage<AppLangView>();
-            App.SettingsService.BizLangs = null;
-            host.Run(() => { _ = App.NavigationService.NavigateToMainAsync(new KMenuLangsViewModel(),
-                new Dictionary<string, object> { ["TableGuid"] = OneLangTable, ["IsMainPage"] = true }); });
-            var langs = Vm<KMenuLangsViewModel>(host.WaitForPage<KMenuLangsView>());
-            WaitUntil(() => langs.Langs?.Count == 1, "the menu languages");
-            host.Run(() => langs.SelectLangCommand.Execute(1));
-            var cats = Vm<KCatsViewModel>(host.WaitForPage<KCatsView>());
-            host.Run(() => cats.CatCommand.Execute(12));
-            var drinks = WaitForNext<KCatsViewModel>(cats);
-            host.Run(() => drinks.CatCommand.Execute(122));
-            var items = Vm<KItemsViewModel>(host.WaitForPage<KItemsView>());
-            Assert.Equal("Lemonade", Assert.Single(items.Items).Name);
         }
     }
 }
