@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using BraraTra;
 using BraraTra.Services.StatusBar;
 using BraraTra.Services.ZXingPermissionService;
@@ -101,7 +102,7 @@ namespace PhoneHost
         }
 
         /// <summary>The system's question when the app asks for the camera; yes or no (AnswerAlert) answers it.</summary>
-        async System.Threading.Tasks.Task<Xamarin.Essentials.PermissionStatus> AskForTheCamera()
+        async Task<Xamarin.Essentials.PermissionStatus> AskForTheCamera()
         {
             var question = new AlertArguments($"Allow {typeof(App).Assembly.GetName().Name} to take pictures and record video?", null, "While using the app", "Don't allow");
             Tell($"alert {question.Title} [{question.Accept}/{question.Cancel}]");
