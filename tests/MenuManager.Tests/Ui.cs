@@ -13,7 +13,9 @@ namespace MenuManager.Tests
         {
             Exception failure = null;
             int index = 0;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
+            // A random draw that no menu meets makes 5000 tries, each with a DoEvents that under Mono
+            // may wait its minimum timer slice (15 ms): over a minute.
+            DateTime deadline = DateTime.Now.AddSeconds(300);
             Action schedule = null;
             schedule = delegate
             {
