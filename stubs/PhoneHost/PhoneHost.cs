@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using BraraTra;
@@ -226,7 +227,8 @@ namespace PhoneHost
                 lines.Add(new StringBuilder($"alert {alert.Title} {alert.Message}" +
                     (alert.Accept == null ? $" [yes] {alert.Cancel}" : $" [yes] {alert.Accept} [no] {alert.Cancel}")));
             }
-            return $"page {page?.GetType().Name}\n" + string.Concat(lines.Select(l => l.ToString().Trim()).Where(l => l != "").Select(l => $"  {l}\n"));
+            var direction = page?.FlowDirection == FlowDirection.RightToLeft ? " right to left" : "";
+            return $"page {page?.GetType().Name}{direction}\n" + string.Concat(lines.Select(l => l.ToString().Trim()).Where(l => l != "").Select(l => $"  {l}\n"));
         });
 
         int Number(Element target)
@@ -251,6 +253,8 @@ namespace PhoneHost
                 Label label => label.FormattedText?.ToString() ?? label.Text,
                 Button button => Icon(button.Text),
                 InputView input => $"[{input.Text}]",
+                WebView { Source: HtmlWebViewSource html } => Regex.Replace(Regex.Replace(html.Html ?? "", "<[^>]*>", " "), @"\s+", " "),
+                Frame { Content: null, Parent: Frame } => "(o)",
                 Image { Source: FontImageSource font } => Icon(font.Glyph),
                 Image image when inTarget => image.Source switch
                 {

@@ -226,6 +226,7 @@ namespace MenuJobs.Tests
             WaitUntil(() => host.Run(() => Application.Current.MainPage is MainTabbedView now && now != tabs), "new tabs");
             Assert.Equal("he", Local.Culture.Name);
             Assert.Equal(FlowDirection.RightToLeft, host.Run(() => ((NavigationPage)((TabbedPage)Application.Current.MainPage).Children[2]).RootPage.FlowDirection));
+            Assert.Equal("הגדרות", host.Run(() => ((TabbedPage)Application.Current.MainPage).Children[2].Title));
 
             // The saved language applies at the next start.
             App.SettingsService.ChangeLang(App.SettingsService.Langs.First(l => l.Code == "en"), saveLangCode: false);
