@@ -207,8 +207,9 @@ namespace PhoneHost
         /// fields ([text]) and list items (made from their templates, as a renderer would; a list
         /// row can be tapped, a collection's item through what it holds), the top
         /// bar and the tabs included, a row's texts on one line, icons by their resource name, the
-        /// address of an image in what can be tapped, and an open alert last. A number [n] stands
-        /// before each thing Tap or Type can reach.
+        /// address of an image in what can be tapped, a web view's HTML text without its tags, the
+        /// picked language's dot as (o), and an open alert last; "right to left" on the page line
+        /// under that direction. A number [n] stands before each thing Tap or Type can reach.
         /// </summary>
         public string Screen() => Run(() =>
         {
@@ -253,7 +254,7 @@ namespace PhoneHost
                 Label label => label.FormattedText?.ToString() ?? label.Text,
                 Button button => Icon(button.Text),
                 InputView input => $"[{input.Text}]",
-                WebView { Source: HtmlWebViewSource html } => Regex.Replace(Regex.Replace(html.Html ?? "", "<[^>]*>", " "), @"\s+", " "),
+                WebView { Source: HtmlWebViewSource html } => Regex.Replace(Regex.Replace(html.Html, "<[^>]*>", " "), @"\s+", " "),
                 Frame { Content: null, Parent: Frame } => "(o)",
                 Image { Source: FontImageSource font } => Icon(font.Glyph),
                 Image image when inTarget => image.Source switch
