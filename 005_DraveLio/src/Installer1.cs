@@ -43,9 +43,9 @@ public class Installer1 : Installer
         {
             var withBlock = My.MyProject.Computer.FileSystem;
             if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
             if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
         Interaction.Shell(this.ProgramFilePath, AppWinStyle.Hide, true, -1);
@@ -110,11 +110,11 @@ public class Installer1 : Installer
         {
             var withBlock = My.MyProject.Computer.FileSystem;
             // The /STOP argument is part of the string passed to Shell, which splits the path from
-            // its arguments; quoting is absent so the paths contain spaces.
+            // its arguments; the path is quoted because it contains spaces.
             if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
             if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
         // Shell waits without time limit (-1) for the program to exit, so setup blocks until the
@@ -256,8 +256,9 @@ public class Installer1 : Installer
         this.SMBiosRawDecDataString = "";
         try
         {
-            var col2 = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSmBios_RawSMBiosTables");
-            foreach (ManagementObject mo2 in col2.Get())
+            using var col2 = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSmBios_RawSMBiosTables");
+            using var tables = col2.Get();
+            foreach (ManagementObject mo2 in tables)
             {
                 if (mo2["SMBiosData"] is null)
                 {
@@ -429,9 +430,9 @@ public class Installer1 : Installer
         {
             var withBlock = My.MyProject.Computer.FileSystem;
             if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
             if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
-                this.ProgramFilePath = @"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe /STOP";
+                this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
         if (Operators.CompareString(this.ProgramFilePath, "", false) != 0)

@@ -32,7 +32,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly ManagementObject[] objects;
 
@@ -61,6 +61,8 @@ namespace System.Management
         }
 
         public IEnumerator GetEnumerator() => objects.GetEnumerator();
+
+        public void Dispose() { }
     }
 
     public class ManagementClass
@@ -72,7 +74,7 @@ namespace System.Management
         public ManagementObjectCollection GetInstances() => new ManagementObjectCollection(path);
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         readonly string query;
 
@@ -86,5 +88,7 @@ namespace System.Management
             if (from < 0) throw new ManagementException("Invalid query: " + query);
             return new ManagementObjectCollection(query.Substring(from + 6).Trim());
         }
+
+        public void Dispose() { }
     }
 }
