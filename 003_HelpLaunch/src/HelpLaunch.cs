@@ -28,6 +28,9 @@ namespace HelpLaunch
             string CurrentElementNameStr = default;
             string ElseCaseExecutableFilePath = default;
             var XMLFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\ExecLang.xml";
+            // Without the language file there is no help to open: the program exits without a message.
+            if (!File.Exists(XMLFileName))
+                return;
             var LocalFileReadEOFMark = new FileStream(XMLFileName, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read);
             XmlReader reader = XmlReader.Create(LocalFileReadEOFMark);
             LogString = "";
@@ -67,8 +70,9 @@ namespace HelpLaunch
                                 // The directory is joined to the element text with no separator
                                 // added, so each text value in ExecLang.xml must start with a
                                 // backslash. For example, "C:\App" plus "\Help\de-DE.chm" gives
-                                // "C:\Windows\hh.exe C:\App\Help\de-DE.chm".
-                                ExecutableFilePath = "C:\\Windows\\hh.exe " + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value;
+                                // C:\Windows\hh.exe "C:\App\Help\de-DE.chm", quoted as the folder may
+                                // hold spaces.
+                                ExecutableFilePath = "C:\\Windows\\hh.exe \"" + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
                                 LogString = LogString + "ExecutableFilePath=" + ExecutableFilePath + "\r\n";
                                 IFLanguageNameFound = true;
                             }
@@ -82,7 +86,7 @@ namespace HelpLaunch
                                 LogString = LogString + "XmlNodeType.Text: reader.Value=" + reader.Value + "\r\n";
 
 
-                                ElseCaseExecutableFilePath = "C:\\Windows\\hh.exe " + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value;
+                                ElseCaseExecutableFilePath = "C:\\Windows\\hh.exe \"" + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
                                 LogString = LogString + "ElseCaseExecutableFilePath=" + ElseCaseExecutableFilePath + "\r\n";
                             }
 

@@ -10,11 +10,11 @@ namespace HelpLaunch.Tests
     {
         static readonly string here = Path.GetDirectoryName(typeof(HelpLaunchTests).Assembly.Location);
 
-        // Runs HelpLaunch.exe the way README's start command does, and returns what the viewer
-        // stand-in was asked to open.
-        static string Open(string lang)
+        // Runs HelpLaunch.exe the way README's start command does, from a new folder whose name
+        // starts with folder, and returns what the viewer stand-in was asked to open.
+        static string Open(string lang, string folder = "")
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), folder + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "C:", "Windows"));
             foreach (var name in new[] { "HelpLaunch.exe", "ExecLang.xml" })
                 File.Copy(Path.Combine(here, name), Path.Combine(dir, name));
@@ -36,6 +36,7 @@ namespace HelpLaunch.Tests
         public void OpensTheHelpOfTheUsersCulture()
         {
             Assert.Equal(@"<dir>\Help\de-DE.chm", Open("de_DE.UTF-8"));
+            Assert.Equal(@"<dir>\Help\de-DE.chm", Open("de_DE.UTF-8", "Help Launch "));
         }
 
         [Fact]
