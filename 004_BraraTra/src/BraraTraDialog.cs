@@ -80,6 +80,15 @@ namespace BraraTra
 
 			DisplayDialogHideTimer = new System.Windows.Forms.Timer();
 			DisplayWindowFocusTimer = new System.Windows.Forms.Timer();
+			// Each timer gets its Tick handler once here; the fades only start and stop them.
+			DisplayDialogHideTimer.Tick += delegate
+			{
+				TickEventHandler();
+			};
+			DisplayWindowFocusTimer.Tick += delegate
+			{
+				DisplayWindowFocusTimerEventHandler();
+			};
 
 			// These are the Win32 values for SetWindowPos insert-after handles, SWP_ flags and the
 			// extended-style index. The flags are boxed as object, so they must be unboxed to an
@@ -165,10 +174,6 @@ namespace BraraTra
 			// The 600 ms delay lets the 500 ms fade finish before focus is taken.
 			DisplayWindowFocusTimer.Interval = 600;
 			DisplayWindowFocusTimer.Start();
-			DisplayWindowFocusTimer.Tick += delegate
-			{
-				DisplayWindowFocusTimerEventHandler();
-			};
 		}
 
 		public void DisplayWindowFocusTimerEventHandler()
@@ -224,10 +229,6 @@ namespace BraraTra
 			// once it is fully transparent.
 			DisplayDialogHideTimer.Start();
 			DisplayDialogHideTimer.Interval = 500;
-			DisplayDialogHideTimer.Tick += delegate
-			{
-				TickEventHandler();
-            };
         }
 
 		public void TickEventHandler()
@@ -257,7 +258,7 @@ namespace BraraTra
 
 		public void SMDialogFadeOutStop()
 		{
-			var RemoveFileRead = (RemoveStoryboard)(FindResource(SMDialogFadeOutEffect));
+			RemoveStoryboard RemoveFileRead = new RemoveStoryboard();
 			RemoveFileRead.BeginStoryboardName = SMDialogFadeOutEffect;
 			SMDialogActive = false;
 		}

@@ -138,8 +138,9 @@ namespace BraraTra
                             System.IntPtr intPtr = new global::System.IntPtr();
                             // FindWindow takes both strings by reference as VB-style strings, so
                             // the fields are passed by ref. A match needs both the class and the
-                            // title. If either field is null, that part acts as a wildcard.
-                            intPtr = FindWindow(ref TileAppClassName, ref TileAppName);
+                            // title. If either field is null, that part acts as a wildcard; with both
+                            // null no lookup is made, since any window would match.
+                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
                             if (intPtr != zero)
                             {
                                 // AppActivate looks the window up by title and throws if none
@@ -161,7 +162,7 @@ namespace BraraTra
                         else
                         {
                             System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = FindWindow(ref TileAppClassName, ref TileAppName);
+                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
                             if (intPtr != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
@@ -188,9 +189,9 @@ namespace BraraTra
                 {
                     string sLPCLASSNAME = "MSServiceWindow";
                     string sLPWINDOWNAME = null;
-                    // The argument order is swapped on purpose relative to the tile lookup: the
-                    // window name slot gets null and the class slot gets "MSServiceWindow", so the
-                    // service window is found by class name alone, whatever its title.
+                    // The class slot gets null and the title slot gets "MSServiceWindow": a WPF
+                    // window's class name is WPF's own, so the service window is found by its
+                    // title, as in its own lookups.
                     System.IntPtr intPtr = FindWindow(ref sLPWINDOWNAME, ref sLPCLASSNAME);
                     System.IntPtr wParam = (System.IntPtr)0;
                     System.IntPtr intPtr2 = (System.IntPtr)4;
@@ -215,9 +216,9 @@ namespace BraraTra
     {
             System.IntPtr zero = new global::System.IntPtr();
             // Return launches on key-up instead of key-down, like the mouse path. Key-down only
-            // shows the pressed image. Unlike the mouse path, this does not check MouseDownState,
-            // so a Return pressed elsewhere and released here still launches.
-            if (e.Key == global::System.Windows.Input.Key.Return)
+            // shows the pressed image. Like the mouse path, only a press that began on this tile
+            // launches, and the release clears it.
+            if (e.Key == global::System.Windows.Input.Key.Return && MouseDownState)
             {
                 this.BGImage.Source = this.TileBGImageNormalFile;
 
@@ -229,7 +230,7 @@ namespace BraraTra
                         if (global::Microsoft.VisualBasic.Strings.InStr(TileAppExecuteFilePath.ToUpper(), ".BAT", global::Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                         {
                             System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = FindWindow(ref TileAppClassName, ref TileAppName);
+                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
                             if (intPtr != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
@@ -244,7 +245,7 @@ namespace BraraTra
                         else
                         {
                             System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = FindWindow(ref TileAppClassName, ref TileAppName);
+                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
                             if (intPtr != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
@@ -276,6 +277,7 @@ namespace BraraTra
                     System.Exception ProjectError = oException;
                     global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
+                MouseDownState = false;
             }
         }
 

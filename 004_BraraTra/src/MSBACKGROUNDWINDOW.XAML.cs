@@ -49,9 +49,6 @@ public partial class BackgroundWindow : System.Windows.Window
     // when main background gets focus
     private void MSBackGroundWindow_GotFocus(object sender, RoutedEventArgs e)
     {
-        // This blocks until dismissed, and closing the box hands activation and focus back, which
-        // can raise the fade handlers again.
-        Interaction.MsgBox("gotfocus");
     }
 
     // fading background out when operating braratra child

@@ -41,10 +41,12 @@ namespace BraraTra
         #endregion
 
         /// <summary>
-        /// Hides the display and clears the active flag, so callers can tell it is no longer shown.
+        /// Hides the display, stops the hide timer and clears the active flag, so callers can tell it
+        /// is no longer shown. Callers restart the timer when they show it again.
         /// </summary>
         public void TickEventHandler()
         {
+            DisplayDialogHideTimer.Stop();
             this.Hide();
             this.OSDActiveFlag = false;
         }

@@ -351,7 +351,7 @@ namespace BraraTra
         /// and its length is passed alongside it.
         /// </summary>
         [DllImport("winmm.dll", EntryPoint = "mciSendStringA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
-        private static extern long mciSendString([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpstrCommand, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpstrReturnString, long uReturnLength, long hwndCallback);
+        private static extern int mciSendString([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpstrCommand, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpstrReturnString, int uReturnLength, IntPtr hwndCallback);
         [DllImport("user32", EntryPoint = "SetWindowPos", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
         public static extern long SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, long x, long y, long cx, long cy, long wFlags);
 
@@ -726,7 +726,7 @@ namespace BraraTra
                 {
                     MemoryStream xmlStrm = new MemoryStream();
                     DataSet MySet = new DataSet();
-                    StreamReader reader = new StreamReader(ModuleXmlFileFullPath, true);
+                    using StreamReader reader = new StreamReader(ModuleXmlFileFullPath, true);
 
                     // The file goes through a DataSet and is rewritten without a schema. Then the
                     // in-memory copy is deserialized into the struct, so the element names of the
@@ -1359,6 +1359,8 @@ namespace BraraTra
                                             }
                                         }
                                     }
+
+                                    System.Runtime.InteropServices.Marshal.FreeHGlobal(pData);
                                 }
                             }
                             catch (Exception ex)
@@ -1757,7 +1759,7 @@ namespace BraraTra
                                                             // not checked.
                                                             string cmd = "set cdaudio door open";
                                                             string RetStr = Strings.Space(256);
-                                                            long SetResult = mciSendString(ref cmd, ref RetStr, Strings.Len(RetStr), 0);
+                                                            long SetResult = mciSendString(ref cmd, ref RetStr, Strings.Len(RetStr), IntPtr.Zero);
                                                         }
                                                         catch (System.Exception ex)
                                                         {
@@ -1825,10 +1827,9 @@ namespace BraraTra
 
                                                     if (this.OSVersionXPe)
                                                     {
-                                                        // On the XP path the volume is stepped up by 1
-                                                        // before it is read, and this happens for both 174
-                                                        // and 175.
-                                                        bool Neg95Option = XPUpDownMasterVolume(1);
+                                                        // On the XP path the volume is stepped down by 1
+                                                        // for 174 (and up by 1 for 175) before it is read.
+                                                        bool Neg95Option = XPUpDownMasterVolume(-1);
                                                         int CurVolValue = XPGetMasterVolume();
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
