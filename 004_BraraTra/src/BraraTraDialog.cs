@@ -378,12 +378,15 @@ namespace BraraTra
 		}
 
 		/// <summary>
-		/// Focus is forwarded to the second tile. This throws if StackPanel1 holds fewer than two
-		/// children.
+		/// Focus given to the scroll viewer itself is forwarded to the second tile, when there is
+		/// one. GotFocus also bubbles up from the tiles, and those keep their focus.
 		/// </summary>
 		private void ScrollViewer1_GotFocus(object sender, RoutedEventArgs e)
 		{
-			StackPanel1.Children[1].Focus();
+			if (e.OriginalSource == ScrollViewer1 && StackPanel1.Children.Count > 1)
+			{
+				StackPanel1.Children[1].Focus();
+			}
 		}
 	}
 }
