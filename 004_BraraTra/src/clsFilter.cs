@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace BraraTra
 {
@@ -16,9 +17,20 @@ namespace BraraTra
             MajEqual,
             NotEqual
         }
-        string[] operators = { " {0} LIKE '{1}' ", " {0} = {1} ", " {0} < {1} ", " {0} > {1} ", " {0} <= {1} ", " {0} >= {1} ", " {0} <> {1} " };
+        string[] operators = { " {0} LIKE {1} ", " {0} = {1} ", " {0} < {1} ", " {0} > {1} ", " {0} <= {1} ", " {0} >= {1} ", " {0} <> {1} " };
 
         System.Collections.ArrayList m_paramList = new System.Collections.ArrayList();
+
+        // Text, date and decimal values go into the query as parameters, named after this filter
+        // and their place, so two filters can share one command (see SetParams).
+        System.Collections.ArrayList m_valueList = new System.Collections.ArrayList();
+        static int s_filterCount;
+        string m_valueName = "@FLT" + System.Threading.Interlocked.Increment(ref s_filterCount) + "_";
+
+        string AddValue(object value)
+        {
+            return m_valueName + m_valueList.Add(value);
+        }
 
         public int CountParam
         {
@@ -32,25 +44,21 @@ namespace BraraTra
         {
             if (value.Trim().Length > 0)
             {
-                if (o == Operator.Like)
-                {
-                    value = value.Replace("'", "''");
-                }
                 int index = m_paramList.Add(String.Format(
                     operators[(int)o],
                     field,
-                    value));
+                    AddValue(value)));
             }
         }
 
         public void AddParam(string field, DateTime value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, value));
+            int index = m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
         }
 
         public void AddParam(string field, decimal value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, value));
+            int index = m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
         }
 
         public void AddParam(string field, short value, Operator o)
@@ -66,6 +74,18 @@ namespace BraraTra
         public void ResetParam()
         {
             m_paramList.Clear();
+            m_valueList.Clear();
+        }
+
+        /// <summary>
+        /// Adds the values that the text of getParams names to the command that runs it.
+        /// </summary>
+        public void SetParams(FbCommand command)
+        {
+            for (int i = 0; i < m_valueList.Count; i++)
+            {
+                command.Parameters.AddWithValue(m_valueName + i, m_valueList[i]);
+            }
         }
 
         public string getParams()

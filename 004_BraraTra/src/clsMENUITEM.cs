@@ -503,13 +503,13 @@ namespace BraraTra
             {
                 // An id ending in "01" selects every enabled item whose category shares its first
                 // three characters, so "123001" becomes "123%". Any other id must match the
-                // category exactly, and here MNU_FLG_ENABLED is not tested.
+                // category exactly.
                 sql_params = "MNU_CAT_ID LIKE @CAT_ID AND MNU_FLG_ENABLED=1";
                 cat_value = cat_id.Substring(0,3) + "%";
             }
             else
             {
-                sql_params = "MNU_CAT_ID=@CAT_ID";
+                sql_params = "MNU_CAT_ID=@CAT_ID AND MNU_FLG_ENABLED=1";
                 cat_value = cat_id;
             }
 
@@ -539,13 +539,15 @@ namespace BraraTra
                 sql_param_filter = string.Format(" AND (({0}) OR ({1}))", fltr_A.getParams(), fltr_B.getParams());
             }
 
-            // Only @CAT_ID is a bound parameter. The filter text from clsFilter goes into the SQL
-            // exactly as getParams returns it.
+            // The filter text from clsFilter goes into the SQL as getParams returns it; the values
+            // it names are bound below with @CAT_ID.
             sql = "SELECT * FROM MENUITEM WHERE " + sql_params + sql_param_filter;
 
             FbCommand fbComm = A.cnnBraraTra.GetConnection().CreateCommand();
             fbComm.CommandText = sql;
             fbComm.Parameters.Add("@CAT_ID", FbDbType.VarChar, 6).Value = cat_value;
+            fltr_A.SetParams(fbComm);
+            fltr_B.SetParams(fbComm);
             try
             {
                 FbDataReader dr = fbComm.ExecuteReader();

@@ -1,6 +1,11 @@
+using System;
 using System.Collections;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using BraraTra;
+using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,6 +30,7 @@ namespace MenuManager.Tests
             Dish("Steak", "003002", 900);
             Dish("Water", "003002", 0, drink: 1);
             Dish("Soup", "003005", 200);
+            Assert.True(new clsMENUITEM { MNU_DESCRIZIONE = "Off the menu", MNU_CAT_ID = "003002", MNU_FLG_ENABLED = 0 }.Insert());
             clsRandomMenuFilterParam.Reset();
             try
             {
@@ -43,6 +49,41 @@ namespace MenuManager.Tests
             }
             finally
             {
+                clsRandomMenuFilterParam.Reset();
+            }
+        }
+
+        // A text with an apostrophe, a date, and a price under a culture that writes a decimal comma.
+        [Fact]
+        public void FilterValuesReachTheQueryAsTheyAre()
+        {
+            clsMENUITEM.DeleteAll();
+            Assert.True(new clsMENUITEM { MNU_DESCRIZIONE = "Chef's salad", MNU_CAT_ID = "003002", MNU_PREZZO = 4.50m }.Insert());
+            Assert.True(new clsMENUITEM { MNU_DESCRIZIONE = "Lobster", MNU_CAT_ID = "003002", MNU_PREZZO = 30m }.Insert());
+            clsFilter filter = new clsFilter();
+            filter.AddParam("MNU_DESCRIZIONE", "Chef's salad", clsFilter.Operator.Equal);
+            filter.AddParam("DATE '2026-05-04'", new DateTime(2026, 5, 4), clsFilter.Operator.MajEqual);
+            FbCommand command = A.cnnBraraTra.GetConnection().CreateCommand();
+            command.CommandText = "SELECT COUNT(*) FROM MENUITEM WHERE " + filter.getParams();
+            filter.SetParams(command);
+            Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+            clsRandomMenuFilterParam.PREZZO_MAX = 4.50m;
+            Form host = new Form();
+            ArrayList found = null;
+            try
+            {
+                // A failed query shows a message box, in which the second step runs.
+                Ui.Run(() => host.ShowDialog(),
+                    Ui.Do(() => found = clsMENUITEM.GetListByCategoryAndCriterio(new ArrayList(), "003002", true)),
+                    Ui.Do(() => Assert.Equal(new[] { "Chef's salad" }, found.Cast<clsMENUITEM>().Select(d => d.MNU_DESCRIZIONE))),
+                    Ui.Do(() => host.Close()));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
                 clsRandomMenuFilterParam.Reset();
             }
         }
