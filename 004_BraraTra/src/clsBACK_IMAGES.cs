@@ -113,16 +113,17 @@ namespace BraraTra
             cmdGetRecord.Parameters.Add("@BKI_ID", FbDbType.Integer).Value = id;
             try
             {
-                FbDataReader rdr = cmdGetRecord.ExecuteReader();
-                if (rdr.Read())
+                using (FbDataReader rdr = cmdGetRecord.ExecuteReader())
                 {
-                    this._BKI_ID = Convert.ToInt32(rdr["BKI_ID"]);
-                    // A NULL image makes this cast throw. The error is shown and false is
-                    // returned, with BKI_ID already overwritten.
-                    this._BKI_IMAGE = (byte[])(rdr["BKI_IMAGE"]);
-                    result = true;
+                    if (rdr.Read())
+                    {
+                        this._BKI_ID = Convert.ToInt32(rdr["BKI_ID"]);
+                        // A NULL image makes this cast throw. The reader is closed, the error is
+                        // shown and false is returned, with BKI_ID already overwritten.
+                        this._BKI_IMAGE = (byte[])(rdr["BKI_IMAGE"]);
+                        result = true;
+                    }
                 }
-                rdr.Close();
             }
             catch (Exception ex)
             {

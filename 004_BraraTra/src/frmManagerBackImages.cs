@@ -105,18 +105,20 @@ namespace BraraTra
                 clsGlobal.m_LastPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             }
 
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = clsGlobal.m_Ext;
-            ofd.InitialDirectory = clsGlobal.m_LastPath;
-            ofd.Title = "Seleccione la Imagen (Fondo o Pantalla de Inicio)";
-
-            if (ofd.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                FileInfo Inf = new FileInfo(ofd.FileName);
-                // Remembered so the next file dialog opens in the same folder.
-                clsGlobal.m_LastPath = Inf.DirectoryName;
+                ofd.Filter = clsGlobal.m_Ext;
+                ofd.InitialDirectory = clsGlobal.m_LastPath;
+                ofd.Title = "Seleccione la Imagen (Fondo o Pantalla de Inicio)";
 
-                return ofd.FileName;
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    FileInfo Inf = new FileInfo(ofd.FileName);
+                    // Remembered so the next file dialog opens in the same folder.
+                    clsGlobal.m_LastPath = Inf.DirectoryName;
+
+                    return ofd.FileName;
+                }
             }
             return "";
         }

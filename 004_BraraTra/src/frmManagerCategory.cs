@@ -312,7 +312,6 @@ namespace BraraTra
             string m_ItemID = GetCategoryID();
             if (m_ItemID.Length > 0)
             {
-                m_Changed = true;
                 DoDeleteCategoryAndSubcategory(m_ItemID);
             }
 
@@ -416,7 +415,6 @@ namespace BraraTra
             string m_ItemID = GetSubCategoryID();
             if (m_ItemID.Length > 0)
             {
-                m_Changed = true;
                 DoDeleteCategory(m_ItemID);
             }
 

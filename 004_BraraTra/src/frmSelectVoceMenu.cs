@@ -143,15 +143,14 @@ namespace BraraTra
 
             try
             {
-                FbDataAdapter fbCategory = new FbDataAdapter(strSQL, clsGlobal.m_OrderFBConnection);
+                using (FbDataAdapter fbCategory = new FbDataAdapter(strSQL, clsGlobal.m_OrderFBConnection))
+                {
+                    // Added before Fill so it becomes index 0. Its empty ID makes FillPricesList
+                    // load the unfiltered query.
+                    dsCategory.CATEGORYRow r = dsCategory1.CATEGORY.AddCATEGORYRow("", clsGlobal.R.msgAll, 0, 0);
 
-                // Added before Fill so it becomes index 0. Its empty ID makes FillPricesList load
-                // the unfiltered query.
-                dsCategory.CATEGORYRow r = dsCategory1.CATEGORY.AddCATEGORYRow("", clsGlobal.R.msgAll, 0, 0);
-
-                int n1 = fbCategory.Fill(dsCategory1.CATEGORY);
-
-                fbCategory.Dispose();
+                    int n1 = fbCategory.Fill(dsCategory1.CATEGORY);
+                }
 
             }
             catch (Exception ex)
@@ -207,14 +206,13 @@ namespace BraraTra
 
             try
             {
-                FbDataAdapter fbVoceMenu = new FbDataAdapter(strSQL, clsGlobal.m_OrderFBConnection);
-
-                // Fill adds to the table, so without Clear the rows from the previous category
-                // would stay in the list.
-                dsViewMenuList1.VIEWMENULIST.Clear();
-                int n1 = fbVoceMenu.Fill(dsViewMenuList1.VIEWMENULIST);
-
-                fbVoceMenu.Dispose();
+                using (FbDataAdapter fbVoceMenu = new FbDataAdapter(strSQL, clsGlobal.m_OrderFBConnection))
+                {
+                    // Fill adds to the table, so without Clear the rows from the previous category
+                    // would stay in the list.
+                    dsViewMenuList1.VIEWMENULIST.Clear();
+                    int n1 = fbVoceMenu.Fill(dsViewMenuList1.VIEWMENULIST);
+                }
 
             }
             catch (Exception ex)
