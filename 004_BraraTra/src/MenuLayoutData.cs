@@ -25,6 +25,8 @@ namespace BraraTra
 
         public void ResetList()
         {
+            foreach (MenuListItem item in xMenuList)
+                if (item.xFoto != null) item.xFoto.Dispose();
             xMenuList.Clear();
         }
     }

@@ -460,9 +460,8 @@ namespace BraraTra {
         private void DrawMenu(Graphics g, bool printing) {
             if (this.menuLayoutData != null) {
                 string str = "";
-                // This string is measured for the price column instead of the actual prices. It
-                // holds the currency symbol and spaces, and its width is kept free at the right of
-                // every row.
+                // This string holds the currency symbol and spaces. Each row measures it together
+                // with its own price, and that width is kept free at the right of the row.
                 if (this.showValuta && this.showPrice) {
                     str = str + this.valutaSymbol + " ";
                 }
@@ -596,13 +595,13 @@ namespace BraraTra {
                         height = Math.Max(imageBoxHeight, rowHeight) + this.rowsDistance;
                     }
                     
-                    SizeF priceSize = g.MeasureString(str, this.menuTextFont);
                     int col = 0;
                     int y = this.textRects[col].Y;
 
                     foreach (MenuListItem item in this.menuLayoutData.xMenuList) {
                         int textX = this.textRects[col].X + x;
-                        SizeF textSize = g.MeasureString(item.xText, this.menuTextFont, width);
+                        SizeF priceSize = g.MeasureString(this.showPrice ? str + Miscellanea.Miscellanea.FormattaPrezzo(item.xPrice) : str, this.menuTextFont);
+                        SizeF textSize = g.MeasureString(item.xText, this.menuTextFont, (int)(width - priceSize.Width));
 
                         // The dish name wraps within the column width minus the reserved price
                         // width, so it does not run under the price.
@@ -679,6 +678,7 @@ namespace BraraTra {
                 shadowBrush.Dispose();
                 textBrush.Dispose();
                 subTextBrush.Dispose();
+                format.Dispose();
                 dashPen = null;
                 backBrush = null;
                 shadowBrush = null;
@@ -815,9 +815,11 @@ namespace BraraTra {
                 try {
                     this.printDocument.PrinterSettings.PrinterName = Miravel.gPrinterName;
                     this.printDocument.Print();
-                } catch {
+                } catch (Exception ex) {
+                    MessageBox.Show("Errore stampa : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            select.Dispose();
         }
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {

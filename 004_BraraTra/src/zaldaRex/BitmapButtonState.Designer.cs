@@ -254,6 +254,10 @@ namespace zaldaRex
                 base.OnPaintBackground(pevent);
                 // draw the transparent background
             }
+            else
+            {
+                DrawBackGround(pevent);
+            }
         }
 
         private void DrawBackGround(PaintEventArgs e)
@@ -297,7 +301,10 @@ namespace zaldaRex
             // rectangle for drawing, covering the full area of the control
             RectangleF rcOutTextRect = new RectangleF(0, 0, this.Width, this.Height);
             // drawing of the caption
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), rcOutTextRect, format);
+            Brush textBrush = new SolidBrush(this.ForeColor);
+            e.Graphics.DrawString(this.Text, this.Font, textBrush, rcOutTextRect, format);
+            textBrush.Dispose();
+            format.Dispose();
         }
 
         private void DrawControl(PaintEventArgs e)
@@ -381,14 +388,14 @@ namespace zaldaRex
                     break;
                 case BtnState.MouseOver:
                     // if the mouse was over the control - then use the mouse over image, if any is available
-                    bmp = this.GetCurrentStateImageMouseOver() ;
+                    bmp = this.GetCurrentStateImageMouseOver() ?? bmp;
                     break;
                 case BtnState.Inactive:
                     // in inactive state the normal image is kept
                     break;
                 case BtnState.Pushed:
                     // if the control was pushed - then use the pushed image, if any is available
-                    bmp = this.GetCurrentStateImagePressed();
+                    bmp = this.GetCurrentStateImagePressed() ?? bmp;
                     break;
             }
             return bmp;

@@ -422,8 +422,8 @@ namespace zaldaRex
             }
 
             // Example: wi 93, trc 5, a 16 px icon on the left (ti 26) gives X = 3 + 5 + 26 = 34
-            // and width = 93 - 10 = 83.
-            Rectangle textrect = new Rectangle(3 + trc + ti, 1 + tvrc, wi - (trc << 1) - rti, tempheight);
+            // and width = 93 - 10 - 26 = 57.
+            Rectangle textrect = new Rectangle(3 + trc + ti, 1 + tvrc, wi - (trc << 1) - rti - ti, tempheight);
 
             if (text3d)
             {
@@ -462,6 +462,7 @@ namespace zaldaRex
             // time.
             if (backbrush != null) backbrush.Dispose();
             if (textbrush != null) textbrush.Dispose();
+            stringformat.Dispose();
 
         }
     }

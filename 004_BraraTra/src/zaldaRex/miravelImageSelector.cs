@@ -31,6 +31,7 @@ namespace zaldaRex
                 true);
 
             InitializeComponent();
+            miravelImageSelector_SizeChanged(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
@@ -130,6 +131,7 @@ namespace zaldaRex
             set
             {
                 lstImages = value;
+                indexFirstImage = 0;
                 this.Refresh();
             }
         }
@@ -254,7 +256,7 @@ namespace zaldaRex
 
         private int getImageFromMouse(Point p)
         {
-            if (bckRectangle.Contains(p))
+            if (bckRectangle.Contains(p) && (p.X - bckRectangle.X) / (m_ImageWidth + 4) < worknb)
             {
                 imageHit = (p.X - bckRectangle.X) / (m_ImageWidth + 4);
             }

@@ -129,7 +129,7 @@ namespace zaldaRex
 			// The center color covers 90% of the shape, and it blends to black only in the outer
 			// band.
 			br.FocusScales = new PointF(0.9F, 0.9F);
-			g.FillPath(br, path);
+			g.FillPath(br1, path);
 			br.Dispose();
 
 
@@ -263,6 +263,7 @@ namespace zaldaRex
 			this.Name = "miravelPadControl";
 			this.Size = new System.Drawing.Size(316, 311);
 			this.Load += new System.EventHandler(this.NMeasureControl_Load);
+			this.Resize += new System.EventHandler(this.miravelPadControl_Resize);
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseDown);
 			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseMove);
 			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseUp);
