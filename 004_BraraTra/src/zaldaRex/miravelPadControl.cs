@@ -127,7 +127,7 @@ namespace zaldaRex
             br.CenterColor = Color.DarkGray;
 			br.SurroundColors = new Color[] { Color.Black };
 			// The center color covers 90% of the shape, and it blends to black only in the outer
-			// band.
+			// band. The frame itself is filled with the gradient colours (br1).
 			br.FocusScales = new PointF(0.9F, 0.9F);
 			g.FillPath(br1, path);
 			br.Dispose();
