@@ -73,6 +73,12 @@ namespace MenuJobs.Tests
 
         protected void WaitForReport(string line) => WaitUntil(() => { lock (reports) return reports.Contains(line); }, line);
 
+        protected void AssertNoError()
+        {
+            host.WaitIdle();
+            lock (reports) Assert.DoesNotContain(reports, r => r.StartsWith("error "));
+        }
+
         protected static TViewModel Vm<TViewModel>(Page page) => (TViewModel)page.BindingContext;
 
         /// <summary>Taps what the page on screen shows with that text after its number, as a user would.</summary>

@@ -1,8 +1,12 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using BraraTra;
 using BraraTra.Models;
 using BraraTra.ViewModels;
+using BraraTra.ViewModels.Kiosk;
 using BraraTra.Views;
+using BraraTra.Views.Kiosk;
 using Xamarin.Forms;
 using Xunit;
 using static ApiServerCommon.Consts.Settings;
@@ -149,6 +153,29 @@ namespace MenuJobs.Tests
         }
 
         [Fact]
+        public void KioskItemCardsNameEachItemOnceAfterTheListChanges()
+        {
+            Launch();
+            host.WaitForPage<AppLangView>();
+            App.SettingsService.BizLangs = null;
+            host.Run(() => { _ = App.NavigationService.NavigateToMainAsync(new KMenuLangsViewModel(),
+                new Dictionary<string, object> { ["TableGuid"] = OneLangTable, ["IsMainPage"] = true }); });
+            var langs = Vm<KMenuLangsViewModel>(host.WaitForPage<KMenuLangsView>());
+            WaitUntil(() => langs.Langs?.Count == 1, "the menu languages");
+            host.Run(() => langs.SelectLangCommand.Execute(1));
+            var cats = Vm<KCatsViewModel>(host.WaitForPage<KCatsView>());
+            host.Run(() => cats.CatCommand.Execute(11));
+            var items = Vm<KItemsViewModel>(host.WaitForPage<KItemsView>());
+            WaitUntil(() => items.Items != null, "the items");
+            AssertNoError();
+            Assert.Contains("1.Fish soup\n  Catch of the day, saffron\n  Size\n  Cup €4.5", host.Screen());
+
+            // The list set again (a reload) replaces the cards.
+            host.Run(() => items.Items = new ObservableCollection<AppMenuItem>(items.Items));
+            Assert.Single(host.Screen().Split('\n'), l => l.Contains("Fish soup"));
+        }
+
+        [Fact]
         public void WaiterCallIsRecorded()
         {
             ToTabs();
@@ -187,6 +214,8 @@ namespace MenuJobs.Tests
             var review = Vm<ReviewViewModel>(host.WaitForPage<ReviewView>());
             host.Run(() => review.ReviewCommand.Execute(review.ReviewProviders[0].Url));
             WaitForReport("browser https://reviews.example/harbour-kitchen");
+            host.Run(() => review.ReviewCommand.Execute("reviews.example/harbour-kitchen"));
+            AssertNoError();
             Assert.Single(Records("Bill"));
             Assert.Equal(4.5, Assert.Single(Records("Feedback")).GetProperty("Average").GetDouble());
         }

@@ -36,9 +36,9 @@ namespace BraraTra.ViewModels
         }
         async void ReviewAsync(string uriString)
         {
-            // The command parameter must be an absolute URI string; otherwise the Uri constructor
-            // throws.
-            await Browser.OpenAsync(new Uri(uriString));
+            // A link that is not an absolute URI string opens nothing.
+            if (Uri.TryCreate(uriString, UriKind.Absolute, out var uri))
+                await Browser.OpenAsync(uri);
         }
 
         async void PopAsync()

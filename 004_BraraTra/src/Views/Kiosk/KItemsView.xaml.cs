@@ -109,8 +109,10 @@ namespace BraraTra.Views.Kiosk
                 container.Children.Add(itemFrame);
             }
 
-            // The new list is appended to scrollViewContent, so the category banner declared in
-            // XAML stays the first child. Earlier containers are not removed here.
+            // The new list takes the place of the earlier one after the category banner declared
+            // in XAML, which stays the first child.
+            if (scrollViewContent.Children.Count > 1)
+                scrollViewContent.Children.RemoveAt(1);
             scrollViewContent.Children.Add(container);
         }
 
@@ -197,8 +199,8 @@ namespace BraraTra.Views.Kiosk
             var image = new Image();
 
             // With no ImgUrl, a 90-wide placeholder is centred in the 110 box and the
-            // PlaceholderBg colour shows around it. The Uri constructor throws UriFormatException
-            // unless the string is an absolute URI.
+            // PlaceholderBg colour shows around it. An address that is not an absolute URI loads as
+            // a file, as a bound ImgUrl does on the other pages.
             if (string.IsNullOrEmpty(item.ImgUrl))
             {
                 image.WidthRequest = 90;
@@ -213,7 +215,7 @@ namespace BraraTra.Views.Kiosk
                 image.VerticalOptions = LayoutOptions.FillAndExpand;
                 image.HorizontalOptions = LayoutOptions.Fill;
 
-                image.Source = new Uri(item.ImgUrl);
+                image.Source = item.ImgUrl;
             }
 
             itemGridImage.Children.Add(image);
@@ -437,7 +439,7 @@ namespace BraraTra.Views.Kiosk
                 Aspect = Aspect.AspectFit,
                 WidthRequest = 14,
                 HeightRequest = 14,
-                Source = new Uri(badge.ImgUrl)
+                Source = badge.ImgUrl
             };
 
             badgeContainer.Content = badgeImg;
