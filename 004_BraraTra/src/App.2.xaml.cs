@@ -13,7 +13,7 @@ using BraraTra.Models;
 
 namespace BraraTra
 {
-    public partial class App : Application
+    public partial class App : Xamarin.Forms.Application
     {
         #region Public attributes
 

@@ -22,12 +22,5 @@ namespace BraraTra.Views
                 return Language.Instance.StringProvider;
             }
         }
-
-        public FeedbackView()
-        {
-            // Builds the compiled XAML layout; the page's controls are only available after this
-            // call.
-            InitializeComponent();
-        }
     }
 }

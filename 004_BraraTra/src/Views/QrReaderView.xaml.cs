@@ -47,7 +47,7 @@ namespace BraraTra.Views
         {
             base.OnAppearing();
             // Created only once, on first appearance, and only when the binding context is a
-            // QrReaderViewModel; later appearances reuse the same scanner.
+            // QrReaderViewModel; later appearances reuse the same scanner and start it again.
             if (scannerView == null)
             {
                 if (BindingContext is QrReaderViewModel viewModel)
@@ -55,6 +55,20 @@ namespace BraraTra.Views
                     LoadScannerView(viewModel);
                 }
             }
+            else
+            {
+                scannerView.IsScanning = true;
+            }
+        }
+
+        /// <summary>
+        /// Stops the camera while the page is not shown.
+        /// </summary>
+        protected override void OnDisappearing()
+        {
+            if (scannerView != null)
+                scannerView.IsScanning = false;
+            base.OnDisappearing();
         }
 
         private void LoadScannerView(QrReaderViewModel viewModel)

@@ -127,6 +127,8 @@ namespace BraraTra.Services.Settings
         /// </summary>
         public void ChangeMenuLang(MenuLang menuLang)
         {
+            if (CurrentMenuLang != null)
+                CurrentMenuLang.IsSelected = false;
             CurrentMenuLang = menuLang;
             CurrentMenuLang.IsSelected = true;
 

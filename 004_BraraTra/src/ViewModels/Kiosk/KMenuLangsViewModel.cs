@@ -102,9 +102,17 @@ namespace BraraTra.ViewModels.Kiosk
                 }
                 catch
                 {
-                    // On a failed request the list stays empty and only busy is cleared. No alert
-                    // is shown here.
+                    // On a failed request the list stays empty; busy is cleared and an alert tells
+                    // why, as on a failed pick.
                     IsBusy = false;
+                    if (Connectivity.NetworkAccess == NetworkAccess.None)
+                    {
+                        await App.NavigationService.DisplayAlert(Local.NetworkError, Local.CheckConnection, Local.Confirm);
+                    }
+                    else
+                    {
+                        await App.NavigationService.DisplayAlert(Local.ErrorOccurred, "", Local.Confirm);
+                    }
                 }
             }
         }
