@@ -521,8 +521,9 @@ namespace BraraTra
         }
 
         /// <summary>
-        /// A subcategory needs a selected main category as its parent. After a successful add, the
-        /// category list is reloaded, which moves the selection back to the first category.
+        /// Renames the selected main category (the rename button and a double-click on a main
+        /// category). After a successful edit, the category list is reloaded, which moves the
+        /// selection back to the first category.
         /// </summary>
         void NewSubItem()
         {
