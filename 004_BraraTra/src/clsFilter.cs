@@ -25,7 +25,7 @@ namespace BraraTra
         // and their place, so two filters can share one command (see SetParams).
         System.Collections.ArrayList m_valueList = new System.Collections.ArrayList();
         static int s_filterCount;
-        string m_valueName = "@FLT" + System.Threading.Interlocked.Increment(ref s_filterCount) + "_";
+        string m_valueName = "@FLT" + (++s_filterCount) + "_";
 
         string AddValue(object value)
         {

@@ -17,11 +17,6 @@ namespace MenuManager.Tests
             return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static Bitmap Paint(Control control, int width, int height)
         {
             Bitmap bitmap = new Bitmap(width, height);
@@ -60,8 +55,8 @@ namespace MenuManager.Tests
             miravelImageSelector selector = new miravelImageSelector { Size = new Size(602, 90) };
             Image[] images = { Filled(Color.Red), Filled(Color.Red), Filled(Color.Red), Filled(Color.Red), Filled(Color.Red) };
             selector.ImagesList = new ArrayList(images);
-            Rectangle strip = Field<Rectangle>(selector, "bckRectangle");
-            int shown = Field<int>(selector, "worknb"), step = selector.m_ImageWidth + 4;
+            Rectangle strip = Ui.Field<Rectangle>(selector, "bckRectangle");
+            int shown = Ui.Field<int>(selector, "worknb"), step = selector.m_ImageWidth + 4;
             Assert.True(shown < images.Length && strip.Width > shown * step + 2);
 
             // The middle of the last thumbnail shown selects it; the strip's empty end selects nothing.

@@ -12,14 +12,9 @@ namespace MenuManager.Tests
 {
     public class FormTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static FrameDialog[] Frames(frmMain main)
         {
-            return Field<FrameDialog[]>(main, "m_Frames");
+            return Ui.Field<FrameDialog[]>(main, "m_Frames");
         }
 
         [Fact]
@@ -59,7 +54,7 @@ namespace MenuManager.Tests
                 Ui.Do(() => Assert.Equal(new object[] { "Rosse classiche" }, list("lstSubCategory").Items.Cast<object>())),
                 Ui.Click(manager, "cmdClose"),
                 // The menu frame heard of the change: its category lists were loaded anew.
-                Ui.Do(() => Assert.Equal(2, Field<ComboBox>(Frames(main)[0], "cboCategory1").Items.Count)),
+                Ui.Do(() => Assert.Equal(2, Ui.Field<ComboBox>(Frames(main)[0], "cboCategory1").Items.Count)),
                 Ui.Click(() => main, "btnCategories"),
                 Ui.Do(() => new clsMENUITEM { MNU_DESCRIZIONE = "Margherita", MNU_CAT_ID = "001001" }.Insert()),
                 Ui.Click(manager, "cmdDelCategory"),
@@ -74,7 +69,7 @@ namespace MenuManager.Tests
                 Ui.Answer(DialogResult.Yes),
                 Ui.Do(() => Assert.Empty(list("lstMainCat").Items)),
                 Ui.Click(manager, "cmdClose"),
-                Ui.Do(() => Assert.Empty(Field<ComboBox>(Frames(main)[0], "cboCategory1").Items)),
+                Ui.Do(() => Assert.Empty(Ui.Field<ComboBox>(Frames(main)[0], "cboCategory1").Items)),
                 Ui.Do(() => main.Close()));
             Assert.Empty(clsCATEGORY.GetCategoryFullList());
         }
@@ -96,12 +91,12 @@ namespace MenuManager.Tests
                 Ui.Do(() => fileDialog().Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick()),
                 Ui.Do(() => Assert.Equal(1, grid().Rows.Count)),
                 Ui.Click(() => main, "btnMenu"),
-                Ui.Do(() => Assert.Single(Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
+                Ui.Do(() => Assert.Single(Ui.Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
                 Ui.Click(() => main, "btnBackImages"),
                 Ui.Click(() => Frames(main)[1], "c52ed6e9a7d7c59948990ce1c3a776068"),
                 Ui.Do(() => Assert.Equal(0, grid().Rows.Count)),
                 Ui.Click(() => main, "btnMenu"),
-                Ui.Do(() => Assert.Empty(Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
+                Ui.Do(() => Assert.Empty(Ui.Field<ArrayList>(Frames(main)[0], "m_BackgroundImages"))),
                 Ui.Do(() => main.Close()));
         }
 

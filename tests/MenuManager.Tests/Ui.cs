@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MenuManager.Tests
@@ -63,6 +64,12 @@ namespace MenuManager.Tests
         public static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        // A private field of the program's own object.
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         public static T Get<T>(Control parent, string name) where T : Control
