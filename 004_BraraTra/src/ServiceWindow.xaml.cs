@@ -1473,7 +1473,8 @@ namespace BraraTra
                                                                     {
                                                                         // The row is rebuilt from disk before each opening.
                                                                         // Then every tile whose app window is found by class
-                                                                        // and title gets the active-app background.
+                                                                        // and title gets the active-app background; a tile
+                                                                        // with neither is not looked up, as any window matches.
                                                                         this.BraraTraTileInitialize();
                                                                         TilePanel = BraraTraDialog.StackPanel1;
                                                                         long LastIdx = checked(TilePanel.Children.Count - 1L);
@@ -1481,7 +1482,7 @@ namespace BraraTra
                                                                         {
                                                                             var AppHWnd = System.IntPtr.Zero;
                                                                             TileImageObj = (BraraTraTileImage)TilePanel.Children[(int)AppIdx];
-                                                                            AppHWnd = FindWindow(TileImageObj.TileAppClassName, TileImageObj.TileAppName);
+                                                                            AppHWnd = TileImageObj.TileAppClassName == null && TileImageObj.TileAppName == null ? IntPtr.Zero : FindWindow(TileImageObj.TileAppClassName, TileImageObj.TileAppName);
                                                                             if (AppHWnd != IntPtr.Zero)
                                                                             {
                                                                                 TileImageObj.TileImageCurrentNormalFile = TileImageObj.TileBGImageActiveAppFile;
