@@ -2,7 +2,6 @@ using System.IO;
 using System.Reflection;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using System.Runtime.CompilerServices;
 using System;
 using System.Globalization;
 using System.Xml;
@@ -15,30 +14,29 @@ namespace HelpLaunch
         [STAThread]
         public static void Main()
         {
-            string LogString = default;
-            LogString = "CurrentUICulture.DisplayName:" + CultureInfo.CurrentUICulture.DisplayName + "\r\n";
+            string LogString = "CurrentUICulture.DisplayName:" + CultureInfo.CurrentUICulture.DisplayName + "\r\n";
             LogString = LogString + "CurrentUICulture.EnglishName:" + CultureInfo.CurrentUICulture.EnglishName + "\r\n";
             LogString = LogString + "CurrentUICulture.Name:" + CultureInfo.CurrentUICulture.Name + "\r\n";
             LogString = LogString + "CurrentUICulture.NativeName:" + CultureInfo.CurrentUICulture.NativeName + "\r\n";
             LogString = LogString + "CurrentUICulture.ThreeLetterISOLanguageName:" + CultureInfo.CurrentUICulture.ThreeLetterISOLanguageName + "\r\n";
             LogString = LogString + "CurrentUICulture.ThreeLetterWindowsLanguageName:" + CultureInfo.CurrentUICulture.ThreeLetterWindowsLanguageName + "\r\n";
             LogString = LogString + "CurrentUICulture.TwoLetterISOLanguageName:" + CultureInfo.CurrentUICulture.TwoLetterISOLanguageName + "\r\n";
-            LogString = LogString + "CurrentUICulture.LCID.ToString:0x" + Conversion.Hex(CultureInfo.CurrentUICulture.LCID).ToString() + "\r\n";
+            LogString = LogString + "CurrentUICulture.LCID.ToString:0x" + Conversion.Hex(CultureInfo.CurrentUICulture.LCID) + "\r\n";
             string ExecutableFilePath = default;
             string CurrentElementNameStr = default;
             string ElseCaseExecutableFilePath = default;
-            var XMLFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\ExecLang.xml";
+            var XMLFileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\ExecLang.xml";
             // Without the language file there is no help to open: the program exits without a message.
             if (!File.Exists(XMLFileName))
                 return;
-            var LocalFileReadEOFMark = new FileStream(XMLFileName, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read);
-            XmlReader reader = XmlReader.Create(LocalFileReadEOFMark);
+            var XMLFileStream = new FileStream(XMLFileName, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read);
+            XmlReader reader = XmlReader.Create(XMLFileStream);
             LogString = "";
             CurrentElementNameStr = "";
             ExecutableFilePath = "";
             ElseCaseExecutableFilePath = "";
 
-            bool IFLanguageNameFound = false;
+            bool LanguageNameFound = false;
             while (reader.Read())
             {
                 switch (reader.NodeType)
@@ -72,9 +70,9 @@ namespace HelpLaunch
                                 // backslash. For example, "C:\App" plus "\Help\de-DE.chm" gives
                                 // C:\Windows\hh.exe "C:\App\Help\de-DE.chm", quoted as the folder may
                                 // hold spaces.
-                                ExecutableFilePath = "C:\\Windows\\hh.exe \"" + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
+                                ExecutableFilePath = "C:\\Windows\\hh.exe \"" + Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
                                 LogString = LogString + "ExecutableFilePath=" + ExecutableFilePath + "\r\n";
-                                IFLanguageNameFound = true;
+                                LanguageNameFound = true;
                             }
 
                             // The "OtherLanguages" element supplies the fallback. If it appears
@@ -86,7 +84,7 @@ namespace HelpLaunch
                                 LogString = LogString + "XmlNodeType.Text: reader.Value=" + reader.Value + "\r\n";
 
 
-                                ElseCaseExecutableFilePath = "C:\\Windows\\hh.exe \"" + System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
+                                ElseCaseExecutableFilePath = "C:\\Windows\\hh.exe \"" + Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + reader.Value + "\"";
                                 LogString = LogString + "ElseCaseExecutableFilePath=" + ElseCaseExecutableFilePath + "\r\n";
                             }
 
@@ -123,7 +121,7 @@ namespace HelpLaunch
             }
 
             // If neither a matching element nor "OtherLanguages" is present, the path stays empty.
-            if (!IFLanguageNameFound)
+            if (!LanguageNameFound)
             {
                 ExecutableFilePath = ElseCaseExecutableFilePath;
             }
@@ -132,12 +130,11 @@ namespace HelpLaunch
             try
             {
                 // Shell starts the viewer and returns without waiting for it to close.
-                var ExecValue1 = Interaction.Shell(ExecutableFilePath, AppWinStyle.NormalFocus);
+                Interaction.Shell(ExecutableFilePath, AppWinStyle.NormalFocus);
             }
-            catch (System.Exception error_Renamed)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(error_Renamed);
-                var ExceptReturnValue = error_Renamed;
+                ProjectData.SetProjectError(error);
                 ProjectData.ClearProjectError();
             }
         }
