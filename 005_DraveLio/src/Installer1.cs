@@ -41,10 +41,10 @@ public class Installer1 : Installer
     {
         this.components = new System.ComponentModel.Container();
         {
-            var withBlock = My.MyProject.Computer.FileSystem;
-            if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            var fileSystem = My.MyProject.Computer.FileSystem;
+            if (fileSystem.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
-            if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            if (fileSystem.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
@@ -108,12 +108,12 @@ public class Installer1 : Installer
         // Cleared first so nothing is run when no menu program is found.
         this.ProgramFilePath = "";
         {
-            var withBlock = My.MyProject.Computer.FileSystem;
+            var fileSystem = My.MyProject.Computer.FileSystem;
             // The /STOP argument is part of the string passed to Shell, which splits the path from
             // its arguments; the path is quoted because it contains spaces.
-            if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            if (fileSystem.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
-            if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            if (fileSystem.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
@@ -130,15 +130,14 @@ public class Installer1 : Installer
         // The x86 path is checked last, so it wins when both locations exist.
         this.ProgramFilePath = @"C:\Program Files\Hewlett-Packard\HP QuickPlay\";
         {
-            var withBlock = My.MyProject.Computer.FileSystem;
-            if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            var fileSystem = My.MyProject.Computer.FileSystem;
+            if (fileSystem.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"C:\Program Files\Hewlett-Packard\HP MediaSmart\";
-            if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            if (fileSystem.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\";
         }
 
         var mc = new ManagementClass("Win32_ComputerSystem");
-        ManagementObject mo;
 
         string strHPSystem = "";
         string CurDir = FileSystem.CurDir();
@@ -147,9 +146,8 @@ public class Installer1 : Installer
         My.MyProject.Computer.FileSystem.WriteAllText(this.LogFileName, "BeforeInstall" + Environment.NewLine, true);
         My.MyProject.Computer.FileSystem.WriteAllText(this.LogFileName, "ProgramFilePath:" + this.ProgramFilePath + Environment.NewLine, true);
         // start to determine HP PC Name 
-        foreach (var currentMo in mc.GetInstances())
+        foreach (ManagementObject mo in mc.GetInstances())
         {
-            mo = (ManagementObject)currentMo;
             strHPSystem = mo["Manufacturer"].ToString();
         }
         My.MyProject.Computer.FileSystem.WriteAllText(this.LogFileName, "Manufacturer:" + strHPSystem + Environment.NewLine, true);
@@ -178,12 +176,11 @@ public class Installer1 : Installer
         My.MyProject.Computer.FileSystem.WriteAllText(this.LogFileName, "QuickPlay Flag:" + Conversions.ToString(returncode) + Environment.NewLine, true);
 
         // Always returns 0; the flag is only written to the log.
-        returncode = 0;
-        return returncode;
+        return 0;
     }
     public int GetQuickPlayVersion()
     {
-        int GetQuickPlayVersion, returncode;
+        int returncode;
         try
         {
             // Strips bits 7 to 4 and returns the low four bits of Byte6, a value from 0 to 15.
@@ -230,19 +227,16 @@ public class Installer1 : Installer
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            GetQuickPlayVersion = -1;
             ProjectData.ClearProjectError();
-            return GetQuickPlayVersion;
+            return -1;
         }
 
-        GetQuickPlayVersion = returncode;
-        return GetQuickPlayVersion;
+        return returncode;
     }
     #endregion
     public object GetSMBIOSRawData()
     {
-        object GetSMBIOSRawData;
-        int Type;
+        int ByteValue;
         int FromStr;
         int ToStr;
         string tempstr;
@@ -256,8 +250,8 @@ public class Installer1 : Installer
         this.SMBiosRawDecDataString = "";
         try
         {
-            using var col2 = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSmBios_RawSMBiosTables");
-            using var tables = col2.Get();
+            using var searcher = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSmBios_RawSMBiosTables");
+            using var tables = searcher.Get();
             foreach (ManagementObject mo2 in tables)
             {
                 if (mo2["SMBiosData"] is null)
@@ -266,13 +260,13 @@ public class Installer1 : Installer
                 }
                 else
                 {
-                    var test = (byte[])mo2["SMBiosData"];
-                    foreach (var item1 in test)
+                    var smBiosData = (byte[])mo2["SMBiosData"];
+                    foreach (var smBiosByte in smBiosData)
                     {
                         // Both strings end with a separator after every byte; the parsing below
                         // relies on that trailing space.
-                        SMBIOSRawDataStr = SMBIOSRawDataStr + item1.ToString() + ",";
-                        this.SMBiosRawDecDataString = this.SMBiosRawDecDataString + item1.ToString() + " ";
+                        SMBIOSRawDataStr = SMBIOSRawDataStr + smBiosByte.ToString() + ",";
+                        this.SMBiosRawDecDataString = this.SMBiosRawDecDataString + smBiosByte.ToString() + " ";
                     }
                 }
             }
@@ -292,12 +286,10 @@ public class Installer1 : Installer
         try
         {
             tempstr = this.SMBiosRawDecDataString;
-            int argDelimiter = 0;
             ToStr = Strings.Len(tempstr);
-            var loopTo = ToStr;
             // One pass per character of the decimal string, but each pass that finds a space
             // consumes one whole number; passes after the last space find none and do nothing.
-            for (FromStr = argDelimiter; FromStr <= loopTo; FromStr++)
+            for (FromStr = 0; FromStr <= ToStr; FromStr++)
             {
                 // b counts numbers taken, starting at 1 on the first pass, which takes no number,
                 // so the first number parsed has b = 2 and the window 11..18 covers the 10th to
@@ -314,49 +306,46 @@ public class Installer1 : Installer
                     // space and Trim removes it. Example: "0 0 24 " yields "0", then "24".
                     tempstr_esc = Strings.Mid(tempstr, NumVal, C - NumVal);
                     tempstr_esc = Strings.Trim(tempstr_esc);
-                    Type = Conversions.ToInteger(Conversion.Int(tempstr_esc));
+                    ByteValue = Conversions.ToInteger(Conversion.Int(tempstr_esc));
                     // Pads to two hex digits so every byte takes exactly two characters in the hex
                     // string.
-                    if (Type < 16)
+                    if (ByteValue < 16)
                     {
-                        this.SMBiosRawHexDataString = this.SMBiosRawHexDataString + "0" + Conversion.Hex(Type);
+                        this.SMBiosRawHexDataString = this.SMBiosRawHexDataString + "0" + Conversion.Hex(ByteValue);
                     }
                     else
                     {
-                        this.SMBiosRawHexDataString = this.SMBiosRawHexDataString + Conversion.Hex(Type);
+                        this.SMBiosRawHexDataString = this.SMBiosRawHexDataString + Conversion.Hex(ByteValue);
                     }
 
                     FromStr = C;
                     // Only these eight bytes are kept, split into two groups of four.
                     if (b >= 11 & b <= 18)
                     {
-                        // checked throws OverflowException above 255; values come from a byte
-                        // array, so they fit.
-                        var byteStr = checked((byte)Type);
-                        if (Type < 16)
+                        if (ByteValue < 16)
                         {
-                            match = match + "0" + Conversion.Hex(Type);
+                            match = match + "0" + Conversion.Hex(ByteValue);
                             // Each byte is prepended, so each group's hex string reads with the
                             // last byte first. Example: bytes 01 02 03 04 give "04030201".
                             if ((b - 11) < 4)
                             {
-                                this.SMBiosType0CharacticsHexDataStringEndian1 = "0" + Conversion.Hex(Type) + this.SMBiosType0CharacticsHexDataStringEndian1;
+                                this.SMBiosType0CharacticsHexDataStringEndian1 = "0" + Conversion.Hex(ByteValue) + this.SMBiosType0CharacticsHexDataStringEndian1;
                             }
                             else
                             {
-                                this.SMBiosType0CharacticsHexDataStringEndian2 = "0" + Conversion.Hex(Type) + this.SMBiosType0CharacticsHexDataStringEndian2;
+                                this.SMBiosType0CharacticsHexDataStringEndian2 = "0" + Conversion.Hex(ByteValue) + this.SMBiosType0CharacticsHexDataStringEndian2;
                             }
                         }
                         else
                         {
-                            match = "" + match + Conversion.Hex(Type);
+                            match = match + Conversion.Hex(ByteValue);
                             if ((b - 11) < 4)
                             {
-                                this.SMBiosType0CharacticsHexDataStringEndian1 = "" + Conversion.Hex(Type) + this.SMBiosType0CharacticsHexDataStringEndian1;
+                                this.SMBiosType0CharacticsHexDataStringEndian1 = Conversion.Hex(ByteValue) + this.SMBiosType0CharacticsHexDataStringEndian1;
                             }
                             else
                             {
-                                this.SMBiosType0CharacticsHexDataStringEndian2 = "" + Conversion.Hex(Type) + this.SMBiosType0CharacticsHexDataStringEndian2;
+                                this.SMBiosType0CharacticsHexDataStringEndian2 = Conversion.Hex(ByteValue) + this.SMBiosType0CharacticsHexDataStringEndian2;
                             }
                         }
 
@@ -367,42 +356,42 @@ public class Installer1 : Installer
                         {
                             case 3:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte1 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte1 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 2:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte2 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte2 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 1:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte3 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte3 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 0:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte4 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte4 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 7:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte5 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte5 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 6:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte6 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte6 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 5:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte7 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte7 = checked((byte)ByteValue);
                                     break;
                                 }
                             case 4:
                                 {
-                                    this.SMBiosType0CharacticsHexDataStringByte8 = checked((byte)Type);
+                                    this.SMBiosType0CharacticsHexDataStringByte8 = checked((byte)ByteValue);
                                     break;
                                 }
                         }
@@ -413,13 +402,11 @@ public class Installer1 : Installer
         catch (Exception ex)
         {
             ProjectData.SetProjectError(ex);
-            GetSMBIOSRawData = -1;
             ProjectData.ClearProjectError();
-            return GetSMBIOSRawData;
+            return -1;
         }
 
-        GetSMBIOSRawData = 0;
-        return GetSMBIOSRawData;
+        return 0;
     }
 
     private void Installer1_BeforeUninstall(object sender, InstallEventArgs e)
@@ -428,10 +415,10 @@ public class Installer1 : Installer
         // removed.
         this.ProgramFilePath = "";
         {
-            var withBlock = My.MyProject.Computer.FileSystem;
-            if (withBlock.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            var fileSystem = My.MyProject.Computer.FileSystem;
+            if (fileSystem.FileExists(@"C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
-            if (withBlock.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
+            if (fileSystem.FileExists(@"C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"))
                 this.ProgramFilePath = @"""C:\Program Files (x86)\Hewlett-Packard\HP MediaSmart\BraraTra.exe"" /STOP";
         }
 
