@@ -48,8 +48,7 @@ namespace Melnevan.NetStandard.Configurations
             try
             {
                 var appSettings = ConfigurationManager.AppSettings;
-                var value = appSettings[key] ?? null;
-                return value;
+                return appSettings[key];
             }
             catch (ConfigurationErrorsException)
             {

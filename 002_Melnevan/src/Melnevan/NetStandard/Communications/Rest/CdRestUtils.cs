@@ -245,8 +245,7 @@ namespace Melnevan.NetStandard.Communications.Rest
                                 Debug.WriteLine(mesg);
                             }
 
-                            var result = await Task.Run(() => JsonConvert.DeserializeObject<TResult>(jsonResponse)).ConfigureAwait(false);
-                            return result;
+                            return await Task.Run(() => JsonConvert.DeserializeObject<TResult>(jsonResponse)).ConfigureAwait(false);
                         }
                         catch (Exception) // When error throw back CdRestResException from inner sub endpoint exceptions
                         {

@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using System.ServiceModel;
-using Melnevan.NetStandard.Models;
 namespace GlobalSms
 {
     [System.Diagnostics.DebuggerStepThrough]
@@ -70,23 +69,7 @@ namespace GlobalSms
             this.exErr = exErr;
         }
     }
-}
 
-namespace Melnevan.NetStandard.Models
-{
-    public class Xtype
-    {
-        public int Id { get; set; }
-        public string Name { get; set; }
-
-        public Xtype()
-        {
-        }
-    }
-}
-
-namespace GlobalSms
-{
     [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.0.1")]
     public class getUnsubscribedSMSResponseGetUnsubscribedSMSResult
     {
