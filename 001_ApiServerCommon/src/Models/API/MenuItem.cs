@@ -18,12 +18,12 @@ namespace ApiServerCommon.Models.API
 
 
         /// <summary>
-        /// Eg_ VOL, 9, LOV, Special, etc_ 
+        /// E.g. VOL, 9, LOV, Special, etc.
         /// </summary>
         public virtual ICollection<Badge> Badges { get; set; }
 
         /// <summary>
-        /// Will hold variety of sections - population depends on menu _ 
+        /// Will hold variety of sections - population depends on menu.
         /// </summary>
         public virtual ICollection<MenuSection> Secs { get; set; }
     }
