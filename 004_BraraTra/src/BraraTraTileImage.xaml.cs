@@ -6,7 +6,7 @@ namespace BraraTra
     {
 
     /// <summary>
-    /// Windows ShowWindow command values. The launch code passes 9 (SW_RESTORE) as a literal.
+    /// Windows ShowWindow command values. The launch code restores a found window with SW_RESTORE.
     /// </summary>
     public enum ShowWindowStyle : int
         {
@@ -91,14 +91,14 @@ namespace BraraTra
 
     private void MotionTileAnimationMouseOver()
     {
-            global::System.Windows.Media.Animation.DoubleAnimation mydouble = new global::System.Windows.Media.Animation.DoubleAnimation();
-            mydouble.From = 0;
-            mydouble.To = 1;
+            global::System.Windows.Media.Animation.DoubleAnimation highlightFade = new global::System.Windows.Media.Animation.DoubleAnimation();
+            highlightFade.From = 0;
+            highlightFade.To = 1;
             // Half a second: 0.5 × 1000 = 500 ms to fade the highlight from 0 to 1.
-            mydouble.Duration = new global::System.Windows.Duration(global::System.TimeSpan.FromMilliseconds(.5*1000));
+            highlightFade.Duration = new global::System.Windows.Duration(global::System.TimeSpan.FromMilliseconds(.5*1000));
             // Each call starts the fade again from 0, so moving back over a tile replays the
             // fade-in.
-            this.MotionImage.BeginAnimation(global::System.Windows.UIElement.OpacityProperty, mydouble);
+            this.MotionImage.BeginAnimation(global::System.Windows.UIElement.OpacityProperty, highlightFade);
         }
 
     private void BraraTraTileImage_GotFocus(object sender, global::System.Windows.RoutedEventArgs e)
@@ -135,21 +135,21 @@ namespace BraraTra
                         // binary, so "run.bat" still matches.
                         if (global::Microsoft.VisualBasic.Strings.InStr(TileAppExecuteFilePath.ToUpper(), ".BAT", global::Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                         {
-                            System.IntPtr intPtr = new global::System.IntPtr();
+                            System.IntPtr appWindow = new global::System.IntPtr();
                             // FindWindow takes both strings by reference as VB-style strings, so
                             // the fields are passed by ref. A match needs both the class and the
                             // title. If either field is null, that part acts as a wildcard; with both
                             // null no lookup is made, since any window would match.
-                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
-                            if (intPtr != zero)
+                            appWindow = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
+                            if (appWindow != zero)
                             {
                                 // AppActivate looks the window up by title and throws if none
                                 // matches. In that case the catch below swallows the error and
                                 // ShowWindow is skipped.
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
-                                // Nine is SW_RESTORE, so a minimised program comes back to its
-                                // normal size instead of a second copy being started.
-                                ShowWindow(intPtr, 9); //sw_restore
+                                // SW_RESTORE brings a minimised program back to its normal
+                                // size instead of a second copy being started.
+                                ShowWindow(appWindow, (int)ShowWindowStyle.SW_RESTORE);
                             }
                             else
                             {
@@ -161,12 +161,12 @@ namespace BraraTra
                         }
                         else
                         {
-                            System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
-                            if (intPtr != zero)
+                            System.IntPtr appWindow = new global::System.IntPtr();
+                            appWindow = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
+                            if (appWindow != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
-                                ShowWindow(intPtr, 9); //sw_restore
+                                ShowWindow(appWindow, (int)ShowWindowStyle.SW_RESTORE);
                             }
                             else
                             {
@@ -187,19 +187,19 @@ namespace BraraTra
                 }
                 try
                 {
-                    string sLPCLASSNAME = "MSServiceWindow";
-                    string sLPWINDOWNAME = null;
+                    string sLPWINDOWNAME = "MSServiceWindow";
+                    string sLPCLASSNAME = null;
                     // The class slot gets null and the title slot gets "MSServiceWindow": a WPF
                     // window's class name is WPF's own, so the service window is found by its
                     // title, as in its own lookups.
-                    System.IntPtr intPtr = FindWindow(ref sLPWINDOWNAME, ref sLPCLASSNAME);
+                    System.IntPtr serviceWindow = FindWindow(ref sLPCLASSNAME, ref sLPWINDOWNAME);
                     System.IntPtr wParam = (System.IntPtr)0;
-                    System.IntPtr intPtr2 = (System.IntPtr)4;
+                    System.IntPtr lParam = (System.IntPtr)4;
                     // Sends the registered message with wParam 0 and lParam 4 to the service
                     // window. This runs after every released press, whether the tile launched,
                     // restored or did nothing, so the service learns of each click. If no window
                     // is found the handle is zero and SendMessage fails without throwing.
-                    System.IntPtr intPtr3 = SendMessage(intPtr, unchecked((int)this.RegisteredMessage), wParam, ((System.IntPtr)intPtr2.ToInt32()));
+                    System.IntPtr msgResult = SendMessage(serviceWindow, unchecked((int)this.RegisteredMessage), wParam, ((System.IntPtr)lParam.ToInt32()));
                 }
                 catch (global::System.Exception oException)
                 {
@@ -229,12 +229,12 @@ namespace BraraTra
                         //batch file executing 
                         if (global::Microsoft.VisualBasic.Strings.InStr(TileAppExecuteFilePath.ToUpper(), ".BAT", global::Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                         {
-                            System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
-                            if (intPtr != zero)
+                            System.IntPtr appWindow = new global::System.IntPtr();
+                            appWindow = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
+                            if (appWindow != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
-                                ShowWindow(intPtr, 9); //sw_restore
+                                ShowWindow(appWindow, (int)ShowWindowStyle.SW_RESTORE);
                             }
                             else
                             {
@@ -244,12 +244,12 @@ namespace BraraTra
                         //exe file executing
                         else
                         {
-                            System.IntPtr intPtr = new global::System.IntPtr();
-                            intPtr = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
-                            if (intPtr != zero)
+                            System.IntPtr appWindow = new global::System.IntPtr();
+                            appWindow = TileAppClassName == null && TileAppName == null ? zero : FindWindow(ref TileAppClassName, ref TileAppName);
+                            if (appWindow != zero)
                             {
                                 global::Microsoft.VisualBasic.Interaction.AppActivate(TileAppName);
-                                ShowWindow(intPtr, 9); //sw_restore
+                                ShowWindow(appWindow, (int)ShowWindowStyle.SW_RESTORE);
                             }
                             else
                             {
@@ -265,12 +265,12 @@ namespace BraraTra
                 }
                 try
                 {
-                    string sLPCLASSNAME = "MSServiceWindow";
-                    string sLPWINDOWNAME = null;
-                    System.IntPtr intPtr = FindWindow(ref sLPWINDOWNAME, ref sLPCLASSNAME);
+                    string sLPWINDOWNAME = "MSServiceWindow";
+                    string sLPCLASSNAME = null;
+                    System.IntPtr serviceWindow = FindWindow(ref sLPCLASSNAME, ref sLPWINDOWNAME);
                     System.IntPtr wParam = (System.IntPtr)0;
-                    System.IntPtr intPtr2 = (System.IntPtr)4;
-                    System.IntPtr intPtr3 = SendMessage(intPtr, unchecked((int)this.RegisteredMessage), wParam, ((System.IntPtr)intPtr2.ToInt32()));
+                    System.IntPtr lParam = (System.IntPtr)4;
+                    System.IntPtr msgResult = SendMessage(serviceWindow, unchecked((int)this.RegisteredMessage), wParam, ((System.IntPtr)lParam.ToInt32()));
                 }
                 catch (global::System.Exception oException)
                 {
