@@ -167,7 +167,7 @@ namespace BraraTra
 			// throws if the key is missing.
 			Storyboard fade = (Storyboard)(FindResource(SMDialogFadeInEffect));
 
-			fade.Duration = System.TimeSpan.FromMilliseconds(500);
+			fade.Duration = TimeSpan.FromMilliseconds(500);
 
 			Topmost = true;
 			this.BeginStoryboard(fade);
@@ -204,8 +204,8 @@ namespace BraraTra
 		public void SMDialogFadeInStop()
 		{
 
-			RemoveStoryboard RemoveFileRead = new RemoveStoryboard();
-			RemoveFileRead.BeginStoryboardName = SMDialogFadeInEffect;
+			RemoveStoryboard RemoveEffect = new RemoveStoryboard();
+			RemoveEffect.BeginStoryboardName = SMDialogFadeInEffect;
 
 		}
 
@@ -219,7 +219,7 @@ namespace BraraTra
 
 			Storyboard fade = (Storyboard)(FindResource(SMDialogFadeOutEffect));
 
-			fade.Duration = System.TimeSpan.FromMilliseconds(500);
+			fade.Duration = TimeSpan.FromMilliseconds(500);
 			this.BeginStoryboard(fade);
 
 			// Topmost is dropped so other windows can cover the dialog while it fades.
@@ -240,13 +240,13 @@ namespace BraraTra
 			// Every tile is reset to its normal background, so the next show has no hover or
 			// pressed image left over. Each child must be a BraraTraTileImage, otherwise the cast
 			// throws. The index i runs from 1 to Count and is used as i - 1.
-			int loopTo = StackPanel1.Children.Count;
-			for (int i = 1, loopTo1 = loopTo; i <= loopTo1; i++)
+			int TileCount = StackPanel1.Children.Count;
+			for (int i = 1; i <= TileCount; i++)
 			{
-				var MyTileImage = (BraraTraTileImage)(object)StackPanel1.Children[i - 1];
+				var MyTileImage = (BraraTraTileImage)StackPanel1.Children[i - 1];
 				MyTileImage.TileImageCurrentNormalFile = MyTileImage.TileBGImageNormalFile;
 				MyTileImage.BGImage.Source = MyTileImage.TileBGImageNormalFile;
-				StackPanel1.Children[i - 1] = (UIElement)(object)MyTileImage;
+				StackPanel1.Children[i - 1] = MyTileImage;
 			}
 			// Leaves the window transparent, so the next fade-in starts from the same state.
 			this.Opacity = 0;
@@ -258,8 +258,8 @@ namespace BraraTra
 
 		public void SMDialogFadeOutStop()
 		{
-			RemoveStoryboard RemoveFileRead = new RemoveStoryboard();
-			RemoveFileRead.BeginStoryboardName = SMDialogFadeOutEffect;
+			RemoveStoryboard RemoveEffect = new RemoveStoryboard();
+			RemoveEffect.BeginStoryboardName = SMDialogFadeOutEffect;
 			SMDialogActive = false;
 		}
 
@@ -290,7 +290,7 @@ namespace BraraTra
 		public void SMDialogRotate()
 		{
 			Storyboard rotateAnimate = (Storyboard)(FindResource("SMDialogRotate"));
-			rotateAnimate.Duration = System.TimeSpan.FromSeconds(5);
+			rotateAnimate.Duration = TimeSpan.FromSeconds(5);
 			this.BeginStoryboard(rotateAnimate);
 			SMDialogActive = true;
 		}
@@ -298,8 +298,8 @@ namespace BraraTra
 
 		public void SMDialogRotateStop()
 		{
-			RemoveStoryboard RemoveFileRead = new RemoveStoryboard();
-			RemoveFileRead.BeginStoryboardName = "BackGroundRotate";
+			RemoveStoryboard RemoveEffect = new RemoveStoryboard();
+			RemoveEffect.BeginStoryboardName = "BackGroundRotate";
 
 		}
 
@@ -359,14 +359,13 @@ namespace BraraTra
 			// Get SMDialog HWND
 			try
 			{
-				string foo1 = null;
-				string foo2 = "SMDialog";
-				IntPtr SMDIALOG = FindWindow(ref foo1, ref foo2);
+				string className = null;
+				string windowName = "SMDialog";
+				IntPtr SMDIALOG = FindWindow(ref className, ref windowName);
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex1 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
