@@ -517,7 +517,7 @@ namespace BraraTra
                     // The default request is (0,1), which toggles the menu.
                     this.RegisteredMessage = RegisterWindowMessage("MEDIASMARTKBDINPUT");
                     IntPtr wParam = new IntPtr(0);
-                    IntPtr v_lParam = new System.IntPtr(1);
+                    IntPtr lParam = new System.IntPtr(1);
                     // The switches are tested in a fixed order and each match overwrites the
                     // previous pair, so the last match in this list wins. For example, "/DVD /TV"
                     // sends (1,5), not (1,1).
@@ -525,14 +525,14 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(0);
-                        v_lParam = new System.IntPtr(2);
+                        lParam = new System.IntPtr(2);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/STOP", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(0);
-                        v_lParam = new System.IntPtr(3);
+                        lParam = new System.IntPtr(3);
                     }
 
                     // Every request with wParam 1 asks the first instance to launch or activate a
@@ -542,28 +542,28 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(1);
+                        lParam = new System.IntPtr(1);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/MUSIC", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(2);
+                        lParam = new System.IntPtr(2);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/PHOTO", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(3);
+                        lParam = new System.IntPtr(3);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/VIDEO", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(4);
+                        lParam = new System.IntPtr(4);
                     }
 
                     // A plain substring test is used, so "/TV" also matches any longer switch that
@@ -572,19 +572,19 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(5);
+                        lParam = new System.IntPtr(5);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/ODDOPEN", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(6);
+                        lParam = new System.IntPtr(6);
                     }
 
                     try
                     {
-                        MsgResult = SendMessage(hWnd, this.RegisteredMessage, wParam, new System.IntPtr((int)v_lParam));
+                        MsgResult = SendMessage(hWnd, this.RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                     }
                     catch (System.Exception ex)
                     {
@@ -1204,28 +1204,28 @@ namespace BraraTra
                             uint dwSize = 0;
                             // The header size is passed as cbSizeHeader, which GetRawInputData
                             // checks against its own header.
-                            uint location = (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUTHEADER));
+                            uint headerSize = (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUTHEADER));
                             try
                             {
                                 // With a null buffer this call only writes the required size into
                                 // dwSize.
-                                GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, new System.IntPtr(0), ref dwSize, location);
+                                GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, new System.IntPtr(0), ref dwSize, headerSize);
 
                                 var size = (int)dwSize;
                                 IntPtr pData = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 
                                 if (pData != new System.IntPtr(0))
                                 {
-                                    uint res = GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, pData, ref dwSize, location);
+                                    uint res = GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, pData, ref dwSize, headerSize);
                                     // A result different from dwSize means the data was not fully
                                     // copied, so the event is ignored.
                                     if (res == dwSize)
                                     {
                                         RAWINPUT raw = new RAWINPUT();
-                                        object RadINPUTObj = System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(RAWINPUT));
-                                        if (RadINPUTObj != null)
+                                        object RawInputObj = System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(RAWINPUT));
+                                        if (RawInputObj != null)
                                         {
-                                            raw = (RAWINPUT)RadINPUTObj;
+                                            raw = (RAWINPUT)RawInputObj;
                                         }
 
                                         if (raw.header.dwType == (int)WindowsMessagingDefine.RIM_TYPEHID)
@@ -1234,14 +1234,14 @@ namespace BraraTra
                                             // an offset just past the mapped RAWINPUT struct, and
                                             // that copy is dwSizeHid - 1 bytes long.
                                             byte[] bRawData = new byte[(raw.hid.dwSizeHid + 1)];
-                                            long Zchk = pData.ToInt64() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
-                                            System.IntPtr Zchkptr = new System.IntPtr(Zchk);
-                                            System.Runtime.InteropServices.Marshal.Copy(Zchkptr, bRawData, 0, (raw.hid.dwSizeHid - 1));
+                                            long hidDataAddress = pData.ToInt64() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
+                                            System.IntPtr hidDataPtr = new System.IntPtr(hidDataAddress);
+                                            System.Runtime.InteropServices.Marshal.Copy(hidDataPtr, bRawData, 0, (raw.hid.dwSizeHid - 1));
                                             // The first byte is combined with the second shifted
                                             // left by 9. For example, bytes 0x37 and 0x00 give
                                             // 0x37, which matches RAWINPUT_RCW1.
-                                            int MyZchk = bRawData[0] | (bRawData[1] * 512);
-                                            switch (MyZchk)
+                                            int rawInputCode = bRawData[0] | (bRawData[1] * 512);
+                                            switch (rawInputCode)
                                             {
                                                 // This posts the menu toggle (0,1) to the window
                                                 // titled MSServiceWindow, which the
@@ -1783,8 +1783,8 @@ namespace BraraTra
                                             {
                                                 try
                                                 {
-                                                    bool formTestBool = XPReverseMasterMute();
-                                                    Interaction.MsgBox(formTestBool.ToString());
+                                                    bool muteState = XPReverseMasterMute();
+                                                    Interaction.MsgBox(muteState.ToString());
                                                 }
                                                 catch (System.Exception ex)
                                                 {
@@ -1830,7 +1830,7 @@ namespace BraraTra
                                                     {
                                                         // On the XP path the volume is stepped down by 1
                                                         // for 174 (and up by 1 for 175) before it is read.
-                                                        bool Neg95Option = XPUpDownMasterVolume(-1);
+                                                        bool volumeStepped = XPUpDownMasterVolume(-1);
                                                         int CurVolValue = XPGetMasterVolume();
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
@@ -1889,7 +1889,7 @@ namespace BraraTra
 
                                                     if (this.OSVersionXPe)
                                                     {
-                                                        bool Neg95Option = XPUpDownMasterVolume(1);
+                                                        bool volumeStepped = XPUpDownMasterVolume(1);
                                                         int CurVolValue = XPGetMasterVolume();
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
@@ -2401,7 +2401,7 @@ namespace BraraTra
                 {
                     // On the XP path, initializing also steps the volume up by 1 before reading
                     // it.
-                    bool Neg95Option = XPUpDownMasterVolume(1);
+                    bool volumeStepped = XPUpDownMasterVolume(1);
                     int CurVolValue = XPGetMasterVolume();
                     this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                 }
@@ -2446,7 +2446,7 @@ namespace BraraTra
 
         private bool GetOSInformation()
         {
-            bool Neg95Option = false;
+            bool result = false;
             this.TextBox1.Text += "VersionString:" + System.Environment.OSVersion.VersionString + "\r\n";
             this.TextBox1.Text += "Service Pack:" + System.Environment.OSVersion.ServicePack + "\r\n";
             this.TextBox1.Text += "Platform:" + System.Environment.OSVersion.Platform.ToString() + "\r\n";
@@ -2464,7 +2464,7 @@ namespace BraraTra
             this.TextBox1.Text += "Minor" + System.Environment.Version.Minor.ToString() + "\r\n";
             this.TextBox1.Text += "MinorRevision" + System.Environment.Version.MinorRevision.ToString() + "\r\n";
             this.TextBox1.Text += "Revision" + System.Environment.Version.Revision.ToString() + "\r\n";
-            return Neg95Option;
+            return result;
         }
 
         private void Button22_Click(object sender, System.Windows.RoutedEventArgs e)
