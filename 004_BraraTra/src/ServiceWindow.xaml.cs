@@ -88,8 +88,8 @@ namespace BraraTra
         private string TVExecuteItemFullFilePath;
         private string VIDEOExecuteItemFullFilePath;
         /// <summary>
-        /// Values follow the Win32 ShowWindow commands. The launch code passes the raw 9, which is
-        /// SW_RESTORE here.
+        /// Values follow the Win32 ShowWindow commands. The launch code restores a found window with
+        /// SW_RESTORE.
         /// </summary>
         public enum ShowWindowStyle
         {
@@ -1566,7 +1566,7 @@ namespace BraraTra
                                                                         if (dvdHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart DVD");
-                                                                            ShowWindow(dvdHWnd, 9);
+                                                                            ShowWindow(dvdHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.DVDExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1578,7 +1578,7 @@ namespace BraraTra
                                                                         if (dvdHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart DVD");
-                                                                            ShowWindow(dvdHWnd, 9);
+                                                                            ShowWindow(dvdHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.DVDExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1611,7 +1611,7 @@ namespace BraraTra
                                                                         if (musicHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart Music");
-                                                                            ShowWindow(musicHWnd, 9);
+                                                                            ShowWindow(musicHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.MUSICExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1623,7 +1623,7 @@ namespace BraraTra
                                                                         if (musicHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart Music");
-                                                                            ShowWindow(musicHWnd, 9);
+                                                                            ShowWindow(musicHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.MUSICExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1654,7 +1654,7 @@ namespace BraraTra
                                                                     if (photoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Photo");
-                                                                        ShowWindow(photoHWnd, 9);
+                                                                        ShowWindow(photoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.PHOTOExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1666,7 +1666,7 @@ namespace BraraTra
                                                                     if (photoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Photo");
-                                                                        ShowWindow(photoHWnd, 9);
+                                                                        ShowWindow(photoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.PHOTOExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1691,7 +1691,7 @@ namespace BraraTra
                                                                     if (videoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Video");
-                                                                        ShowWindow(videoHWnd, 9);
+                                                                        ShowWindow(videoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.VIDEOExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1703,7 +1703,7 @@ namespace BraraTra
                                                                     if (videoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Video");
-                                                                        ShowWindow(videoHWnd, 9);
+                                                                        ShowWindow(videoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.VIDEOExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1728,7 +1728,7 @@ namespace BraraTra
                                                                     if (tvHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart TV");
-                                                                        ShowWindow(tvHWnd, 9);
+                                                                        ShowWindow(tvHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.TVExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1740,7 +1740,7 @@ namespace BraraTra
                                                                     if (tvHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart TV");
-                                                                        ShowWindow(tvHWnd, 9);
+                                                                        ShowWindow(tvHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.TVExecuteItemFullFilePath, AppWinStyle.NormalFocus);
