@@ -624,12 +624,12 @@ namespace BraraTra
                 this.SixtyFourBitsPlatformFlag = true;
                 // The hook DLL returns the message id it will post with. It is stored here, and
                 // WndProc registers the shared name again on every message.
-                this.RegisteredMessage = (uint)StartHook64(hWnd.ToInt64(), false);
+                this.RegisteredMessage = StartHook64(hWnd.ToInt64(), false);
             }
             else
             {
                 this.ThirtyTwoBitsPlatformFlag = true;
-                this.RegisteredMessage = (uint)StartHook32(hWnd.ToInt64(), false);
+                this.RegisteredMessage = StartHook32(hWnd.ToInt64(), false);
             }
 
             // Module files, theme images and the click sound are all found relative to the folder
@@ -1169,7 +1169,6 @@ namespace BraraTra
         /// </summary>
         public IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            IntPtr functionReturnValue = default(IntPtr);
             if (this.InitializationComplete)
             {
                 bool braraTraIsMaxWithFlg = false;
@@ -1391,7 +1390,7 @@ namespace BraraTra
                                     try
                                     {
                                         this.BraraTraDialog.SMDialogActive = false;
-                                        IntPtr MsgResult = SendMessage(Hwnd, (uint)RegisteredMessage, wParam, new System.IntPtr((int)lParam));
+                                        IntPtr MsgResult = SendMessage(Hwnd, RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                                     }
                                     catch (System.Exception ex)
                                     {
@@ -1410,7 +1409,7 @@ namespace BraraTra
                                     try
                                     {
                                         this.BraraTraDialog.SMDialogActive = false;
-                                        IntPtr MsgResult = SendMessage(Hwnd, (uint)RegisteredMessage, wParam, new System.IntPtr((int)lParam));
+                                        IntPtr MsgResult = SendMessage(Hwnd, RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                                     }
                                     catch (System.Exception ex)
                                     {
@@ -2130,7 +2129,7 @@ namespace BraraTra
                 }
             }
 
-            return functionReturnValue;
+            return IntPtr.Zero;
         }
 
         /// <summary>
@@ -2228,7 +2227,7 @@ namespace BraraTra
                 long Result;
                 IntPtr HwndMS = FindWindow(null, "MSServiceWindow");
                 long lHwndMS = (long)HwndMS;
-                Result = (long)StartHook32(lHwndMS, true);
+                Result = StartHook32(lHwndMS, true);
                 WindowInteropHelper wih = new WindowInteropHelper(this);
                 var source = HwndSource.FromHwnd(wih.Handle);
                 Interaction.MsgBox("source.Handle = " + source.Handle.ToString());
@@ -2525,7 +2524,7 @@ namespace BraraTra
             UIntPtr wParam;
             UIntPtr lParam;
             uint msgresult;
-            wParam = new UIntPtr((uint)0);
+            wParam = new UIntPtr(0);
             lParam = new UIntPtr(1);
             msgresult = 0;
             try
