@@ -13,7 +13,7 @@ namespace BraraTra;
 
 [DesignerGenerated()]
 
-public partial class BackgroundWindow : System.Windows.Window
+public partial class BackgroundWindow : Window
 {
 
     public bool BraraTraActive = false;
@@ -56,8 +56,8 @@ public partial class BackgroundWindow : System.Windows.Window
     {
         // FindResource throws if the key is absent, so the FadeOut key in the window resources
         // must not be renamed.
-        var FO = (System.Windows.Media.Animation.Storyboard)this.FindResource("FadeOut");
-        this.BeginStoryboard(FO);
+        var fadeOut = (System.Windows.Media.Animation.Storyboard)this.FindResource("FadeOut");
+        this.BeginStoryboard(fadeOut);
     }
 
     // fading bkg back in from its faded state
@@ -65,8 +65,8 @@ public partial class BackgroundWindow : System.Windows.Window
     {
         // FadeIn is begun directly, so it replaces a running FadeOut on the same properties rather
         // than waiting for it to finish.
-        var FI = (System.Windows.Media.Animation.Storyboard)this.FindResource("FadeIn");
-        this.BeginStoryboard(FI);
+        var fadeIn = (System.Windows.Media.Animation.Storyboard)this.FindResource("FadeIn");
+        this.BeginStoryboard(fadeIn);
     }
 
     private void MSBackGroundWindow_GotKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
