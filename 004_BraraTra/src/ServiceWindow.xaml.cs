@@ -88,8 +88,8 @@ namespace BraraTra
         private string TVExecuteItemFullFilePath;
         private string VIDEOExecuteItemFullFilePath;
         /// <summary>
-        /// Values follow the Win32 ShowWindow commands. The launch code passes the raw 9, which is
-        /// SW_RESTORE here.
+        /// Values follow the Win32 ShowWindow commands. The launch code restores a found window with
+        /// SW_RESTORE.
         /// </summary>
         public enum ShowWindowStyle
         {
@@ -517,7 +517,7 @@ namespace BraraTra
                     // The default request is (0,1), which toggles the menu.
                     this.RegisteredMessage = RegisterWindowMessage("MEDIASMARTKBDINPUT");
                     IntPtr wParam = new IntPtr(0);
-                    IntPtr v_lParam = new System.IntPtr(1);
+                    IntPtr lParam = new System.IntPtr(1);
                     // The switches are tested in a fixed order and each match overwrites the
                     // previous pair, so the last match in this list wins. For example, "/DVD /TV"
                     // sends (1,5), not (1,1).
@@ -525,14 +525,14 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(0);
-                        v_lParam = new System.IntPtr(2);
+                        lParam = new System.IntPtr(2);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/STOP", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(0);
-                        v_lParam = new System.IntPtr(3);
+                        lParam = new System.IntPtr(3);
                     }
 
                     // Every request with wParam 1 asks the first instance to launch or activate a
@@ -542,28 +542,28 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(1);
+                        lParam = new System.IntPtr(1);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/MUSIC", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(2);
+                        lParam = new System.IntPtr(2);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/PHOTO", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(3);
+                        lParam = new System.IntPtr(3);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/VIDEO", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(4);
+                        lParam = new System.IntPtr(4);
                     }
 
                     // A plain substring test is used, so "/TV" also matches any longer switch that
@@ -572,19 +572,19 @@ namespace BraraTra
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(5);
+                        lParam = new System.IntPtr(5);
                     }
 
                     pos = Strings.InStr(cmd.ToUpper(), "/ODDOPEN", CompareMethod.Text);
                     if (pos > 0)
                     {
                         wParam = new System.IntPtr(1);
-                        v_lParam = new System.IntPtr(6);
+                        lParam = new System.IntPtr(6);
                     }
 
                     try
                     {
-                        MsgResult = SendMessage(hWnd, this.RegisteredMessage, wParam, new System.IntPtr((int)v_lParam));
+                        MsgResult = SendMessage(hWnd, this.RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                     }
                     catch (System.Exception ex)
                     {
@@ -624,12 +624,12 @@ namespace BraraTra
                 this.SixtyFourBitsPlatformFlag = true;
                 // The hook DLL returns the message id it will post with. It is stored here, and
                 // WndProc registers the shared name again on every message.
-                this.RegisteredMessage = (uint)StartHook64(hWnd.ToInt64(), false);
+                this.RegisteredMessage = StartHook64(hWnd.ToInt64(), false);
             }
             else
             {
                 this.ThirtyTwoBitsPlatformFlag = true;
-                this.RegisteredMessage = (uint)StartHook32(hWnd.ToInt64(), false);
+                this.RegisteredMessage = StartHook32(hWnd.ToInt64(), false);
             }
 
             // Module files, theme images and the click sound are all found relative to the folder
@@ -1169,7 +1169,6 @@ namespace BraraTra
         /// </summary>
         public IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            IntPtr functionReturnValue = default(IntPtr);
             if (this.InitializationComplete)
             {
                 bool braraTraIsMaxWithFlg = false;
@@ -1204,28 +1203,28 @@ namespace BraraTra
                             uint dwSize = 0;
                             // The header size is passed as cbSizeHeader, which GetRawInputData
                             // checks against its own header.
-                            uint location = (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUTHEADER));
+                            uint headerSize = (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUTHEADER));
                             try
                             {
                                 // With a null buffer this call only writes the required size into
                                 // dwSize.
-                                GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, new System.IntPtr(0), ref dwSize, location);
+                                GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, new System.IntPtr(0), ref dwSize, headerSize);
 
                                 var size = (int)dwSize;
                                 IntPtr pData = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
 
                                 if (pData != new System.IntPtr(0))
                                 {
-                                    uint res = GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, pData, ref dwSize, location);
+                                    uint res = GetRawInputData(lParam, (uint)WindowsMessagingDefine.RID_INPUT, pData, ref dwSize, headerSize);
                                     // A result different from dwSize means the data was not fully
                                     // copied, so the event is ignored.
                                     if (res == dwSize)
                                     {
                                         RAWINPUT raw = new RAWINPUT();
-                                        object RadINPUTObj = System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(RAWINPUT));
-                                        if (RadINPUTObj != null)
+                                        object RawInputObj = System.Runtime.InteropServices.Marshal.PtrToStructure(pData, typeof(RAWINPUT));
+                                        if (RawInputObj != null)
                                         {
-                                            raw = (RAWINPUT)RadINPUTObj;
+                                            raw = (RAWINPUT)RawInputObj;
                                         }
 
                                         if (raw.header.dwType == (int)WindowsMessagingDefine.RIM_TYPEHID)
@@ -1234,14 +1233,14 @@ namespace BraraTra
                                             // an offset just past the mapped RAWINPUT struct, and
                                             // that copy is dwSizeHid - 1 bytes long.
                                             byte[] bRawData = new byte[(raw.hid.dwSizeHid + 1)];
-                                            long Zchk = pData.ToInt64() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
-                                            System.IntPtr Zchkptr = new System.IntPtr(Zchk);
-                                            System.Runtime.InteropServices.Marshal.Copy(Zchkptr, bRawData, 0, (raw.hid.dwSizeHid - 1));
+                                            long hidDataAddress = pData.ToInt64() + (System.Runtime.InteropServices.Marshal.SizeOf(typeof(RAWINPUT)) + 1);
+                                            System.IntPtr hidDataPtr = new System.IntPtr(hidDataAddress);
+                                            System.Runtime.InteropServices.Marshal.Copy(hidDataPtr, bRawData, 0, (raw.hid.dwSizeHid - 1));
                                             // The first byte is combined with the second shifted
                                             // left by 9. For example, bytes 0x37 and 0x00 give
                                             // 0x37, which matches RAWINPUT_RCW1.
-                                            int MyZchk = bRawData[0] | (bRawData[1] * 512);
-                                            switch (MyZchk)
+                                            int rawInputCode = bRawData[0] | (bRawData[1] * 512);
+                                            switch (rawInputCode)
                                             {
                                                 // This posts the menu toggle (0,1) to the window
                                                 // titled MSServiceWindow, which the
@@ -1391,7 +1390,7 @@ namespace BraraTra
                                     try
                                     {
                                         this.BraraTraDialog.SMDialogActive = false;
-                                        IntPtr MsgResult = SendMessage(Hwnd, (uint)RegisteredMessage, wParam, new System.IntPtr((int)lParam));
+                                        IntPtr MsgResult = SendMessage(Hwnd, RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                                     }
                                     catch (System.Exception ex)
                                     {
@@ -1410,7 +1409,7 @@ namespace BraraTra
                                     try
                                     {
                                         this.BraraTraDialog.SMDialogActive = false;
-                                        IntPtr MsgResult = SendMessage(Hwnd, (uint)RegisteredMessage, wParam, new System.IntPtr((int)lParam));
+                                        IntPtr MsgResult = SendMessage(Hwnd, RegisteredMessage, wParam, new System.IntPtr((int)lParam));
                                     }
                                     catch (System.Exception ex)
                                     {
@@ -1566,7 +1565,7 @@ namespace BraraTra
                                                                         if (dvdHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart DVD");
-                                                                            ShowWindow(dvdHWnd, 9);
+                                                                            ShowWindow(dvdHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.DVDExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1578,7 +1577,7 @@ namespace BraraTra
                                                                         if (dvdHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart DVD");
-                                                                            ShowWindow(dvdHWnd, 9);
+                                                                            ShowWindow(dvdHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.DVDExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1611,7 +1610,7 @@ namespace BraraTra
                                                                         if (musicHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart Music");
-                                                                            ShowWindow(musicHWnd, 9);
+                                                                            ShowWindow(musicHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.MUSICExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1623,7 +1622,7 @@ namespace BraraTra
                                                                         if (musicHWnd != IntPtr.Zero)
                                                                         {
                                                                             Interaction.AppActivate("IXVEVO MediaSmart Music");
-                                                                            ShowWindow(musicHWnd, 9);
+                                                                            ShowWindow(musicHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                         }
                                                                         else
                                                                             ProcessId = Interaction.Shell(this.MUSICExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1654,7 +1653,7 @@ namespace BraraTra
                                                                     if (photoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Photo");
-                                                                        ShowWindow(photoHWnd, 9);
+                                                                        ShowWindow(photoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.PHOTOExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1666,7 +1665,7 @@ namespace BraraTra
                                                                     if (photoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Photo");
-                                                                        ShowWindow(photoHWnd, 9);
+                                                                        ShowWindow(photoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.PHOTOExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1691,7 +1690,7 @@ namespace BraraTra
                                                                     if (videoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Video");
-                                                                        ShowWindow(videoHWnd, 9);
+                                                                        ShowWindow(videoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.VIDEOExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1703,7 +1702,7 @@ namespace BraraTra
                                                                     if (videoHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart Video");
-                                                                        ShowWindow(videoHWnd, 9);
+                                                                        ShowWindow(videoHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.VIDEOExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1728,7 +1727,7 @@ namespace BraraTra
                                                                     if (tvHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart TV");
-                                                                        ShowWindow(tvHWnd, 9);
+                                                                        ShowWindow(tvHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.TVExecuteItemFullFilePath, AppWinStyle.Hide);
@@ -1740,7 +1739,7 @@ namespace BraraTra
                                                                     if (tvHWnd != IntPtr.Zero)
                                                                     {
                                                                         Interaction.AppActivate("IXVEVO MediaSmart TV");
-                                                                        ShowWindow(tvHWnd, 9);
+                                                                        ShowWindow(tvHWnd, (int)ShowWindowStyle.SW_RESTORE);
                                                                     }
                                                                     else
                                                                         ProcessId = Interaction.Shell(this.TVExecuteItemFullFilePath, AppWinStyle.NormalFocus);
@@ -1783,8 +1782,8 @@ namespace BraraTra
                                             {
                                                 try
                                                 {
-                                                    bool formTestBool = XPReverseMasterMute();
-                                                    Interaction.MsgBox(formTestBool.ToString());
+                                                    bool muteState = XPReverseMasterMute();
+                                                    Interaction.MsgBox(muteState.ToString());
                                                 }
                                                 catch (System.Exception ex)
                                                 {
@@ -1830,7 +1829,7 @@ namespace BraraTra
                                                     {
                                                         // On the XP path the volume is stepped down by 1
                                                         // for 174 (and up by 1 for 175) before it is read.
-                                                        bool Neg95Option = XPUpDownMasterVolume(-1);
+                                                        bool volumeStepped = XPUpDownMasterVolume(-1);
                                                         int CurVolValue = XPGetMasterVolume();
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
@@ -1889,7 +1888,7 @@ namespace BraraTra
 
                                                     if (this.OSVersionXPe)
                                                     {
-                                                        bool Neg95Option = XPUpDownMasterVolume(1);
+                                                        bool volumeStepped = XPUpDownMasterVolume(1);
                                                         int CurVolValue = XPGetMasterVolume();
                                                         this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                                                     }
@@ -2130,7 +2129,7 @@ namespace BraraTra
                 }
             }
 
-            return functionReturnValue;
+            return IntPtr.Zero;
         }
 
         /// <summary>
@@ -2228,7 +2227,7 @@ namespace BraraTra
                 long Result;
                 IntPtr HwndMS = FindWindow(null, "MSServiceWindow");
                 long lHwndMS = (long)HwndMS;
-                Result = (long)StartHook32(lHwndMS, true);
+                Result = StartHook32(lHwndMS, true);
                 WindowInteropHelper wih = new WindowInteropHelper(this);
                 var source = HwndSource.FromHwnd(wih.Handle);
                 Interaction.MsgBox("source.Handle = " + source.Handle.ToString());
@@ -2401,7 +2400,7 @@ namespace BraraTra
                 {
                     // On the XP path, initializing also steps the volume up by 1 before reading
                     // it.
-                    bool Neg95Option = XPUpDownMasterVolume(1);
+                    bool volumeStepped = XPUpDownMasterVolume(1);
                     int CurVolValue = XPGetMasterVolume();
                     this.OSDDialog.MasterVolumeProgressBar1.Value = CurVolValue;
                 }
@@ -2446,7 +2445,7 @@ namespace BraraTra
 
         private bool GetOSInformation()
         {
-            bool Neg95Option = false;
+            bool result = false;
             this.TextBox1.Text += "VersionString:" + System.Environment.OSVersion.VersionString + "\r\n";
             this.TextBox1.Text += "Service Pack:" + System.Environment.OSVersion.ServicePack + "\r\n";
             this.TextBox1.Text += "Platform:" + System.Environment.OSVersion.Platform.ToString() + "\r\n";
@@ -2464,7 +2463,7 @@ namespace BraraTra
             this.TextBox1.Text += "Minor" + System.Environment.Version.Minor.ToString() + "\r\n";
             this.TextBox1.Text += "MinorRevision" + System.Environment.Version.MinorRevision.ToString() + "\r\n";
             this.TextBox1.Text += "Revision" + System.Environment.Version.Revision.ToString() + "\r\n";
-            return Neg95Option;
+            return result;
         }
 
         private void Button22_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -2525,7 +2524,7 @@ namespace BraraTra
             UIntPtr wParam;
             UIntPtr lParam;
             uint msgresult;
-            wParam = new UIntPtr((uint)0);
+            wParam = new UIntPtr(0);
             lParam = new UIntPtr(1);
             msgresult = 0;
             try
