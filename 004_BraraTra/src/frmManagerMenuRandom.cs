@@ -2097,14 +2097,14 @@ namespace BraraTra
 			// One generator serves every draw in the retry loop below, so successive attempts get
 			// different picks instead of repeating a draw made from the same time-based seed.
 			Random random = new Random();
-			int num2 = 5000;
+			int maxAttempts = 5000;
 			// The sheet list is emptied first and refilled only after the loop, so the sheet never
 			// shows an attempt that is still being tested.
 			this.m_MenuLayout.ResetList();
 			// Each of the 10 category slots has a three-state selector. State 0 reloads the
 			// candidate list, state 1 pins the slot to the first item of its list, and state 2
 			// empties the slot.
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < MAX_MENU_AVAILABLE; i++)
 			{
 				switch (this.m_ArrayVoces[i].CurrentMultiState)
 				{
@@ -2129,11 +2129,11 @@ namespace BraraTra
 						break;
 				}
 			}
-			// Attempts are capped at num2. When no combination meets the limits, the last attempt
-			// is kept and shown with red totals.
-			int num3 = 0;
+			// Attempts are capped at maxAttempts. When no combination meets the limits, the last
+			// attempt is kept and shown with red totals.
+			int attempts = 0;
 			this.progressBar.Value = 0;
-			this.progressBar.Maximum = num2;
+			this.progressBar.Maximum = maxAttempts;
 			this.progressBar.Visible = true;
 			while (true)
 			{
@@ -2143,7 +2143,7 @@ namespace BraraTra
 				this.m_nTotPrezzo = 0.0M;
 				this.m_bCalorieOk = true;
 				this.m_bPrezzoOk = true;
-				for (int j = 0; j < 10; j++)
+				for (int j = 0; j < MAX_MENU_AVAILABLE; j++)
 				{
 					// Only state-0 slots are redrawn. Pinned slots keep their item but still count
 					// toward the totals below.
@@ -2170,10 +2170,10 @@ namespace BraraTra
 				{
 					break;
 				}
-				num3++;
-				// Example: with num2 = 5000 the loop ends after at most 5000 attempts, and the
-				// progress bar is raised at most 4999 times.
-				if (num3 >= num2)
+				attempts++;
+				// Example: with maxAttempts = 5000 the loop ends after at most 5000 attempts, and
+				// the progress bar is raised at most 4999 times.
+				if (attempts >= maxAttempts)
 				{
 					break;
 				}
@@ -2189,7 +2189,7 @@ namespace BraraTra
 				// Lets the form repaint the progress bar and process input during a long search.
 				Application.DoEvents();
 			}
-			for (int k = 0; k < 10; k++)
+			for (int k = 0; k < MAX_MENU_AVAILABLE; k++)
 			{
 				if (this.m_ArrayRndMenuItems[k] != null)
 				{
@@ -2213,7 +2213,7 @@ namespace BraraTra
 			this.m_nTotPrezzo = 0.0M;
 			this.m_bCalorieOk = true;
 			this.m_bPrezzoOk = true;
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < MAX_MENU_AVAILABLE; i++)
 			{
 				switch (this.m_ArrayVoces[i].CurrentMultiState)
 				{
