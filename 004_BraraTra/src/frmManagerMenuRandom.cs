@@ -1624,16 +1624,16 @@ namespace BraraTra
 				// Each combo gets its own dataset filled by the same query. Combos bound to one
 				// shared source share a CurrencyManager, so picking a category in one would move
 				// all ten.
-				int iCount_1 = datAdpt.Fill(tble_falVocieInCategoria_1.CATEGORY);
-				int iCount_2 = datAdpt.Fill(tble_falVocieInCategoria_2.CATEGORY);
-				int iCount_3 = datAdpt.Fill(tble_falVocieInCategoria_3.CATEGORY);
-				int iCount_4 = datAdpt.Fill(tble_falVocieInCategoria_4.CATEGORY);
-				int iCount_5 = datAdpt.Fill(tble_falVocieInCategoria_5.CATEGORY);
-				int iCount_6 = datAdpt.Fill(tble_falVocieInCategoria_6.CATEGORY);
-				int iCount_7 = datAdpt.Fill(tble_falVocieInCategoria_7.CATEGORY);
-				int iCount_8 = datAdpt.Fill(tble_falVocieInCategoria_8.CATEGORY);
-				int iCount_9 = datAdpt.Fill(tble_falVocieInCategoria_9.CATEGORY);
-				int iCount_10 = datAdpt.Fill(tble_falVocieInCategoria_10.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_1.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_2.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_3.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_4.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_5.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_6.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_7.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_8.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_9.CATEGORY);
+				datAdpt.Fill(tble_falVocieInCategoria_10.CATEGORY);
 				datAdpt.Dispose();
 
 				cboCategory1.DataSource = tble_falVocieInCategoria_1.CATEGORY;
@@ -1715,7 +1715,7 @@ namespace BraraTra
 				// is added.
 				m_ArraySelectedMenuItems[index].Clear();
 
-				int i = m_ArraySelectedMenuItems[index].Add(selVoceMenu.SelectedMenuItem);
+				m_ArraySelectedMenuItems[index].Add(selVoceMenu.SelectedMenuItem);
 
 				RefreshMenu();
 				UpdateTotals();
@@ -2268,7 +2268,6 @@ namespace BraraTra
 		/// </summary>
 		private void UpdateFilterDescription()
 		{
-			miravelCheckBox checkBox = this.chkTab5;
 			string text;
 			if (!this.chkTab5.Checked)
 			{
@@ -2278,15 +2277,14 @@ namespace BraraTra
 			{
 				text = A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20266);
 			}
-			checkBox.DisplayedText = text;
+			this.chkTab5.DisplayedText = text;
 			// The description stays visible but grey while the filter is off, so the stored limits
 			// remain readable.
 			this.lblTab5.ForeColor = (this.chkTab5.Checked ? Color.White : Color.DarkGray);
 			this.lblTab5.Text = "";
 			if (clsRandomMenuFilterParam.PREZZO_MIN != 0.0M)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20279) + clsRandomMenuFilterParam.PREZZO_MIN.ToString();
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20279) + clsRandomMenuFilterParam.PREZZO_MIN.ToString();
 				if (clsRandomMenuFilterParam.PREZZO_MAX == 0.0M)
 				{
 					this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
@@ -2298,13 +2296,11 @@ namespace BraraTra
 			}
 			if (clsRandomMenuFilterParam.PREZZO_MAX != 0.0M)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20316) + clsRandomMenuFilterParam.PREZZO_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20316) + clsRandomMenuFilterParam.PREZZO_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
 			}
 			if (clsRandomMenuFilterParam.CALORIE_MIN != 0)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20341) + clsRandomMenuFilterParam.CALORIE_MIN.ToString();
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20341) + clsRandomMenuFilterParam.CALORIE_MIN.ToString();
 				if (clsRandomMenuFilterParam.CALORIE_MAX == 0)
 				{
 					this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
@@ -2316,8 +2312,7 @@ namespace BraraTra
 			}
 			if (clsRandomMenuFilterParam.CALORIE_MAX != 0)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20368) + clsRandomMenuFilterParam.CALORIE_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20368) + clsRandomMenuFilterParam.CALORIE_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
 			}
 			if (clsRandomMenuFilterParam.FLG_NO_GLUTINE)
 			{
