@@ -1606,16 +1606,16 @@ namespace BraraTra
 		{
 			string strSelect = clsGlobal.m_DataAccess.GetLocaleQuery("qMnuLoadCategoryNames");
 
-			dsCategory tble_falVocieInCategoria_1 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_2 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_3 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_4 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_5 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_6 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_7 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_8 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_9 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_10 = new dsCategory();
+			dsCategory categories1 = new dsCategory();
+			dsCategory categories2 = new dsCategory();
+			dsCategory categories3 = new dsCategory();
+			dsCategory categories4 = new dsCategory();
+			dsCategory categories5 = new dsCategory();
+			dsCategory categories6 = new dsCategory();
+			dsCategory categories7 = new dsCategory();
+			dsCategory categories8 = new dsCategory();
+			dsCategory categories9 = new dsCategory();
+			dsCategory categories10 = new dsCategory();
 			// Any failure here is swallowed, including SelectedIndex = 0 on an empty category
 			// table. That combo and all later ones stay unbound, and the dialog still opens.
 			try
@@ -1624,64 +1624,64 @@ namespace BraraTra
 				// Each combo gets its own dataset filled by the same query. Combos bound to one
 				// shared source share a CurrencyManager, so picking a category in one would move
 				// all ten.
-				datAdpt.Fill(tble_falVocieInCategoria_1.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_2.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_3.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_4.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_5.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_6.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_7.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_8.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_9.CATEGORY);
-				datAdpt.Fill(tble_falVocieInCategoria_10.CATEGORY);
+				datAdpt.Fill(categories1.CATEGORY);
+				datAdpt.Fill(categories2.CATEGORY);
+				datAdpt.Fill(categories3.CATEGORY);
+				datAdpt.Fill(categories4.CATEGORY);
+				datAdpt.Fill(categories5.CATEGORY);
+				datAdpt.Fill(categories6.CATEGORY);
+				datAdpt.Fill(categories7.CATEGORY);
+				datAdpt.Fill(categories8.CATEGORY);
+				datAdpt.Fill(categories9.CATEGORY);
+				datAdpt.Fill(categories10.CATEGORY);
 				datAdpt.Dispose();
 
-				cboCategory1.DataSource = tble_falVocieInCategoria_1.CATEGORY;
+				cboCategory1.DataSource = categories1.CATEGORY;
 				cboCategory1.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory1.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory1.SelectedIndex = 0;
 
-				cboCategory2.DataSource = tble_falVocieInCategoria_2.CATEGORY;
+				cboCategory2.DataSource = categories2.CATEGORY;
 				cboCategory2.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory2.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory2.SelectedIndex = 0;
 
-				cboCategory3.DataSource = tble_falVocieInCategoria_3.CATEGORY;
+				cboCategory3.DataSource = categories3.CATEGORY;
 				cboCategory3.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory3.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory3.SelectedIndex = 0;
 
-				cboCategory4.DataSource = tble_falVocieInCategoria_4.CATEGORY;
+				cboCategory4.DataSource = categories4.CATEGORY;
 				cboCategory4.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory4.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory4.SelectedIndex = 0;
 
-				cboCategory5.DataSource = tble_falVocieInCategoria_5.CATEGORY;
+				cboCategory5.DataSource = categories5.CATEGORY;
 				cboCategory5.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory5.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory5.SelectedIndex = 0;
 
-				cboCategory6.DataSource = tble_falVocieInCategoria_6.CATEGORY;
+				cboCategory6.DataSource = categories6.CATEGORY;
 				cboCategory6.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory6.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory6.SelectedIndex = 0;
 
-				cboCategory7.DataSource = tble_falVocieInCategoria_7.CATEGORY;
+				cboCategory7.DataSource = categories7.CATEGORY;
 				cboCategory7.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory7.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory7.SelectedIndex = 0;
 
-				cboCategory8.DataSource = tble_falVocieInCategoria_8.CATEGORY;
+				cboCategory8.DataSource = categories8.CATEGORY;
 				cboCategory8.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory8.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory8.SelectedIndex = 0;
 
-				cboCategory9.DataSource = tble_falVocieInCategoria_9.CATEGORY;
+				cboCategory9.DataSource = categories9.CATEGORY;
 				cboCategory9.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory9.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory9.SelectedIndex = 0;
 
-				cboCategory10.DataSource = tble_falVocieInCategoria_10.CATEGORY;
+				cboCategory10.DataSource = categories10.CATEGORY;
 				cboCategory10.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory10.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory10.SelectedIndex = 0;
@@ -1696,11 +1696,11 @@ namespace BraraTra
 			// Only BitmapButtonState controls may use this handler. The button itself is passed to
 			// InitVoce so its new state decides the mode. A sender that is no slot button does
 			// nothing.
-			zaldaRex.BitmapButtonState senderToolStripButton = (zaldaRex.BitmapButtonState)sender;
+			zaldaRex.BitmapButtonState slotButton = (zaldaRex.BitmapButtonState)sender;
 
-			int index = Array.IndexOf(m_ArrayVoces, senderToolStripButton);
+			int index = Array.IndexOf(m_ArrayVoces, slotButton);
 			if (index >= 0)
-				InitVoce(index, senderToolStripButton, m_ArrayCombo[index], m_ArrayLabels[index], m_ArrayButtons[index]);
+				InitVoce(index, slotButton, m_ArrayCombo[index], m_ArrayLabels[index], m_ArrayButtons[index]);
 		}
 		private void btnSelectMenuVoce_Click(object sender, EventArgs e)
 		{
@@ -1729,11 +1729,11 @@ namespace BraraTra
 		/// _Label. Any other value leaves the slot with neither. States other than 0 drop both the
 		/// fixed dish and any random item for the slot.
 		/// </summary>
-		private void InitVoce(int _index, zaldaRex.BitmapButtonState _senderToolStripButton, ComboBoxEx _cmbCombo, Label _Label, Button _Button)
+		private void InitVoce(int _index, zaldaRex.BitmapButtonState _slotButton, ComboBoxEx _cmbCombo, Label _Label, Button _Button)
 		{
 
 			//Gestisce il tipo di visualizzazione
-			if (_senderToolStripButton.CurrentMultiState == 0)
+			if (_slotButton.CurrentMultiState == 0)
 			{
 				_Label.Text = string.Empty;
 				_Label.Visible = false;
@@ -1746,7 +1746,7 @@ namespace BraraTra
 				try { _cmbCombo.SelectedIndex = 0; }
 				catch { }
 			}
-			else if (_senderToolStripButton.CurrentMultiState == 1)
+			else if (_slotButton.CurrentMultiState == 1)
 			{
 				_Label.Text = string.Empty;
 				_Label.Visible = true;
