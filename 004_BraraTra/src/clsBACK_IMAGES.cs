@@ -3,7 +3,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 using System.Collections;
-using System.Resources;
 
 namespace BraraTra
 {

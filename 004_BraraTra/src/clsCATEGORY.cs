@@ -3,7 +3,6 @@ using System.Collections;
 using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.SqlClient;
 
 namespace BraraTra
 {

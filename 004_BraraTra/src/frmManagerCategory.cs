@@ -1,12 +1,6 @@
-using FirebirdSql.Data.FirebirdClient;
-using zaldaRex;
 using System;
-using System.ComponentModel;
 using System.Collections;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Media;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BraraTra

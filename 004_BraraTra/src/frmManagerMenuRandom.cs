@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using zaldaRex;
@@ -164,7 +161,7 @@ namespace BraraTra
 			// localized resources through the current UI culture. This changes the culture for the
 			// whole calling thread, not just this form.
 			System.Threading.Thread.CurrentThread.CurrentUICulture = clsGlobal.m_Culture;
-			this.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.Dock = DockStyle.Fill;
 			// A form can only be placed inside another control's Controls collection when TopLevel
 			// is false. Otherwise adding it throws, so this must stay false for the embedded,
 			// docked use.
@@ -1689,7 +1686,7 @@ namespace BraraTra
 			catch (Exception)
 			{ }
 
-			System.GC.Collect();
+			GC.Collect();
 		}
 		private void btnVoceMenuRndSel_Click(object sender, EventArgs e)
 		{

@@ -1,22 +1,10 @@
 using System;
 using System.Drawing;
-using System.Windows;
-using System.Data;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.ComponentModel;
-using System.Resources;
-using System.Collections.Generic;
-using System.Drawing.Drawing2D;
-using System.Threading;
-using System.Drawing.Text;
 
 using FirebirdSql.Data.FirebirdClient;
 
 using zaldaRex;
-using System.Xml.Schema;
-using System.Xml.XPath;
-using System.Xml.Xsl;
 
 
 namespace BraraTra
