@@ -20,7 +20,7 @@ namespace BraraTra
         public void AddMenuListItem(string text,string subtext, decimal price, byte[] foto)
         {
             // The photo bytes are turned into an Image right away.
-            int i = xMenuList.Add(new MenuListItem(text, subtext,price, foto));
+            xMenuList.Add(new MenuListItem(text, subtext,price, foto));
         }
 
         public void ResetList()

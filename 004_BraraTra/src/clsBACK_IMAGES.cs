@@ -57,7 +57,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult dlg = MessageBox.Show("Errore inserimento immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore inserimento immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -72,12 +72,12 @@ namespace BraraTra
             cmdDelRecord.Parameters.Add("@BKI_ID", FbDbType.Integer).Value = id;
             try
             {
-                int i = cmdDelRecord.ExecuteNonQuery();
+                cmdDelRecord.ExecuteNonQuery();
                 return true;
             }
             catch (Exception ex)
             {
-                DialogResult dlg = MessageBox.Show("Errore cancellazione immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore cancellazione immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -91,12 +91,12 @@ namespace BraraTra
             cmdDelRecord.CommandText = "DELETE FROM BACK_IMAGES";
             try
             {
-                int i = cmdDelRecord.ExecuteNonQuery();
+                cmdDelRecord.ExecuteNonQuery();
                 return true;
             }
             catch (Exception ex)
             {
-                DialogResult dlg = MessageBox.Show("Errore cancellazione immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore cancellazione immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -126,7 +126,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult dlg = MessageBox.Show("Errore ricerca immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore ricerca immagine : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return result;
         }
@@ -158,7 +158,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult dlg = MessageBox.Show("Errore lettura immagini : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore lettura immagini : " + ex.Message, "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

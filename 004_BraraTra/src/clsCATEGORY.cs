@@ -144,7 +144,7 @@ namespace BraraTra
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show(x.Message);
+                MessageBox.Show(x.Message);
                 return false;
             }
         }
@@ -173,7 +173,7 @@ namespace BraraTra
         }
         private bool InsertCategoryOrSubcategory()
         {
-            FbCommand cmd = new FbCommand(BraraTra.Properties.Resources.spInsertCategory, Database.m_Connection);
+            FbCommand cmd = new FbCommand(Properties.Resources.spInsertCategory, Database.m_Connection);
             cmd.CommandType = CommandType.StoredProcedure;
 
             try
@@ -198,18 +198,18 @@ namespace BraraTra
 
 
                 // The procedure is run only for its effect. Its result is not used.
-                object obj = cmd.ExecuteScalar();
+                cmd.ExecuteScalar();
                 return true;
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
         public bool Update()
         {
-            FbCommand cmd = new FbCommand(BraraTra.Properties.Resources.spUpdateCategory, Database.m_Connection);
+            FbCommand cmd = new FbCommand(Properties.Resources.spUpdateCategory, Database.m_Connection);
             cmd.CommandType = CommandType.StoredProcedure;
 
             try
@@ -229,12 +229,12 @@ namespace BraraTra
 
 
 
-                object obj = cmd.ExecuteScalar();
+                cmd.ExecuteScalar();
                 return true;
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -247,12 +247,12 @@ namespace BraraTra
 
             try
             {
-                int count = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -266,12 +266,12 @@ namespace BraraTra
 
             try
             {
-                int count = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -282,12 +282,12 @@ namespace BraraTra
 
             try
             {
-                int count = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -310,7 +310,7 @@ namespace BraraTra
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             return ret;
         }
@@ -331,7 +331,7 @@ namespace BraraTra
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             return ret;
         }
@@ -411,13 +411,13 @@ namespace BraraTra
                         break;
                     }
 
-                    int index = list.Add(n);
+                    list.Add(n);
                 }
                 reader.Close();
             }
             catch (Exception x)
             {
-                DialogResult choice = System.Windows.Forms.MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Critical error \r\n" + x.Message, "Informix", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // After an error the list holds whatever rows were read before it, so an empty list
             // can mean no rows or a failed query.

@@ -43,7 +43,7 @@ namespace BraraTra
         {
             if (value.Trim().Length > 0)
             {
-                int index = m_paramList.Add(String.Format(
+                m_paramList.Add(String.Format(
                     operators[(int)o],
                     field,
                     AddValue(value)));
@@ -52,22 +52,22 @@ namespace BraraTra
 
         public void AddParam(string field, DateTime value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
+            m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
         }
 
         public void AddParam(string field, decimal value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
+            m_paramList.Add(String.Format(operators[(int)o], field, AddValue(value)));
         }
 
         public void AddParam(string field, short value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, value));
+            m_paramList.Add(String.Format(operators[(int)o], field, value));
         }
 
         public void AddParam(string field, int value, Operator o)
         {
-            int index = m_paramList.Add(String.Format(operators[(int)o], field, value));
+            m_paramList.Add(String.Format(operators[(int)o], field, value));
         }
 
         public void ResetParam()

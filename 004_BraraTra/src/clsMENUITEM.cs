@@ -236,7 +236,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore aggiunta: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore aggiunta: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -304,7 +304,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore aggiornamento: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore aggiornamento: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -322,7 +322,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore eliminazione: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore eliminazione: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -339,7 +339,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore eliminazione: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore eliminazione: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
         }
@@ -362,7 +362,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return blnValue;
         }
@@ -385,13 +385,13 @@ namespace BraraTra
                     // before it.
                     if (!FillFields(dr, f))
                         break;
-                    int index = ret.Add(f);
+                    ret.Add(f);
                 }
                 dr.Close();
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -413,13 +413,13 @@ namespace BraraTra
                     clsMENUITEM f = new clsMENUITEM();
                     if (!FillFields(dr, f))
                         break;
-                    int index = ret.Add(f);
+                    ret.Add(f);
                 }
                 dr.Close();
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -438,7 +438,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -458,7 +458,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -478,7 +478,7 @@ namespace BraraTra
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore count: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }
@@ -556,13 +556,13 @@ namespace BraraTra
                     clsMENUITEM f = new clsMENUITEM();
                     if (!FillFields(dr, f))
                         break;
-                    int index = ItemList.Add(f);
+                    ItemList.Add(f);
                 }
                 dr.Close();
             }
             catch (Exception ex)
             {
-                DialogResult r = MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Errore ricerca: " + ex.Message, "MenuItem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ItemList;
         }
