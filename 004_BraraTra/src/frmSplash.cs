@@ -10,7 +10,7 @@ namespace BraraTra
         /// Seconds left on the splash. Closing is refused while this is above zero, and the
         /// 1-second timer closes the form itself once it drops to -1, on the eighth tick.
         /// </summary>
-        int i = 7;
+        int secondsLeft = 7;
         public frmSplash()
         {
             InitializeComponent();
@@ -20,14 +20,14 @@ namespace BraraTra
         {
             lnkWeb.Text = clsGlobal.m_uHom;
             // The link spans the whole text and carries the address, so a click anywhere opens it.
-            LinkLabel.Link link = lnkWeb.Links.Add(0, clsGlobal.m_uHom.Length, clsGlobal.m_uHom);
+            lnkWeb.Links.Add(0, clsGlobal.m_uHom.Length, clsGlobal.m_uHom);
 
             timer1.Start();
         }
 
         private void frmSplash_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (i > 0)
+            if (secondsLeft > 0)
             {
                 e.Cancel = true;
             }
@@ -35,7 +35,7 @@ namespace BraraTra
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if ((i = i - 1) < 0)
+            if ((secondsLeft = secondsLeft - 1) < 0)
             {
                 timer1.Stop();
                 this.Close();
