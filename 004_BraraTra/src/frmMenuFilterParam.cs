@@ -42,7 +42,7 @@ namespace BraraTra
 			InitializeComponent();
 		}
 
-		private void frmSetParam_Load(object sender, System.EventArgs e)
+		private void frmMenuFilterParam_Load(object sender, System.EventArgs e)
 		{
       txtCALORIE_MIN.Text = clsRandomMenuFilterParam.CALORIE_MIN.ToString();
       txtCALORIE_MAX.Text = clsRandomMenuFilterParam.CALORIE_MAX.ToString();
@@ -56,7 +56,7 @@ namespace BraraTra
       chkFLG_NO_ZUCCHERO.Checked = clsRandomMenuFilterParam.FLG_NO_ZUCCHERO;
       chkFLG_VEGETARIANO.Checked = clsRandomMenuFilterParam.FLG_VEGETARIANO;
 
-      bool flag = this.txtCALORIE_MIN.Focus();
+      this.txtCALORIE_MIN.Focus();
     }
 
     private void btnOk_Click(object sender, EventArgs e)
@@ -102,7 +102,7 @@ namespace BraraTra
       zaldaRex.miravelClass.TextBox_NumericKeyDown(sender, e);
     }
 
-    private void frmSetCodaTipologia_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void grpFilterMenu_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Records the press point only once per press. MouseUp clears the flag so the next
 			// press starts a new drag.
@@ -114,12 +114,12 @@ namespace BraraTra
 			}
 		}
 
-		private void frmSetCodaTipologia_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void grpFilterMenu_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			blnMouseDown=false;
 		}
 
-		private void frmSetCodaTipologia_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void grpFilterMenu_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (blnMouseDown)
 			{
@@ -214,9 +214,9 @@ namespace BraraTra
       this.grpFilterMenu.ShadowThickness = 3;
       this.grpFilterMenu.Style = zaldaRex.miravelGroup.GroupBoxStyle.FullTitle;
       this.grpFilterMenu.TabStop = false;
-      this.grpFilterMenu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmSetCodaTipologia_MouseDown);
-      this.grpFilterMenu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSetCodaTipologia_MouseMove);
-      this.grpFilterMenu.MouseUp += new System.Windows.Forms.MouseEventHandler(this.frmSetCodaTipologia_MouseUp);
+      this.grpFilterMenu.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grpFilterMenu_MouseDown);
+      this.grpFilterMenu.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grpFilterMenu_MouseMove);
+      this.grpFilterMenu.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grpFilterMenu_MouseUp);
       // 
       // btnOk
       // 
@@ -405,7 +405,7 @@ namespace BraraTra
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
       this.Name = "frmMenuFilterParam";
       this.ShowInTaskbar = false;
-      this.Load += new System.EventHandler(this.frmSetParam_Load);
+      this.Load += new System.EventHandler(this.frmMenuFilterParam_Load);
       this.grpFilterMenu.ResumeLayout(false);
       this.grpFilterMenu.PerformLayout();
       this.ResumeLayout(false);
