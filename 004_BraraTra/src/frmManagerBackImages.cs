@@ -40,7 +40,7 @@ namespace BraraTra
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            String filename =  SelectFIleName();
+            String filename =  SelectFileName();
 
             // An empty name means the dialog was cancelled, so nothing is inserted.
             if (filename.Length > 0)
@@ -53,7 +53,7 @@ namespace BraraTra
                     back.BKI_IMAGE = File.ReadAllBytes(filename);
 
 
-                    Boolean val = back.Insert();
+                    back.Insert();
 
 
                     Update_DataGrid();
@@ -79,7 +79,7 @@ namespace BraraTra
                 // Cell 0 holds BKI_ID. With no rows CurrentRow is null, the exception is caught,
                 // and nothing is deleted.
                 int id_img = Convert.ToInt32(dgvImages.CurrentRow.Cells[0].Value);
-                Boolean val = clsBACK_IMAGES.Delete(id_img);
+                clsBACK_IMAGES.Delete(id_img);
 
 
                 Update_DataGrid();
@@ -98,7 +98,7 @@ namespace BraraTra
             this.Close();
         }
 
-        private String SelectFIleName()
+        private String SelectFileName()
         {
             if (clsGlobal.m_LastPath.Length == 0)
             {

@@ -135,9 +135,9 @@ namespace BraraTra
                 {
                     // Added before Fill so it becomes index 0. Its empty ID makes FillPricesList
                     // load the unfiltered query.
-                    dsCategory.CATEGORYRow r = dsCategory1.CATEGORY.AddCATEGORYRow("", clsGlobal.R.msgAll, 0, 0);
+                    dsCategory1.CATEGORY.AddCATEGORYRow("", clsGlobal.R.msgAll, 0, 0);
 
-                    int n1 = fbCategory.Fill(dsCategory1.CATEGORY);
+                    fbCategory.Fill(dsCategory1.CATEGORY);
                 }
 
             }
@@ -199,7 +199,7 @@ namespace BraraTra
                     // Fill adds to the table, so without Clear the rows from the previous category
                     // would stay in the list.
                     dsViewMenuList1.VIEWMENULIST.Clear();
-                    int n1 = fbVoceMenu.Fill(dsViewMenuList1.VIEWMENULIST);
+                    fbVoceMenu.Fill(dsViewMenuList1.VIEWMENULIST);
                 }
 
             }
