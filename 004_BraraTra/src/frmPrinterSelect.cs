@@ -10,7 +10,7 @@ namespace BraraTra
     public class frmPrinterSelect : Form
     {
         private IContainer components;
-        private Button button3;
+        private Button btnCancel;
         private miravelGroup groupBox2;
         private ListBox lstPrinters;
         private Button btnSelect;
@@ -72,7 +72,7 @@ namespace BraraTra
         {
             this.groupBox2 = new miravelGroup();
             this.lstPrinters = new ListBox();
-            this.button3 = new Button();
+            this.btnCancel = new Button();
             this.btnSelect = new Button();
             this.groupBox2.SuspendLayout();
             base.SuspendLayout();
@@ -107,15 +107,15 @@ namespace BraraTra
             this.lstPrinters.Name = "lstPrinters";
             this.lstPrinters.Size = new Size(0x1a3, 139);
             this.lstPrinters.TabIndex = 0;
-            this.button3.Image = Properties.Resources.delete2;
-            this.button3.Location = new Point(0x15a, 0xad);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(0x57, 40);
-            this.button3.TabIndex = 30;
-            this.button3.Text = "Cancel";
-            this.button3.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new EventHandler(this.button3_Click);
+            this.btnCancel.Image = Properties.Resources.delete2;
+            this.btnCancel.Location = new Point(0x15a, 0xad);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(0x57, 40);
+            this.btnCancel.TabIndex = 30;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.button3_Click);
             this.btnSelect.Image = Properties.Resources.Printer_002_24x24;
             this.btnSelect.Location = new Point(0xfd, 0xad);
             this.btnSelect.Name = "btnSelect";
@@ -129,7 +129,7 @@ namespace BraraTra
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x1ba, 0xd7);
             this.ControlBox = false;
-            base.Controls.Add(this.button3);
+            base.Controls.Add(this.btnCancel);
             base.Controls.Add(this.groupBox2);
             base.Controls.Add(this.btnSelect);
             this.DoubleBuffered = true;
