@@ -228,7 +228,7 @@ namespace BraraTra
             this.MinimizeBox = false;
             this.Name = "frmManagerCategory";
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.frmManagerItemLoad);
+            this.Load += new System.EventHandler(this.frmManagerCategoryLoad);
             this.miravelGroup1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -241,7 +241,7 @@ namespace BraraTra
         {
             get { return m_Changed; }
         }
-        void frmManagerItemLoad(object sender, EventArgs e)
+        void frmManagerCategoryLoad(object sender, EventArgs e)
         {
             LoadCategories();
         }
