@@ -82,7 +82,7 @@ namespace zaldaRex
 
 		#region Main
 
-		private void NMeasureControl_Load(object sender, EventArgs e)
+		private void miravelPadControl_Load(object sender, EventArgs e)
 		{
 
 		}
@@ -203,7 +203,7 @@ namespace zaldaRex
 		/// The button state is read on every move, so releasing outside the control still clears
 		/// the drag on the next move.
 		/// </summary>
-		private void NMeasureControl_MouseMove(object sender, MouseEventArgs e)
+		private void miravelPadControl_MouseMove(object sender, MouseEventArgs e)
 		{
 			_posX = e.X;
 			_posY = e.Y;
@@ -232,13 +232,13 @@ namespace zaldaRex
 		/// <summary>
 		/// Records the anchor that every drag offset is measured from until the next press.
 		/// </summary>
-		private void NMeasureControl_MouseDown(object sender, MouseEventArgs e)
+		private void miravelPadControl_MouseDown(object sender, MouseEventArgs e)
 		{
 			_MouseDown = true;
 			_oldX = e.X;
 			_oldY = e.Y;
 		}
-		private void NMeasureControl_MouseUp(object sender, MouseEventArgs e)
+		private void miravelPadControl_MouseUp(object sender, MouseEventArgs e)
 		{
 			_MouseDown = false;
 		}
@@ -261,11 +261,11 @@ namespace zaldaRex
 			this.ForeColor = System.Drawing.Color.Transparent;
 			this.Name = "miravelPadControl";
 			this.Size = new System.Drawing.Size(316, 311);
-			this.Load += new System.EventHandler(this.NMeasureControl_Load);
+			this.Load += new System.EventHandler(this.miravelPadControl_Load);
 			this.Resize += new System.EventHandler(this.miravelPadControl_Resize);
-			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseDown);
-			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseMove);
-			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.NMeasureControl_MouseUp);
+			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.miravelPadControl_MouseDown);
+			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.miravelPadControl_MouseMove);
+			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.miravelPadControl_MouseUp);
 			this.ResumeLayout(false);
 
 		}
