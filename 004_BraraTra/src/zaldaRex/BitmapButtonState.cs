@@ -337,11 +337,11 @@ namespace zaldaRex
         {
             switch (CurrentState_)
             {
-                case (short)0:
+                case 0:
                     return ImageNormal1_;
-                case (short)1:
+                case 1:
                     return ImageNormal2_;
-                case (short)2:
+                case 2:
                     return ImageNormal3_;
                 default:
                     return ImageNormal1_;
@@ -352,11 +352,11 @@ namespace zaldaRex
         {
             switch (CurrentState_)
             {
-                case (short)0:
+                case 0:
                     return ImagePressed1_;
-                case (short)1:
+                case 1:
                     return ImagePressed2_;
-                case (short)2:
+                case 2:
                     return ImagePressed3_;
                 default:
                     return ImagePressed1_;
@@ -367,21 +367,21 @@ namespace zaldaRex
         {
             switch (CurrentState_)
             {
-                case (short)0:
+                case 0:
                     return ImageMouseOver1_;
-                case (short)1:
+                case 1:
                     return ImageMouseOver2_;
-                case (short)2:
+                case 2:
                     return ImageMouseOver3_;
                 default:
                     return ImageMouseOver1_;
             }
         }
-        private Image GetImageToUse(BtnState w)
+        private Image GetImageToUse(BtnState state)
         {
             // default image is the normal state image
             Image bmp = GetCurrentStateImageNormal();
-            switch (w)
+            switch (state)
             {
                 case BtnState.Normal:
                     //if we are in "normal" state - then we can stay where we are
@@ -446,7 +446,7 @@ namespace zaldaRex
             CurrentState_++;
             if (CurrentState_ > 2)
             {
-                CurrentState_ = (short) 0;
+                CurrentState_ = 0;
             }
             Invalidate();
         }
