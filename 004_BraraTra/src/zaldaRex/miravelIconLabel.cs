@@ -347,24 +347,24 @@ namespace zaldaRex
             else //if it's on.
             {
                 LinearGradientBrush gradientbrush;
-                int mtwaeismz = 0;
+                int gradientHeight = 0;
 
                 if (shape == ShapeType.Rectagle)
                 {
                     // The gradient box is two pixels wider than the shape and starts one pixel
                     // outside it on the left and top.
-                    mtwaeismz = bh + 2; //use relative height
+                    gradientHeight = bh + 2; //use relative height
                 }
                 else
                 {
-                    mtwaeismz = Height;
+                    gradientHeight = Height;
                 }
 
                 // The BackgroundGradientMode value indexes arcrotationangles directly, so
                 // LeftToRight=0 gives 0°, TopToBottom=1 gives 90°, RightToLeft=2 gives 180° and
                 // BottomToTop=3 gives 270°. None (4) would be past the end of the array, which is
                 // why it is handled by the plain fill above.
-                gradientbrush = new LinearGradientBrush(new Rectangle(-1, -1, wi + 2, mtwaeismz),
+                gradientbrush = new LinearGradientBrush(new Rectangle(-1, -1, wi + 2, gradientHeight),
                     GradientColor, BackgroundColor, arcrotationangles[(int)this.BackgroundGradientMode]);
 
                 g.FillPath(gradientbrush, btnpath);
