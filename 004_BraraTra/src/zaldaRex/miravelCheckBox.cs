@@ -12,8 +12,8 @@ namespace zaldaRex
 	public class miravelCheckBox:UserControl
 	{
 		#region Vars
-		Image _disabledMouseImage = null;
-		Image _enabledMouseImage = null;
+		Image _uncheckedImage = null;
+		Image _checkedImage = null;
 		StringFormat _sf = new StringFormat();
 		/// <summary>
 		/// The box starts checked.
@@ -42,11 +42,11 @@ namespace zaldaRex
 		[Category("Appearance")]
 		public Image ImageUnchecked
 		{
-			get { return _disabledMouseImage; }
+			get { return _uncheckedImage; }
 			// This does not repaint, so a new image appears on the next repaint.
 			set
 			{
-				_disabledMouseImage = value;
+				_uncheckedImage = value;
 			}
 		}
 		[Category("Appearance")]
@@ -77,10 +77,10 @@ namespace zaldaRex
 		[Category("Appearance")]
 		public Image ImageChecked
 		{
-			get { return _enabledMouseImage; }
+			get { return _checkedImage; }
 			set
 			{
-				_enabledMouseImage = value;
+				_checkedImage = value;
 			}
 		}
 
@@ -110,18 +110,18 @@ namespace zaldaRex
 
 			if (Checked)
 			{
-				if (_enabledMouseImage != null)
+				if (_checkedImage != null)
 				{
 					// The image is scaled to 22x22 whatever its size. If no image is set, that
 					// area stays blank and the text keeps its offset.
-					g.DrawImage(_enabledMouseImage, 0, 0, 22, 22);
+					g.DrawImage(_checkedImage, 0, 0, 22, 22);
 				}
 			}
 			else
 			{
-				if (_disabledMouseImage != null)
+				if (_uncheckedImage != null)
 				{
-					g.DrawImage(_disabledMouseImage, 0, 0, 22, 22);
+					g.DrawImage(_uncheckedImage, 0, 0, 22, 22);
 				}
 			}
 
