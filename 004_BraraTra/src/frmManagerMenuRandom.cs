@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using zaldaRex;
@@ -164,7 +161,7 @@ namespace BraraTra
 			// localized resources through the current UI culture. This changes the culture for the
 			// whole calling thread, not just this form.
 			System.Threading.Thread.CurrentThread.CurrentUICulture = clsGlobal.m_Culture;
-			this.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.Dock = DockStyle.Fill;
 			// A form can only be placed inside another control's Controls collection when TopLevel
 			// is false. Otherwise adding it throws, so this must stay false for the embedded,
 			// docked use.
@@ -1606,16 +1603,16 @@ namespace BraraTra
 		{
 			string strSelect = clsGlobal.m_DataAccess.GetLocaleQuery("qMnuLoadCategoryNames");
 
-			dsCategory tble_falVocieInCategoria_1 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_2 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_3 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_4 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_5 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_6 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_7 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_8 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_9 = new dsCategory();
-			dsCategory tble_falVocieInCategoria_10 = new dsCategory();
+			dsCategory categories1 = new dsCategory();
+			dsCategory categories2 = new dsCategory();
+			dsCategory categories3 = new dsCategory();
+			dsCategory categories4 = new dsCategory();
+			dsCategory categories5 = new dsCategory();
+			dsCategory categories6 = new dsCategory();
+			dsCategory categories7 = new dsCategory();
+			dsCategory categories8 = new dsCategory();
+			dsCategory categories9 = new dsCategory();
+			dsCategory categories10 = new dsCategory();
 			// Any failure here is swallowed, including SelectedIndex = 0 on an empty category
 			// table. That combo and all later ones stay unbound, and the dialog still opens.
 			try
@@ -1624,64 +1621,64 @@ namespace BraraTra
 				// Each combo gets its own dataset filled by the same query. Combos bound to one
 				// shared source share a CurrencyManager, so picking a category in one would move
 				// all ten.
-				int iCount_1 = datAdpt.Fill(tble_falVocieInCategoria_1.CATEGORY);
-				int iCount_2 = datAdpt.Fill(tble_falVocieInCategoria_2.CATEGORY);
-				int iCount_3 = datAdpt.Fill(tble_falVocieInCategoria_3.CATEGORY);
-				int iCount_4 = datAdpt.Fill(tble_falVocieInCategoria_4.CATEGORY);
-				int iCount_5 = datAdpt.Fill(tble_falVocieInCategoria_5.CATEGORY);
-				int iCount_6 = datAdpt.Fill(tble_falVocieInCategoria_6.CATEGORY);
-				int iCount_7 = datAdpt.Fill(tble_falVocieInCategoria_7.CATEGORY);
-				int iCount_8 = datAdpt.Fill(tble_falVocieInCategoria_8.CATEGORY);
-				int iCount_9 = datAdpt.Fill(tble_falVocieInCategoria_9.CATEGORY);
-				int iCount_10 = datAdpt.Fill(tble_falVocieInCategoria_10.CATEGORY);
+				datAdpt.Fill(categories1.CATEGORY);
+				datAdpt.Fill(categories2.CATEGORY);
+				datAdpt.Fill(categories3.CATEGORY);
+				datAdpt.Fill(categories4.CATEGORY);
+				datAdpt.Fill(categories5.CATEGORY);
+				datAdpt.Fill(categories6.CATEGORY);
+				datAdpt.Fill(categories7.CATEGORY);
+				datAdpt.Fill(categories8.CATEGORY);
+				datAdpt.Fill(categories9.CATEGORY);
+				datAdpt.Fill(categories10.CATEGORY);
 				datAdpt.Dispose();
 
-				cboCategory1.DataSource = tble_falVocieInCategoria_1.CATEGORY;
+				cboCategory1.DataSource = categories1.CATEGORY;
 				cboCategory1.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory1.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory1.SelectedIndex = 0;
 
-				cboCategory2.DataSource = tble_falVocieInCategoria_2.CATEGORY;
+				cboCategory2.DataSource = categories2.CATEGORY;
 				cboCategory2.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory2.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory2.SelectedIndex = 0;
 
-				cboCategory3.DataSource = tble_falVocieInCategoria_3.CATEGORY;
+				cboCategory3.DataSource = categories3.CATEGORY;
 				cboCategory3.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory3.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory3.SelectedIndex = 0;
 
-				cboCategory4.DataSource = tble_falVocieInCategoria_4.CATEGORY;
+				cboCategory4.DataSource = categories4.CATEGORY;
 				cboCategory4.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory4.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory4.SelectedIndex = 0;
 
-				cboCategory5.DataSource = tble_falVocieInCategoria_5.CATEGORY;
+				cboCategory5.DataSource = categories5.CATEGORY;
 				cboCategory5.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory5.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory5.SelectedIndex = 0;
 
-				cboCategory6.DataSource = tble_falVocieInCategoria_6.CATEGORY;
+				cboCategory6.DataSource = categories6.CATEGORY;
 				cboCategory6.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory6.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory6.SelectedIndex = 0;
 
-				cboCategory7.DataSource = tble_falVocieInCategoria_7.CATEGORY;
+				cboCategory7.DataSource = categories7.CATEGORY;
 				cboCategory7.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory7.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory7.SelectedIndex = 0;
 
-				cboCategory8.DataSource = tble_falVocieInCategoria_8.CATEGORY;
+				cboCategory8.DataSource = categories8.CATEGORY;
 				cboCategory8.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory8.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory8.SelectedIndex = 0;
 
-				cboCategory9.DataSource = tble_falVocieInCategoria_9.CATEGORY;
+				cboCategory9.DataSource = categories9.CATEGORY;
 				cboCategory9.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory9.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory9.SelectedIndex = 0;
 
-				cboCategory10.DataSource = tble_falVocieInCategoria_10.CATEGORY;
+				cboCategory10.DataSource = categories10.CATEGORY;
 				cboCategory10.DisplayMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.CO_DESCRIZIONE;
 				cboCategory10.ValueMember = clsGlobal.m_DataAccess.m_TableCATEGORY_Fields.PK_CATEGORY;
 				cboCategory10.SelectedIndex = 0;
@@ -1689,18 +1686,18 @@ namespace BraraTra
 			catch (Exception)
 			{ }
 
-			System.GC.Collect();
+			GC.Collect();
 		}
 		private void btnVoceMenuRndSel_Click(object sender, EventArgs e)
 		{
 			// Only BitmapButtonState controls may use this handler. The button itself is passed to
 			// InitVoce so its new state decides the mode. A sender that is no slot button does
 			// nothing.
-			zaldaRex.BitmapButtonState senderToolStripButton = (zaldaRex.BitmapButtonState)sender;
+			zaldaRex.BitmapButtonState slotButton = (zaldaRex.BitmapButtonState)sender;
 
-			int index = Array.IndexOf(m_ArrayVoces, senderToolStripButton);
+			int index = Array.IndexOf(m_ArrayVoces, slotButton);
 			if (index >= 0)
-				InitVoce(index, senderToolStripButton, m_ArrayCombo[index], m_ArrayLabels[index], m_ArrayButtons[index]);
+				InitVoce(index, slotButton, m_ArrayCombo[index], m_ArrayLabels[index], m_ArrayButtons[index]);
 		}
 		private void btnSelectMenuVoce_Click(object sender, EventArgs e)
 		{
@@ -1715,7 +1712,7 @@ namespace BraraTra
 				// is added.
 				m_ArraySelectedMenuItems[index].Clear();
 
-				int i = m_ArraySelectedMenuItems[index].Add(selVoceMenu.SelectedMenuItem);
+				m_ArraySelectedMenuItems[index].Add(selVoceMenu.SelectedMenuItem);
 
 				RefreshMenu();
 				UpdateTotals();
@@ -1729,11 +1726,11 @@ namespace BraraTra
 		/// _Label. Any other value leaves the slot with neither. States other than 0 drop both the
 		/// fixed dish and any random item for the slot.
 		/// </summary>
-		private void InitVoce(int _index, zaldaRex.BitmapButtonState _senderToolStripButton, ComboBoxEx _cmbCombo, Label _Label, Button _Button)
+		private void InitVoce(int _index, zaldaRex.BitmapButtonState _slotButton, ComboBoxEx _cmbCombo, Label _Label, Button _Button)
 		{
 
 			//Gestisce il tipo di visualizzazione
-			if (_senderToolStripButton.CurrentMultiState == 0)
+			if (_slotButton.CurrentMultiState == 0)
 			{
 				_Label.Text = string.Empty;
 				_Label.Visible = false;
@@ -1746,7 +1743,7 @@ namespace BraraTra
 				try { _cmbCombo.SelectedIndex = 0; }
 				catch { }
 			}
-			else if (_senderToolStripButton.CurrentMultiState == 1)
+			else if (_slotButton.CurrentMultiState == 1)
 			{
 				_Label.Text = string.Empty;
 				_Label.Visible = true;
@@ -2097,14 +2094,14 @@ namespace BraraTra
 			// One generator serves every draw in the retry loop below, so successive attempts get
 			// different picks instead of repeating a draw made from the same time-based seed.
 			Random random = new Random();
-			int num2 = 5000;
+			int maxAttempts = 5000;
 			// The sheet list is emptied first and refilled only after the loop, so the sheet never
 			// shows an attempt that is still being tested.
 			this.m_MenuLayout.ResetList();
 			// Each of the 10 category slots has a three-state selector. State 0 reloads the
 			// candidate list, state 1 pins the slot to the first item of its list, and state 2
 			// empties the slot.
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < MAX_MENU_AVAILABLE; i++)
 			{
 				switch (this.m_ArrayVoces[i].CurrentMultiState)
 				{
@@ -2129,11 +2126,11 @@ namespace BraraTra
 						break;
 				}
 			}
-			// Attempts are capped at num2. When no combination meets the limits, the last attempt
-			// is kept and shown with red totals.
-			int num3 = 0;
+			// Attempts are capped at maxAttempts. When no combination meets the limits, the last
+			// attempt is kept and shown with red totals.
+			int attempts = 0;
 			this.progressBar.Value = 0;
-			this.progressBar.Maximum = num2;
+			this.progressBar.Maximum = maxAttempts;
 			this.progressBar.Visible = true;
 			while (true)
 			{
@@ -2143,7 +2140,7 @@ namespace BraraTra
 				this.m_nTotPrezzo = 0.0M;
 				this.m_bCalorieOk = true;
 				this.m_bPrezzoOk = true;
-				for (int j = 0; j < 10; j++)
+				for (int j = 0; j < MAX_MENU_AVAILABLE; j++)
 				{
 					// Only state-0 slots are redrawn. Pinned slots keep their item but still count
 					// toward the totals below.
@@ -2170,10 +2167,10 @@ namespace BraraTra
 				{
 					break;
 				}
-				num3++;
-				// Example: with num2 = 5000 the loop ends after at most 5000 attempts, and the
-				// progress bar is raised at most 4999 times.
-				if (num3 >= num2)
+				attempts++;
+				// Example: with maxAttempts = 5000 the loop ends after at most 5000 attempts, and
+				// the progress bar is raised at most 4999 times.
+				if (attempts >= maxAttempts)
 				{
 					break;
 				}
@@ -2189,7 +2186,7 @@ namespace BraraTra
 				// Lets the form repaint the progress bar and process input during a long search.
 				Application.DoEvents();
 			}
-			for (int k = 0; k < 10; k++)
+			for (int k = 0; k < MAX_MENU_AVAILABLE; k++)
 			{
 				if (this.m_ArrayRndMenuItems[k] != null)
 				{
@@ -2213,7 +2210,7 @@ namespace BraraTra
 			this.m_nTotPrezzo = 0.0M;
 			this.m_bCalorieOk = true;
 			this.m_bPrezzoOk = true;
-			for (int i = 0; i < 10; i++)
+			for (int i = 0; i < MAX_MENU_AVAILABLE; i++)
 			{
 				switch (this.m_ArrayVoces[i].CurrentMultiState)
 				{
@@ -2268,7 +2265,6 @@ namespace BraraTra
 		/// </summary>
 		private void UpdateFilterDescription()
 		{
-			miravelCheckBox checkBox = this.chkTab5;
 			string text;
 			if (!this.chkTab5.Checked)
 			{
@@ -2278,15 +2274,14 @@ namespace BraraTra
 			{
 				text = A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20266);
 			}
-			checkBox.DisplayedText = text;
+			this.chkTab5.DisplayedText = text;
 			// The description stays visible but grey while the filter is off, so the stored limits
 			// remain readable.
 			this.lblTab5.ForeColor = (this.chkTab5.Checked ? Color.White : Color.DarkGray);
 			this.lblTab5.Text = "";
 			if (clsRandomMenuFilterParam.PREZZO_MIN != 0.0M)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20279) + clsRandomMenuFilterParam.PREZZO_MIN.ToString();
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20279) + clsRandomMenuFilterParam.PREZZO_MIN.ToString();
 				if (clsRandomMenuFilterParam.PREZZO_MAX == 0.0M)
 				{
 					this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
@@ -2298,13 +2293,11 @@ namespace BraraTra
 			}
 			if (clsRandomMenuFilterParam.PREZZO_MAX != 0.0M)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20316) + clsRandomMenuFilterParam.PREZZO_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20316) + clsRandomMenuFilterParam.PREZZO_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
 			}
 			if (clsRandomMenuFilterParam.CALORIE_MIN != 0)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20341) + clsRandomMenuFilterParam.CALORIE_MIN.ToString();
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20341) + clsRandomMenuFilterParam.CALORIE_MIN.ToString();
 				if (clsRandomMenuFilterParam.CALORIE_MAX == 0)
 				{
 					this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
@@ -2316,8 +2309,7 @@ namespace BraraTra
 			}
 			if (clsRandomMenuFilterParam.CALORIE_MAX != 0)
 			{
-				Label label = this.lblTab5;
-				label.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20368) + clsRandomMenuFilterParam.CALORIE_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
+				this.lblTab5.Text += A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20368) + clsRandomMenuFilterParam.CALORIE_MAX.ToString() + A.cb18c95db09d46c620ab7705248d12b56.c95511fe997871c70964755aab989a34c(20304);
 			}
 			if (clsRandomMenuFilterParam.FLG_NO_GLUTINE)
 			{
