@@ -1,53 +1,83 @@
+using Xamarin.Forms;
+using BraraTra.Services;
+using BraraTra.Services.LocalData;
+using BraraTra.Services.Navigation;
+using BraraTra.Services.StatusBar;
+using System.Linq;
+using BraraTra.ViewModels;
+using BraraTra.Services.Settings;
+using Xamarin.Forms.Xaml;
+using Melnevan.NetStandard.Communications.Rest;
 using System;
+using BraraTra.Models;
 
-namespace BraraTra;
-
-// Application-level events, such as Startup, Exit, and DispatcherUnhandledException
-// can be handled in this file.
-/// <summary>
-/// Provides access to startup, exit and unhandled exception events for the 
-/// application.
-/// </summary>
-public class Application : System.Windows.Application
+namespace BraraTra
 {
-    /// <summary>
-    /// Initializes a new instance of the Application class.
-    /// </summary>
-    public Application() : base()
+    public partial class App : Xamarin.Forms.Application
     {
-    }
-    /// <summary>
-    /// Builds a new AssemblyInfo from the executing assembly on every read, so callers that need it
-    /// repeatedly should keep one instance.
-    /// </summary>
-    internal Microsoft.VisualBasic.ApplicationServices.AssemblyInfo Info {
-        [System.Diagnostics.DebuggerHidden()]
-        get {
-            return (new Microsoft.VisualBasic.ApplicationServices.AssemblyInfo(System.Reflection.Assembly.GetExecutingAssembly()));
+        #region Public attributes
+
+        public static CdRestUtils RestUtil;
+
+        public static NavigationService NavigationService = new NavigationService();
+
+        public static SettingsService SettingsService = new SettingsService();
+
+        public static LocalDataService LocalDataService = new LocalDataService();
+
+        public static bool HasIncompatibleVersion = false;
+
+        public static bool HasIncompatibleVersionShowned = false;
+
+        public static string SchemeQrCode = null;
+
+        #endregion
+
+        public App()
+        {
+            // Must run before InitializeComponent. The ContentPage style in App.xaml reads
+            // DynamicUi.PagePadding through x:Static when the resources load, so a later
+            // assignment would not reach that style.
+            if (Device.RuntimePlatform == "iOS")
+            {
+                var statusBarHeight = DependencyService.Get<IStatusBar>().GetHeight();
+                DynamicUi.PagePadding = new Thickness(0, statusBarHeight, 0, 0);
+            }
+
+            InitializeComponent();
+
+            // Records this launch's version before OnStart navigates to VersionUpdatesViewModel.
+            Xamarin.Essentials.VersionTracking.Track();
+
+            RestUtil = new CdRestUtils(SettingsService.RestBaseUrl, SettingsService.Token, "apis/v1/", "token", true, false);
+
+            // The saved code is looked up in SettingsService.Langs. When nothing is saved, English
+            // is applied instead.
+            var currentLangCode = LocalDataService.Get<string>("LangCode");
+            if (!string.IsNullOrEmpty(currentLangCode))
+            {
+                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == currentLangCode), saveLangCode: false);
+            }
+            else
+            {
+                SettingsService.ChangeLang(SettingsService.Langs.FirstOrDefault(l => l.Code == "en"), saveLangCode: false);
+            }
         }
-    }
-    /// <summary>
-    /// Only sets StartupUri, so the window named there is created and shown once Run starts the
-    /// dispatcher.
-    /// </summary>
-    [System.Diagnostics.DebuggerNonUserCode()]
-    public void InitializeComponent() {
-        this.StartupUri = new System.Uri("MSServiceWindow.xaml", System.UriKind.Relative);
-    }
-    /// <summary>
-    /// This is the main entry point for your application. Creates and runs a new
-    /// instance of your Application subclass using its InitializeComponent and Run methods.
-    /// </summary>
-    [STAThread()]
-    [System.Diagnostics.DebuggerNonUserCode()]
-    public static void Main()
-    {
-        // Main is the only place that creates the application; WPF allows one Application per
-        // AppDomain, so a second instance would throw.
-        var app = new BraraTra.Application();
-        // StartupUri must be set before Run, or no startup window opens and the message loop runs
-        // with nothing shown.
-        app.InitializeComponent();
-        app.Run();
+
+        protected async override void OnStart()
+        {
+            await NavigationService.NavigateToMainAsync(new VersionUpdatesViewModel(), null, false);
+
+            base.OnResume();
+        }
+
+        protected override void OnSleep()
+        {
+        }
+
+        protected override void OnResume()
+        {
+            NavigationService.OnResume();
+        }
     }
 }
