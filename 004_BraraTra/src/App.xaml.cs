@@ -1,14 +1,11 @@
 using Xamarin.Forms;
-using BraraTra.Services;
 using BraraTra.Services.LocalData;
 using BraraTra.Services.Navigation;
 using BraraTra.Services.StatusBar;
 using System.Linq;
 using BraraTra.ViewModels;
 using BraraTra.Services.Settings;
-using Xamarin.Forms.Xaml;
 using Melnevan.NetStandard.Communications.Rest;
-using System;
 using BraraTra.Models;
 
 namespace BraraTra

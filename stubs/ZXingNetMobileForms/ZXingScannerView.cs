@@ -3,7 +3,6 @@
 // on to ScanResultCommand while IsScanning is set, as the camera-backed view would.
 using System.Windows.Input;
 using Xamarin.Forms;
-using ZXing;
 
 namespace ZXing.Net.Mobile.Forms
 {

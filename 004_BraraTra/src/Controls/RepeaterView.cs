@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Specialized;
 using Xamarin.Forms;
 
 namespace BraraTra.Controls

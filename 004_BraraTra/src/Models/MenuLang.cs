@@ -1,4 +1,3 @@
-using ApiServerCommon.Models.API;
 using System.ComponentModel;
 
 

@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using BraraTra.Models;
 using BraraTra.ViewModels.Base;
-using BraraTra.Views;
 using Xamarin.Forms;
 
 namespace BraraTra.ViewModels

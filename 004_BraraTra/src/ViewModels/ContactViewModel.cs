@@ -1,4 +1,3 @@
-using System;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
 using ApiServerCommon.Models.API;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using BraraTra.Models;
 using BraraTra.ViewModels.Base;
-using Xamarin.Forms;
 
 namespace BraraTra.ViewModels
 {

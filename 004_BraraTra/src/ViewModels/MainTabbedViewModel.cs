@@ -1,4 +1,3 @@
-using BraraTra.Models;
 using BraraTra.ViewModels.Base;
 using BraraTra.Views;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Xamarin.Forms;
 using BraraTra.ViewModels.Base;
 using Xamarin.Essentials;

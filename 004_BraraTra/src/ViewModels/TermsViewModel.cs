@@ -1,4 +1,3 @@
-using System;
 using BraraTra.ViewModels.Base;
 using System.Windows.Input;
 

@@ -1,4 +1,3 @@
-using BraraTra.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using BraraTra.Models;
-
 using Xamarin.Essentials;
 
 namespace BraraTra.Views

@@ -1,12 +1,7 @@
-using System.Linq;
-using ApiServerCommon;
-using ApiServerCommon.Models;
 using BraraTra.Controls;
 using BraraTra.Models;
 using BraraTra.Templates;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml;
 
 namespace BraraTra.Views
 {

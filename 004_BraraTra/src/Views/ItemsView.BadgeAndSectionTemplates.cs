@@ -1,9 +1,7 @@
 using BraraTra.Controls;
 using BraraTra.Models;
-using BraraTra.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml;
 
 namespace BraraTra.Views
 {

@@ -1,5 +1,3 @@
-using System.Reflection;
-
 namespace BraraTra.Views {
     public partial class ItemsView : global::Xamarin.Forms.ContentPage {
         /// <summary>

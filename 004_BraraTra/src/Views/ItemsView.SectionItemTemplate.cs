@@ -1,7 +1,5 @@
 using BraraTra.Controls;
 using BraraTra.Models;
-using Newtonsoft.Json;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace BraraTra.Views

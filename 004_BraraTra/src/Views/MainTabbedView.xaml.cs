@@ -1,10 +1,8 @@
-using BraraTra.Models;
 using BraraTra.ViewModels;
 using BraraTra.ViewModels.Base;
 using System;
 using System.Linq;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Application = Xamarin.Forms.Application;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,3 @@
-using BraraTra.Models;
-using BraraTra.ViewModels;
-using BraraTra.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

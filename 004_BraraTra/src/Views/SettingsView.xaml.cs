@@ -1,5 +1,3 @@
-using BraraTra.Models;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using BraraTra.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

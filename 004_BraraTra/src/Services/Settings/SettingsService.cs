@@ -1,5 +1,4 @@
 using Melnevan.NetStandard.Communications.Rest;
-using Newtonsoft.Json.Linq;
 using BraraTra.Models;
 using BraraTra.Services.StatusBar;
 using BraraTra.Services.ZXingPermissionService;

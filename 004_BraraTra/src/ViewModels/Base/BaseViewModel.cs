@@ -1,6 +1,4 @@
-using System.Linq.Expressions;
 using System.Threading.Tasks;
-using Xamarin.Forms;
 
 namespace BraraTra.ViewModels.Base
 {

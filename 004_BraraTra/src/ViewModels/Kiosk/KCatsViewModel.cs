@@ -3,7 +3,6 @@ using BraraTra.ViewModels.Base;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace BraraTra.ViewModels.Kiosk

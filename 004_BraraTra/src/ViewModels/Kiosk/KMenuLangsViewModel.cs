@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ApiServerCommon.Consts;
 using Melnevan.NetStandard.Communications.Models;
 using Melnevan.NetStandard.Communications.Rest;
 using BraraTra.Models;

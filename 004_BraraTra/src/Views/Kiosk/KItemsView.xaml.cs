@@ -2,7 +2,6 @@ using ApiServerCommon.Models.API;
 using BraraTra.Models;
 using BraraTra.ViewModels.Kiosk;
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
