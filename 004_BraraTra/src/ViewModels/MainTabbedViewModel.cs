@@ -17,22 +17,22 @@ namespace BraraTra.ViewModels
             if (App.SettingsService.CurrentBiz != null)
             {
                 // Initialize the children ViewModel.
-                var catsView = GetViewModelByPageType(typeof(CatsView));
-                var itemsView = GetViewModelByPageType(typeof(Views.ItemsView));
-                var serviceView = GetViewModelByPageType(typeof(ServiceView));
-                var settingView = GetViewModelByPageType(typeof(SettingsView));
+                var catsViewModel = GetViewModelByPageType(typeof(CatsView));
+                var itemsViewModel = GetViewModelByPageType(typeof(Views.ItemsView));
+                var serviceViewModel = GetViewModelByPageType(typeof(ServiceView));
+                var settingsViewModel = GetViewModelByPageType(typeof(SettingsView));
 
                 List<Task> listTaskInit = new List<Task>();
 
-                if (catsView != null)
+                if (catsViewModel != null)
                 {
-                    listTaskInit.Add(catsView.InitializeAsync(null));
+                    listTaskInit.Add(catsViewModel.InitializeAsync(null));
                 }
-                else if (itemsView != null)
+                else if (itemsViewModel != null)
                 {
                     // Only used when the categories tab is absent, so the items tab shows the
                     // first category; back navigation is disabled because this page is a tab root.
-                    listTaskInit.Add(itemsView.InitializeAsync(new Dictionary<string, object>()
+                    listTaskInit.Add(itemsViewModel.InitializeAsync(new Dictionary<string, object>()
                     {
                         { "Items", App.SettingsService.CurrentBiz?.Cats?.First()?.Items },
                         { "IsBackAllowed", false },
@@ -41,14 +41,14 @@ namespace BraraTra.ViewModels
                     }));
                 }
 
-                if (serviceView != null)
+                if (serviceViewModel != null)
                 {
-                    listTaskInit.Add(serviceView.InitializeAsync(null));
+                    listTaskInit.Add(serviceViewModel.InitializeAsync(null));
                 }
 
-                if (settingView != null)
+                if (settingsViewModel != null)
                 {
-                    listTaskInit.Add(settingView.InitializeAsync(null));
+                    listTaskInit.Add(settingsViewModel.InitializeAsync(null));
                 }
 
                 // The tabs initialize concurrently, so none of them may depend on another having
@@ -79,10 +79,10 @@ namespace BraraTra.ViewModels
             {
                 // Assumes every tab is wrapped in a NavigationPage; a tab of any other page type
                 // would make the cast null and throw.
-                var tabbedPageVM = mainTabbedPage.Children.FirstOrDefault(p => ((p as Xamarin.Forms.NavigationPage).RootPage).GetType() == pageType);
-                if (tabbedPageVM != null)
+                var tabPage = mainTabbedPage.Children.FirstOrDefault(p => ((p as NavigationPage).RootPage).GetType() == pageType);
+                if (tabPage != null)
                 {
-                    if ((tabbedPageVM as NavigationPage).RootPage.BindingContext is BaseViewModel viewModel)
+                    if ((tabPage as NavigationPage).RootPage.BindingContext is BaseViewModel viewModel)
                     {
                         return viewModel;
                     }

@@ -25,12 +25,11 @@ namespace BraraTra.Views
             var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
 
             // Pixels divided by density give layout units, e.g. 1080 / 2.625 ≈ 411.4.
-            double height = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double screenWidth = mainDisplayInfo.Width / mainDisplayInfo.Density;
 
             // Half the width per column, minus the template's 7-unit padding on each side: 411.4 /
             // 2 − 14 ≈ 191.7.
-            var calcWidth = height / 2 - 14;
-            CatImageSize = calcWidth;
+            CatImageSize = screenWidth / 2 - 14;
 
             // Set before the bindings are created so the first layout already uses the size.
             InitializeComponent();
@@ -41,10 +40,9 @@ namespace BraraTra.Views
         {
             var mainDisplayInfo = DeviceDisplay.MainDisplayInfo;
 
-            double height1 = mainDisplayInfo.Width / mainDisplayInfo.Density;
+            double screenWidth = mainDisplayInfo.Width / mainDisplayInfo.Density;
 
-            var calcWidth = height1 / 2 - 14;
-            CatImageSize = calcWidth;
+            CatImageSize = screenWidth / 2 - 14;
 
             base.OnSizeAllocated(width, height);
         }

@@ -68,18 +68,18 @@ namespace BraraTra.Views {
             global::Xamarin.Forms.StackLayout stackLayout = new global::Xamarin.Forms.StackLayout();
             stackLayout.Spacing = 0;
 
-            global::Xamarin.Forms.Image image2 = new global::Xamarin.Forms.Image();
-            image2.SetBinding(global::Xamarin.Forms.Image.SourceProperty, new global::Xamarin.Forms.Binding("CatImgUrl"));
-            image2.HeightRequest = 180;
-            image2.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;
-            image2.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
+            global::Xamarin.Forms.Image catImage = new global::Xamarin.Forms.Image();
+            catImage.SetBinding(global::Xamarin.Forms.Image.SourceProperty, new global::Xamarin.Forms.Binding("CatImgUrl"));
+            catImage.HeightRequest = 180;
+            catImage.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;
+            catImage.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
             global::Xamarin.Forms.DataTrigger imageTrigger = new global::Xamarin.Forms.DataTrigger(typeof(global::Xamarin.Forms.Image));
             imageTrigger.Binding = new global::Xamarin.Forms.Binding("CatImgUrl", converter: (global::Xamarin.Forms.IValueConverter)applicationResources["IsNullOrEmptyBoolConverter"]);
             imageTrigger.Value = "True";
             imageTrigger.Setters.Add(new global::Xamarin.Forms.Setter { Property = global::Xamarin.Forms.VisualElement.IsVisibleProperty, Value = false });
             imageTrigger.Setters.Add(new global::Xamarin.Forms.Setter { Property = global::Xamarin.Forms.VisualElement.HeightRequestProperty, Value = 0d });
-            image2.Triggers.Add(imageTrigger);
-            stackLayout.Children.Add(image2);
+            catImage.Triggers.Add(imageTrigger);
+            stackLayout.Children.Add(catImage);
 
             global::Xamarin.Forms.Label label = new global::Xamarin.Forms.Label();
             label.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;

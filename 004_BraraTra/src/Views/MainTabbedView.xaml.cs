@@ -53,11 +53,11 @@ namespace BraraTra.Views
     {
       rootPage.BindingContext = viewModel;             // Set viewmodel on rootpage
 
-      var rootTabbedPage = new NavigationPage(rootPage) { Title = title };     // Title of navigation page
+      var navigationPage = new NavigationPage(rootPage) { Title = title };     // Title of navigation page
 
       // Takes the FontIcons entry whose first listed platform matches the running one. Without a
       // match this is null, and the font family below cannot be built.
-      object platform = (Application.Current.Resources["FontIcons"] as OnPlatform<string>).Platforms.FirstOrDefault(p => p.Platform[0] == Device.RuntimePlatform)?.Value;
+      object fontFamily = (Application.Current.Resources["FontIcons"] as OnPlatform<string>).Platforms.FirstOrDefault(p => p.Platform[0] == Device.RuntimePlatform)?.Value;
 
       string glyph = Application.Current.Resources[glyphKey].ToString();
 
@@ -69,14 +69,14 @@ namespace BraraTra.Views
         iconsSize = 22;
       }
 
-      rootTabbedPage.IconImageSource = new FontImageSource
+      navigationPage.IconImageSource = new FontImageSource
       {
-        FontFamily = platform.ToString(),
+        FontFamily = fontFamily.ToString(),
         Size = iconsSize,
         Glyph = glyph
       };
 
-      return rootTabbedPage;
+      return navigationPage;
     }
 
     private async void CustomTabbedPage_TabReselcted(object sender, EventArgs e)

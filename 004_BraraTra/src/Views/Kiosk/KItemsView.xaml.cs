@@ -363,12 +363,12 @@ namespace BraraTra.Views.Kiosk
 
                     var separatorIcon = (Application.Current.Resources["separator"]).ToString();
 
-                    var spareatorImage = new Image()
+                    var separatorImage = new Image()
                     {
                         Source = new FontImageSource() { FontFamily = fontIcons.ToString(), Size = 8, Glyph = separatorIcon, Color = DynamicUi.BizTextColor },
                         Margin = new Thickness(8, 0)
                     };
-                    subItemsContainer.Children.Add(spareatorImage);
+                    subItemsContainer.Children.Add(separatorImage);
                 }
 
             }
@@ -421,7 +421,7 @@ namespace BraraTra.Views.Kiosk
                 WidthRequest = 26,
                 HeightRequest = 26,
                 // circle border radius
-                CornerRadius = (float)13,
+                CornerRadius = 13,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Center,
                 Margin = new Thickness(2, 4, 2, 0),
