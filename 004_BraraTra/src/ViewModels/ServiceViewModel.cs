@@ -72,7 +72,7 @@ namespace BraraTra.ViewModels
                             ServTyp = ServiceType.Bill
 
                         });
-                        if (res?.Id == 1)
+                        if (res?.Id == (int)ApiBaseMessage.Success)
                         {
                             await App.NavigationService.DisplayAlert(Local.RequestReceived, "", Local.Confirm);
                             var feedInfo = App.LocalDataService.Get<BraraTra.Models.FeedbackHistory>("LastFeedbackData");
@@ -133,7 +133,7 @@ namespace BraraTra.ViewModels
                             ServTyp = ServiceType.Waiter
 
                         });
-                        if (res?.Id == 1)
+                        if (res?.Id == (int)ApiBaseMessage.Success)
                         {
                             await App.NavigationService.DisplayAlert(Local.RequestReceived, "", Local.Confirm);
                         }

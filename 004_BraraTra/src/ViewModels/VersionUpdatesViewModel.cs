@@ -6,7 +6,6 @@ using Melnevan.NetStandard.Communications.Rest;
 using BraraTra.ViewModels.Base;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ApiConsts = ApiServerCommon.Consts;
 
 namespace BraraTra.ViewModels
 {
@@ -120,14 +119,14 @@ namespace BraraTra.ViewModels
             IsBusy = true;
             try
             {
-                ApiConsts.Settings.AppPlatforms platform = GetPlatform();
+                AppPlatforms platform = GetPlatform();
                 CdRes<AppUpd> resAppUpd = await App.RestUtil.HttpGet<CdRes<AppUpd>>(
                  $"appVer/{platform}/{App.SettingsService.AppVersion}",
                  UseToken.Internal);
 
                 // An Id of 1 counts as success. Any other Id shows a generic error and offers a
                 // retry.
-                if(resAppUpd.Id == 1)
+                if(resAppUpd.Id == (int)ApiBaseMessage.Success)
                 {
                     if (resAppUpd.Data == AppUpd.None)
                     {
@@ -174,15 +173,15 @@ namespace BraraTra.ViewModels
         /// <summary>
         /// Every platform other than Android is reported as iOS.
         /// </summary>
-        public ApiConsts.Settings.AppPlatforms GetPlatform()
+        public AppPlatforms GetPlatform()
         {
             if (Device.RuntimePlatform == Device.Android)
             {
-                return ApiConsts.Settings.AppPlatforms.Android;
+                return AppPlatforms.Android;
             }
             else
             {
-                return ApiConsts.Settings.AppPlatforms.IOS;
+                return AppPlatforms.IOS;
             }
         }
     }

@@ -133,13 +133,13 @@ namespace BraraTra.Services.Settings
 
             if (menuLang.IsRtl)
             {
-                BraraTra.Models.DynamicUi.MenuFlowDirection = FlowDirection.RightToLeft;
-                BraraTra.Models.DynamicUi.MenuHorizontalImageRotation = 180;
+                DynamicUi.MenuFlowDirection = FlowDirection.RightToLeft;
+                DynamicUi.MenuHorizontalImageRotation = 180;
             }
             else
             {
-                BraraTra.Models.DynamicUi.MenuFlowDirection = FlowDirection.LeftToRight;
-                BraraTra.Models.DynamicUi.MenuHorizontalImageRotation = 0;
+                DynamicUi.MenuFlowDirection = FlowDirection.LeftToRight;
+                DynamicUi.MenuHorizontalImageRotation = 0;
             }
         }
 
