@@ -39,15 +39,15 @@ namespace BraraTra.Views {
             global::Xamarin.Forms.RowDefinition rowDefinition2 = new global::Xamarin.Forms.RowDefinition { Height = global::Xamarin.Forms.GridLength.Star };
             grid.RowDefinitions.Add(rowDefinition2);
 
-            global::Xamarin.Forms.Image image = new global::Xamarin.Forms.Image();
-            image.Source = global::BraraTra.Models.DynamicUi.BizImgBg;
-            image.VerticalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
-            image.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
-            image.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
-            image.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
-            image.SetValue(global::Xamarin.Forms.Grid.RowSpanProperty, 2);
-            image.Opacity = global::BraraTra.Models.DynamicUi.BizImgBgOpacity;
-            grid.Children.Add(image);
+            global::Xamarin.Forms.Image backgroundImage = new global::Xamarin.Forms.Image();
+            backgroundImage.Source = global::BraraTra.Models.DynamicUi.BizImgBg;
+            backgroundImage.VerticalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
+            backgroundImage.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
+            backgroundImage.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
+            backgroundImage.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
+            backgroundImage.SetValue(global::Xamarin.Forms.Grid.RowSpanProperty, 2);
+            backgroundImage.Opacity = global::BraraTra.Models.DynamicUi.BizImgBgOpacity;
+            grid.Children.Add(backgroundImage);
 
             global::BraraTra.Templates.NavigationBar navigationBar = new global::BraraTra.Templates.NavigationBar();
             navigationBar.SetBinding(global::BraraTra.Templates.NavigationBar.TitleProperty, new global::Xamarin.Forms.Binding("Title", source: this));
@@ -120,9 +120,9 @@ namespace BraraTra.Views {
             itemImageBackground.BackgroundColor = global::Xamarin.Forms.Color.Black;
             itemImageBackground.Opacity = 0;
             itemImageBackground.IsVisible = false;
-            global::Xamarin.Forms.TapGestureRecognizer tapGestureRecognizer = new global::Xamarin.Forms.TapGestureRecognizer();
-            tapGestureRecognizer.Tapped += CloseImage;
-            itemImageBackground.GestureRecognizers.Add(tapGestureRecognizer);
+            global::Xamarin.Forms.TapGestureRecognizer backgroundTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            backgroundTap.Tapped += CloseImage;
+            itemImageBackground.GestureRecognizers.Add(backgroundTap);
             grid.Children.Add(itemImageBackground);
 
             itemImageViewer.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
@@ -133,9 +133,9 @@ namespace BraraTra.Views {
             itemImageViewer.BackgroundColor = global::Xamarin.Forms.Color.Black;
             itemImageViewer.IsVisible = false;
             itemImageViewer.Scale = 0;
-            global::Xamarin.Forms.TapGestureRecognizer tapGestureRecognizer2 = new global::Xamarin.Forms.TapGestureRecognizer();
-            tapGestureRecognizer2.Tapped += CloseImage;
-            itemImageViewer.GestureRecognizers.Add(tapGestureRecognizer2);
+            global::Xamarin.Forms.TapGestureRecognizer viewerTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            viewerTap.Tapped += CloseImage;
+            itemImageViewer.GestureRecognizers.Add(viewerTap);
             grid.Children.Add(itemImageViewer);
 
             this.Content = grid;
