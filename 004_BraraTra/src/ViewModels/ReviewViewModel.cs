@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 using BraraTra.ViewModels.Base;
 using Xamarin.Essentials;
@@ -10,9 +11,9 @@ namespace BraraTra.ViewModels
     /// </summary>
     public class ReviewViewModel : BaseViewModel
     {
-        private System.Collections.Generic.List<BraraTra.Models.AppReviewProvider> reviewProviders;
+        private List<BraraTra.Models.AppReviewProvider> reviewProviders;
 
-        public System.Collections.Generic.List<BraraTra.Models.AppReviewProvider> ReviewProviders
+        public List<BraraTra.Models.AppReviewProvider> ReviewProviders
         {
             get => reviewProviders;
             set

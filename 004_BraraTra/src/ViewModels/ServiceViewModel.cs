@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Melnevan.NetStandard.Communications.Models;
@@ -42,7 +43,7 @@ namespace BraraTra.ViewModels
         DateTime lastBillCallTime;
 
 
-        System.Collections.Generic.List<BraraTra.Models.Feedback> feedbacks;
+        List<BraraTra.Models.Feedback> feedbacks;
         public ServiceViewModel()
         {
             BillCommand = new Command(BillTapped);
@@ -80,7 +81,7 @@ namespace BraraTra.ViewModels
                             // or older than FeedbackSuspendTime.
                             if (!IsFeedbackVisible && (feedInfo == null || DateTime.Now > feedInfo.SendAt.Add(App.SettingsService.FeedbackSuspendTime)))
                             {
-                                var fbRes = await App.RestUtil.HttpGet<CdRes<System.Collections.Generic.List<BraraTra.Models.Feedback>>>($"getFeeds/{App.SettingsService.CurrentTableGuid}/{App.SettingsService.CurrentAppLang?.Code}");
+                                var fbRes = await App.RestUtil.HttpGet<CdRes<List<BraraTra.Models.Feedback>>>($"getFeeds/{App.SettingsService.CurrentTableGuid}/{App.SettingsService.CurrentAppLang?.Code}");
 
                                 var feeds = fbRes?.Data;
                                 if (feeds?.Count > 0)

@@ -2,6 +2,7 @@ using ApiServerCommon.Models.API;
 using BraraTra.Models;
 using BraraTra.ViewModels.Kiosk;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -70,7 +71,7 @@ namespace BraraTra.Views.Kiosk
         /// Builds one framed card per item inside a new StackLayout. An empty collection still adds
         /// an empty container.
         /// </summary>
-        private void PopulateItemsCollection(System.Collections.Generic.ICollection<AppMenuItem> items)
+        private void PopulateItemsCollection(ICollection<AppMenuItem> items)
         {
             StackLayout container = new StackLayout()
             {
@@ -319,7 +320,7 @@ namespace BraraTra.Views.Kiosk
         }
 
 
-        private FlexLayout GetSectionItemsContainer(System.Collections.Generic.ICollection<MenuSectionItem> sectionItems)
+        private FlexLayout GetSectionItemsContainer(ICollection<MenuSectionItem> sectionItems)
         {
             FlexLayout subItemsContainer = new FlexLayout();
             subItemsContainer.JustifyContent = FlexJustify.End;
@@ -376,7 +377,7 @@ namespace BraraTra.Views.Kiosk
             return subItemsContainer;
         }
 
-        private FlexLayout GetBadgesContainer(System.Collections.Generic.ICollection<AppBadge> badges)
+        private FlexLayout GetBadgesContainer(ICollection<AppBadge> badges)
         {
             FlexLayout badgesContainer = new FlexLayout();
             badgesContainer.JustifyContent = FlexJustify.End;
