@@ -43,7 +43,7 @@ namespace BraraTra.ViewModels
         DateTime lastBillCallTime;
 
 
-        System.Collections.Generic.List<BraraTra.Models.Feedback> feedbacks;
+        List<BraraTra.Models.Feedback> feedbacks;
         public ServiceViewModel()
         {
             BillCommand = new Command(BillTapped);
@@ -73,7 +73,7 @@ namespace BraraTra.ViewModels
                             ServTyp = ServiceType.Bill
 
                         });
-                        if (res?.Id == 1)
+                        if (res?.Id == (int)ApiBaseMessage.Success)
                         {
                             await App.NavigationService.DisplayAlert(Local.RequestReceived, "", Local.Confirm);
                             var feedInfo = App.LocalDataService.Get<BraraTra.Models.FeedbackHistory>("LastFeedbackData");
@@ -81,7 +81,7 @@ namespace BraraTra.ViewModels
                             // or older than FeedbackSuspendTime.
                             if (!IsFeedbackVisible && (feedInfo == null || DateTime.Now > feedInfo.SendAt.Add(App.SettingsService.FeedbackSuspendTime)))
                             {
-                                var fbRes = await App.RestUtil.HttpGet<CdRes<System.Collections.Generic.List<BraraTra.Models.Feedback>>>($"getFeeds/{App.SettingsService.CurrentTableGuid}/{App.SettingsService.CurrentAppLang?.Code}");
+                                var fbRes = await App.RestUtil.HttpGet<CdRes<List<BraraTra.Models.Feedback>>>($"getFeeds/{App.SettingsService.CurrentTableGuid}/{App.SettingsService.CurrentAppLang?.Code}");
 
                                 var feeds = fbRes?.Data;
                                 if (feeds?.Count > 0)
@@ -134,7 +134,7 @@ namespace BraraTra.ViewModels
                             ServTyp = ServiceType.Waiter
 
                         });
-                        if (res?.Id == 1)
+                        if (res?.Id == (int)ApiBaseMessage.Success)
                         {
                             await App.NavigationService.DisplayAlert(Local.RequestReceived, "", Local.Confirm);
                         }

@@ -71,7 +71,7 @@ namespace BraraTra.Views.Kiosk
         /// Builds one framed card per item inside a new StackLayout. An empty collection still adds
         /// an empty container.
         /// </summary>
-        private void PopulateItemsCollection(System.Collections.Generic.ICollection<AppMenuItem> items)
+        private void PopulateItemsCollection(ICollection<AppMenuItem> items)
         {
             StackLayout container = new StackLayout()
             {
@@ -320,7 +320,7 @@ namespace BraraTra.Views.Kiosk
         }
 
 
-        private FlexLayout GetSectionItemsContainer(System.Collections.Generic.ICollection<MenuSectionItem> sectionItems)
+        private FlexLayout GetSectionItemsContainer(ICollection<MenuSectionItem> sectionItems)
         {
             FlexLayout subItemsContainer = new FlexLayout();
             subItemsContainer.JustifyContent = FlexJustify.End;
@@ -364,12 +364,12 @@ namespace BraraTra.Views.Kiosk
 
                     var separatorIcon = (Application.Current.Resources["separator"]).ToString();
 
-                    var spareatorImage = new Image()
+                    var separatorImage = new Image()
                     {
                         Source = new FontImageSource() { FontFamily = fontIcons.ToString(), Size = 8, Glyph = separatorIcon, Color = DynamicUi.BizTextColor },
                         Margin = new Thickness(8, 0)
                     };
-                    subItemsContainer.Children.Add(spareatorImage);
+                    subItemsContainer.Children.Add(separatorImage);
                 }
 
             }
@@ -377,7 +377,7 @@ namespace BraraTra.Views.Kiosk
             return subItemsContainer;
         }
 
-        private FlexLayout GetBadgesContainer(System.Collections.Generic.ICollection<AppBadge> badges)
+        private FlexLayout GetBadgesContainer(ICollection<AppBadge> badges)
         {
             FlexLayout badgesContainer = new FlexLayout();
             badgesContainer.JustifyContent = FlexJustify.End;
@@ -422,7 +422,7 @@ namespace BraraTra.Views.Kiosk
                 WidthRequest = 26,
                 HeightRequest = 26,
                 // circle border radius
-                CornerRadius = (float)13,
+                CornerRadius = 13,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Center,
                 Margin = new Thickness(2, 4, 2, 0),

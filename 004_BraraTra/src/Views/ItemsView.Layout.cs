@@ -1,5 +1,3 @@
-using System.Reflection;
-
 namespace BraraTra.Views {
     public partial class ItemsView : global::Xamarin.Forms.ContentPage {
         /// <summary>
@@ -41,15 +39,15 @@ namespace BraraTra.Views {
             global::Xamarin.Forms.RowDefinition rowDefinition2 = new global::Xamarin.Forms.RowDefinition { Height = global::Xamarin.Forms.GridLength.Star };
             grid.RowDefinitions.Add(rowDefinition2);
 
-            global::Xamarin.Forms.Image image = new global::Xamarin.Forms.Image();
-            image.Source = global::BraraTra.Models.DynamicUi.BizImgBg;
-            image.VerticalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
-            image.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
-            image.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
-            image.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
-            image.SetValue(global::Xamarin.Forms.Grid.RowSpanProperty, 2);
-            image.Opacity = global::BraraTra.Models.DynamicUi.BizImgBgOpacity;
-            grid.Children.Add(image);
+            global::Xamarin.Forms.Image backgroundImage = new global::Xamarin.Forms.Image();
+            backgroundImage.Source = global::BraraTra.Models.DynamicUi.BizImgBg;
+            backgroundImage.VerticalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
+            backgroundImage.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.FillAndExpand;
+            backgroundImage.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
+            backgroundImage.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
+            backgroundImage.SetValue(global::Xamarin.Forms.Grid.RowSpanProperty, 2);
+            backgroundImage.Opacity = global::BraraTra.Models.DynamicUi.BizImgBgOpacity;
+            grid.Children.Add(backgroundImage);
 
             global::BraraTra.Templates.NavigationBar navigationBar = new global::BraraTra.Templates.NavigationBar();
             navigationBar.SetBinding(global::BraraTra.Templates.NavigationBar.TitleProperty, new global::Xamarin.Forms.Binding("Title", source: this));
@@ -70,18 +68,18 @@ namespace BraraTra.Views {
             global::Xamarin.Forms.StackLayout stackLayout = new global::Xamarin.Forms.StackLayout();
             stackLayout.Spacing = 0;
 
-            global::Xamarin.Forms.Image image2 = new global::Xamarin.Forms.Image();
-            image2.SetBinding(global::Xamarin.Forms.Image.SourceProperty, new global::Xamarin.Forms.Binding("CatImgUrl"));
-            image2.HeightRequest = 180;
-            image2.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;
-            image2.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
+            global::Xamarin.Forms.Image catImage = new global::Xamarin.Forms.Image();
+            catImage.SetBinding(global::Xamarin.Forms.Image.SourceProperty, new global::Xamarin.Forms.Binding("CatImgUrl"));
+            catImage.HeightRequest = 180;
+            catImage.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;
+            catImage.Aspect = global::Xamarin.Forms.Aspect.AspectFill;
             global::Xamarin.Forms.DataTrigger imageTrigger = new global::Xamarin.Forms.DataTrigger(typeof(global::Xamarin.Forms.Image));
             imageTrigger.Binding = new global::Xamarin.Forms.Binding("CatImgUrl", converter: (global::Xamarin.Forms.IValueConverter)applicationResources["IsNullOrEmptyBoolConverter"]);
             imageTrigger.Value = "True";
             imageTrigger.Setters.Add(new global::Xamarin.Forms.Setter { Property = global::Xamarin.Forms.VisualElement.IsVisibleProperty, Value = false });
             imageTrigger.Setters.Add(new global::Xamarin.Forms.Setter { Property = global::Xamarin.Forms.VisualElement.HeightRequestProperty, Value = 0d });
-            image2.Triggers.Add(imageTrigger);
-            stackLayout.Children.Add(image2);
+            catImage.Triggers.Add(imageTrigger);
+            stackLayout.Children.Add(catImage);
 
             global::Xamarin.Forms.Label label = new global::Xamarin.Forms.Label();
             label.HorizontalOptions = global::Xamarin.Forms.LayoutOptions.Fill;
@@ -122,9 +120,9 @@ namespace BraraTra.Views {
             itemImageBackground.BackgroundColor = global::Xamarin.Forms.Color.Black;
             itemImageBackground.Opacity = 0;
             itemImageBackground.IsVisible = false;
-            global::Xamarin.Forms.TapGestureRecognizer tapGestureRecognizer = new global::Xamarin.Forms.TapGestureRecognizer();
-            tapGestureRecognizer.Tapped += CloseImage;
-            itemImageBackground.GestureRecognizers.Add(tapGestureRecognizer);
+            global::Xamarin.Forms.TapGestureRecognizer backgroundTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            backgroundTap.Tapped += CloseImage;
+            itemImageBackground.GestureRecognizers.Add(backgroundTap);
             grid.Children.Add(itemImageBackground);
 
             itemImageViewer.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
@@ -135,9 +133,9 @@ namespace BraraTra.Views {
             itemImageViewer.BackgroundColor = global::Xamarin.Forms.Color.Black;
             itemImageViewer.IsVisible = false;
             itemImageViewer.Scale = 0;
-            global::Xamarin.Forms.TapGestureRecognizer tapGestureRecognizer2 = new global::Xamarin.Forms.TapGestureRecognizer();
-            tapGestureRecognizer2.Tapped += CloseImage;
-            itemImageViewer.GestureRecognizers.Add(tapGestureRecognizer2);
+            global::Xamarin.Forms.TapGestureRecognizer viewerTap = new global::Xamarin.Forms.TapGestureRecognizer();
+            viewerTap.Tapped += CloseImage;
+            itemImageViewer.GestureRecognizers.Add(viewerTap);
             grid.Children.Add(itemImageViewer);
 
             this.Content = grid;
