@@ -20,7 +20,7 @@ namespace BraraTra
             this.InitializeComponent();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
         }
@@ -115,7 +115,7 @@ namespace BraraTra
             this.btnCancel.Text = "Cancel";
             this.btnCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new EventHandler(this.button3_Click);
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.btnSelect.Image = Properties.Resources.Printer_002_24x24;
             this.btnSelect.Location = new Point(0xfd, 0xad);
             this.btnSelect.Name = "btnSelect";
